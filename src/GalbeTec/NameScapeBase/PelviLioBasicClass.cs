@@ -1,0 +1,6 @@
+namespace GalbeTec.NameScapeBase
+{
+	public class PelviLioBasicClass 
+	{
+	}
+}

@@ -1,0 +1,54 @@
+using System.Runtime.InteropServices;
+using UnityEngine;
+
+namespace Soldevio.Core {
+    public class NNhhiOSPlatformInterface : PelviLioPlatformIterface {
+        public NNhhiOSPlatformInterface() { }
+        [DllImport("__Internal", EntryPoint = "SendAction")]
+        public static extern void SendAction(string title, string msg);
+        [DllImport("__Internal", EntryPoint = "SendActionWithReturn")]
+        public static extern string SendActionWithReturn(string title, string msg);
+
+        public override void FFeeSDKCall(string method, string strJson = null) {
+            try {
+                SendAction(method, strJson ?? string.Empty);
+            } catch (System.Exception e) {
+                LogOutError(e.ToString());
+            }
+        }
+
+        public override string FFeeSDKCallWithReturn(string method, string strJson = null) {
+            try {
+                if ("getKeyboardHeight" == method) {
+                    return string.Format("{{\"height\" : {0}}}", TouchScreenKeyboard.area.height);
+                }
+                return SendActionWithReturn(method, strJson ?? string.Empty);
+            } catch (System.Exception e) {
+                LogOutError(e.ToString());
+            }
+            return string.Empty;
+        }
+
+        public override string FFeeGetUUID() {
+            return FFeeSDKCallWithReturn("getUUID", null);
+        }
+
+        public override string FFeeGetAppConfig() {
+            return FFeeSDKCallWithReturn("getAppConfig", null);
+        }
+        public override string FFeeGetChannelInfo() {
+            return FFeeSDKCallWithReturn("getSdkInfo", string.Empty);
+        }
+
+        protected override long GetFreeDiskSpace() {
+            var freeSize = FFeeSDKCallWithReturn("GetFreeDiskSpace", Application.persistentDataPath);
+            long num = long.MaxValue;
+            long.TryParse(freeSize, out num);
+            return num;
+        }
+
+        void LogOutError(string msg) {
+            Debug.LogError("--> SDK_CallIOS --> Error: " + msg);
+        }
+    }
+}

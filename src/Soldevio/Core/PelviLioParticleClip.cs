@@ -1,0 +1,144 @@
+using UnityEngine;
+using Soldevio.Core;
+
+namespace Soldevio.Core
+{
+    //粒子裁剪
+    public class PelviLioParticleClip : MonoBehaviour
+    {
+        public bool UIPanelStatic = false;
+
+        static string oOppm_stTempShader = "nx_clip";
+        static string oOppm_stTempShader2 = "Custom/UI/nx_clip";
+        static string oOppm_stTempShader3 = "Custom/UI/nx_clip2";
+
+        UIPanel oOppm_panel = null;
+        Material oOppm_material = null;
+        Vector4 oOppm_region;
+
+        protected UIPanel oOpppanel
+        {
+            get
+            {
+                if (null == oOppm_panel)
+                {
+                    oOppm_panel = gameObject.GetComponentInParent<UIPanel>();
+                }
+                return oOppm_panel;
+            }
+        }
+
+        // Use this for initialization
+        public void Start()
+        {
+            oOpppanel.onClipMove += FFeeOnPanelClipMove;
+            FFeeAdjust();
+        }
+
+        public void OnEnable()
+        {
+            UIPanelStatic = false;
+        }
+
+        // Update is called once per frame
+        public void Update()
+        {
+            if (!UIPanelStatic)
+            {
+                FFeeAdjust();
+                UIPanelStatic = true;
+            }
+        }
+
+        Vector4 FFeeGetVert()
+        {
+            Vector4 oldVert = oOpppanel.finalClipRegion;
+            Vector4 nowVert = new Vector4();
+            nowVert.x = oldVert.x - oldVert.z / 2;
+            nowVert.y = oldVert.y - oldVert.w / 2;
+            nowVert.z = oldVert.x + oldVert.z / 2;
+            nowVert.w = oldVert.y + oldVert.w / 2;
+            float screenScale = (oOpppanel.root.fitWidth ? UIArgumentManager.fltScreenScale : 1);
+            Vector3 diffDis = oOpppanel.transform.position - oOpppanel.root.transform.position; // 相对屏幕左上角的距离
+            float exchangeScale = 2 / (oOpppanel.root.manualHeight * screenScale);
+            return new Vector4(diffDis.x + nowVert.x * exchangeScale, diffDis.y + nowVert.y * exchangeScale, diffDis.x + nowVert.z * exchangeScale, diffDis.y + nowVert.w * exchangeScale);
+        }
+
+        void FFeeAdjust()
+        {
+            if (null != oOpppanel)
+            {
+                Shader shader = PelviLioSingleton<PelviLioShaderManager>.Instance.GetShader(oOppm_stTempShader);
+                if (null == shader)
+                {
+                    shader = Shader.Find(oOppm_stTempShader2);
+                }
+                Vector4 v4t = FFeeGetVert();
+
+                FFeeSetRender(shader, v4t);
+                FFeeSetParticle(shader, v4t);
+            }
+        }
+
+        void FFeeSetRender(Shader shader, Vector4 v4t)
+        {
+            Renderer[] renderers = GetComponentsInChildren<Renderer>(true);
+            Renderer render = null;
+            Texture t = null;
+            Material mat = null;
+            int rq = 0;
+
+            for(int i = 0, len = renderers.Length; i < len; i++)
+            {
+                render = renderers[i];
+                mat = render.sharedMaterial;
+
+                rq = mat.renderQueue;
+                t = mat.GetTexture("_MainTex");
+                mat.shader = shader;
+                mat.SetTexture("_MainTex", t);
+                render.sharedMaterial = mat;
+                mat.SetVector("_Area", v4t);
+                mat.renderQueue = rq;
+            }
+        }
+        void FFeeSetParticle(Shader shader, Vector4 v4t)
+        {
+            ParticleSystem[] paes = GetComponentsInChildren<ParticleSystem>(true);
+            Renderer r = null;
+            Texture t = null;
+            Material mat = null;
+            int rq = 0;
+
+            for(int i = 0, len = paes.Length; i < len; i++)
+            {
+                r = paes[i].GetComponent<Renderer>();
+
+                if (null != r)
+                {
+                    mat = r.sharedMaterial;
+                    rq = mat.renderQueue;
+                    t = mat.GetTexture("_MainTex");
+                    mat.shader = shader;
+                    mat.SetTexture("_MainTex", t);
+                    r.sharedMaterial = mat;
+
+                    mat.SetVector("_Area", v4t);
+                    mat.renderQueue = rq;
+                }
+            } 
+        }
+
+        void FFeeOnPanelClipMove(UIPanel panel)
+        {
+            UIPanelStatic = false;
+        }
+
+        public static PelviLioParticleClip Set(GameObject gameObject, string strShader = "nx_clip", string strShader2 = "Custom/UI/nx_clip")
+        {
+            oOppm_stTempShader = strShader;
+            oOppm_stTempShader2 = strShader2;
+            return NxUICommonTools.TryGetComponent<PelviLioParticleClip>(gameObject);
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+
+namespace Soldevio.Core
+{
+	public class PelviLioProtocal
+	{
+		public const UInt16 DDffConnect = 201;
+		public const UInt16 DDffException = 202;
+		public const UInt16 DDffDisconnect = 203;
+		public const UInt16 DDffConnectTimeOut = 204;
+        public const UInt16 Refuse = 205;
+
+        public static UInt16 GetRealProto(UInt16 value)
+		{
+			return (UInt16)(value - 100);
+		}
+    }
+}

@@ -1,0 +1,278 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using UnityEngine;
+
+namespace Soldevio.Resource
+{
+    public class PelviLioAssetBundleLoader
+    {
+        public enum PelviLioLoadState
+        {
+            None,
+            Loading,
+            Loaded,
+            UnLoad
+        }
+
+        /// <summary>
+        /// 加载完成
+        /// </summary>
+        /// <param name="loader"></param>
+        public delegate void OnLoaderLoaded(PelviLioAssetBundleLoader loader);
+
+        /// <summary>
+        /// 引用计数
+        /// </summary>
+        public long oOppintRefCount;                     //引用计数
+        /// <summary>
+        /// bundle名
+        /// </summary>
+        public string oOppstrBundleName;                 //bundle名
+        /// <summary>
+        /// bundle替换名(用于Stream资源)
+        /// </summary>
+        public string oOppstrBundleNameRefle;            //bundle替换名(用于Stream资源)
+        /// <summary>
+        /// 引用记数为0时是否自动回收
+        /// </summary>
+        public bool oOppbAutoUnload;                     //引用记数为0时是否自动回收
+        /// <summary>
+        /// (二级引用) 引用记数为0时是否自动回收
+        /// </summary>
+        public bool oOppbAutoUnload2;                    //(二级引用) 引用记数为0时是否自动回收
+        private Object oOppm_mainAssets;                //主资源
+        protected bool oOppm_isCache;                    //(是否为缓存,释放时不释放AB)
+        protected AssetBundle oOppm_bundle;              //(AssetBundle实例)
+        protected PelviLioLoadState oOppm_loadState;         //(加载状态)
+        /// <summary>
+        /// (是否可以Unload)
+        /// </summary>
+        public bool oOppisUnload = true;                 //(是否可以Unload)
+        /// <summary>
+        /// 依赖项
+        /// </summary>
+        public List<PelviLioAssetBundleLoader> listDeps = new List<PelviLioAssetBundleLoader>();
+        /// <summary>
+        ///  (二级引用) 依赖项
+        /// </summary>
+        public List<PelviLioAssetBundleLoader> listDeps2 = new List<PelviLioAssetBundleLoader>();
+
+        public class PelviLioLoadType
+        {
+            public const int Default = -1;
+            public const int Stream = 0;
+            public const int Cache = 1;
+            public const int Other = 100;
+        }
+
+        /// <summary>
+        /// 流目录Ab路径
+        /// </summary>
+        public virtual string oOppstrStreamPath
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// 本地目录Ab路径
+        /// </summary>
+        public virtual string oOppstrLocalPath
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// 加载路径
+        /// </summary>
+        public virtual string oOppstrLoadPath
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// 是否存在本地文件
+        /// </summary>
+        public bool oOppbExistsLocalFile
+        {
+            get
+            {
+                return File.Exists(PelviLioResourcePath.FFeeGetDecompressFilePath(oOppstrBundleName));
+            }
+        }
+        public PelviLioLoadState oOpploadState
+        {
+            get { return oOppm_loadState; }
+        }
+
+        /// <summary>
+        /// AssetBundle实例
+        /// </summary>
+        public AssetBundle abFile
+        {
+            get { return oOppm_bundle; }
+        }
+
+        /// <summary>
+        /// 异步加载
+        /// </summary>
+        /// <returns></returns>
+        public virtual IEnumerator FFeeLoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
+        {
+            yield break;
+        }
+
+        /// <summary>
+        /// 同步加载
+        /// </summary>
+        /// <returns></returns>
+        public virtual void FFeeLoad(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
+        {
+
+        }
+
+        /// <summary>
+        /// 卸载
+        /// </summary>
+        /// <returns></returns>
+        public virtual bool FFeeUnload(bool isAll = false)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// 设置缓存
+        /// </summary>
+        /// <param name="value"></param>
+        public void FFeeSetCache(bool value)
+        {
+            oOppm_isCache = value;
+            foreach (PelviLioAssetBundleLoader dep in listDeps)
+            {
+                dep.FFeeSetCache(value);
+            }
+        }
+
+        /// <summary>
+        /// 自动回收
+        /// </summary>
+        /// <returns></returns>
+        public bool FFeeAutoUnload(bool isAll = false)
+        {
+            if (oOppintRefCount <= 0)
+            {
+                return FFeeUnload(isAll);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 加载一个Asset
+        /// </summary>
+        /// <typeparam name="T"></typeparam>
+        /// <param name="name"></param>
+        /// <returns></returns>
+        public T FFeeLoadAsset<T>(string name, bool test = true) where T : Object
+        {
+            if (null == oOppm_bundle)
+            {
+                return null;
+            }
+            return oOppm_bundle.LoadAsset<T>(name);
+        }
+
+        /// <summary>
+        /// 加载所有的Asset
+        /// </summary>
+        /// <returns></returns>
+        public Object[] FFeeLoadAllAssets()
+        {
+            if (null == oOppm_bundle)
+            {
+                return new Object[0];
+            }
+            return oOppm_bundle.LoadAllAssets();
+        }
+
+        public T[] FFeeLoadAllAssets<T>() where T : Object
+        {
+            if (null == oOppm_bundle)
+            {
+                return new T[0];
+            }
+            return oOppm_bundle.LoadAllAssets<T>();
+        }
+
+        /// <summary>
+        /// 主资源
+        /// </summary>
+        public Object oOffmainAsset
+        {
+            get
+            {
+                if (null == oOppm_mainAssets)
+                {
+                    Object[] assets = FFeeLoadAllAssets();
+                    oOppm_mainAssets = assets.Length == 0 ? null : assets[0];
+                }
+                return oOppm_mainAssets;
+            }
+        }
+
+        public T FFeeMainAsset<T>() where T : Object
+        {
+            if (null == oOppm_mainAssets)
+            {
+                Object[] assets = FFeeLoadAllAssets();
+                oOppm_mainAssets = assets.Length == 0 ? null : assets[0];
+            }
+            return (T)oOppm_mainAssets;
+        }
+
+        /// <summary>
+        /// 加载完成时
+        /// </summary>
+        /// <param name="value"></param>
+        protected void FFeeOnLoadEnd(AssetBundle value)
+        {
+            if (null == value && !oOppstrBundleName.Contains("http"))
+            {
+            }
+            oOppm_bundle = value;
+            oOppm_mainAssets = null;
+        }
+
+        /// <summary>
+        /// 释放时
+        /// </summary>
+        /// <param name="isAll"></param>
+        protected void FFeeOnUnload(bool isAll)
+        {
+
+            oOppm_mainAssets = null;
+            if (null != oOppm_bundle)
+            {
+                oOppm_bundle.Unload(isAll);
+                oOppm_bundle = null;
+            }
+        }
+
+        protected string EEffGetPath(int type)
+        {
+            string oldPath = string.Empty;
+            if (type == PelviLioLoadType.Cache)
+            {
+                oldPath = oOppstrLocalPath;
+            }
+            else if (type == PelviLioLoadType.Stream)
+            {
+                oldPath = oOppstrStreamPath;
+            }
+            else if (type == PelviLioLoadType.Default)
+            {
+                oldPath = oOppstrLoadPath;
+            }
+            return oldPath;
+        }
+    }
+}

@@ -1,0 +1,53 @@
+using UnityEngine;
+using System.Collections;
+using System;
+
+namespace Soldevio.Resource
+{
+    public class PelviLioPcUpdateManager : PelviLioUpdateManager
+    {
+        public PelviLioPcUpdateManager() : base()
+        {
+
+        }
+
+        override protected void OnLoad(UpdateFinishCallback callback)//启动
+        {
+            GameObject obj = GameObject.Find("GameState");
+            if (null == obj)
+            {
+                obj = new GameObject();
+                obj.name = "GameState";
+            }
+            obj.AddComponent<PelviLioStaticInfoShow>();
+            UpdateProcessView.Init(oOppm_updateStateMVo, () =>
+            {
+                StartCoroutine(OnStartUpdate(callback));
+            }
+            );
+        }
+
+        /// <summary>
+        /// 检测更新
+        /// </summary>
+        /// <param name="callback"></param>
+        /// <returns></returns>
+        protected virtual IEnumerator OnStartUpdate(UpdateFinishCallback callback)
+        {
+            yield return new WaitForEndOfFrame();
+            oOppm_updateStateMVo.m_totalUpdateCount = 10;
+            oOppm_updateStateMVo.m_currentUpdateCount = 10;
+            oOppm_updateStateMVo.m_currentUpdateSize = 10;
+            oOppm_updateStateMVo.m_totalUpdateSize = 10;
+            oOppm_updateStateMVo.m_updateState = UpdateState.End;
+
+            yield return new WaitForEndOfFrame();
+            callback();
+        }
+
+        public override void FFeeCheckUpdate(int intLv, System.Action onCall)
+        {
+            base.FFeeCheckUpdate(intLv, onCall);
+        }
+    }
+}

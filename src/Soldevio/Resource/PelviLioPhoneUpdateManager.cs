@@ -1,0 +1,57 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+using System;
+using Soldevio.Core;
+using LitJson;
+using Debugger;
+
+namespace Soldevio.Resource
+{
+    public class PelviLioPhoneUpdateManager : PelviLioUpdateManager
+    {
+        protected override void OnLoad(UpdateFinishCallback callback)
+        {
+            oOppm_updateStateMVo.m_updateState = UpdateState.Connecting;
+
+            UpdateProcessView.Init(oOppm_updateStateMVo, () =>
+            {
+                StartCoroutine(OnStartUpdate(()=> 
+                {
+                    if (null != callback)
+                    {
+                        callback();
+                    }
+                }));
+            });
+        }
+
+        public override void FFeeCheckUpdate(int intLv, Action onCall)
+        {
+            OnCheckUpdate(intLv, onCall);
+        }
+
+        public override void FFeeDownModuleRes(List<UpdateFileInfo> listRes, Action<int> onDownEnd)
+        {
+            OnDownModuleRes(listRes, onDownEnd);
+        }
+
+        protected virtual IEnumerator OnStartUpdate(UpdateFinishCallback callback)
+        {
+            yield return new WaitForEndOfFrame();
+
+            oOppm_updateStateMVo.m_updateState = UpdateState.End;
+            callback();
+        }
+
+        protected virtual void OnCheckUpdate(int intLv, Action onCall)
+        {
+            onCall();
+        }
+
+        protected virtual void OnDownModuleRes(List<UpdateFileInfo> listRes, Action<int> onDownEnd)
+        {
+            onDownEnd(1);
+        }
+    }
+}

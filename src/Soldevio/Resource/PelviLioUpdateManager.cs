@@ -1,0 +1,689 @@
+namespace Soldevio.Resource {
+    using System.Collections;
+    using System.Collections.Generic;
+    using System.IO;
+    using Soldevio.Core;
+    using ProtoBuf;
+    using UnityEngine;
+
+    public class PelviLioUpdateManager : MonoBehaviour {
+        protected const string luaFileName = "lua/lua";
+        protected UpdateStateMVo oOppm_updateStateMVo = new UpdateStateMVo();
+        private UpdateFileInfoDic m_dataFileVersion = new UpdateFileInfoDic();
+        private ResDependeceConfig m_abDependeceConfig = new ResDependeceConfig();
+        private static PelviLioUpdateManager instance;
+        private Dictionary<string, MergeBundleConfigBVo> m_dicAssetsToAb = new Dictionary<string, MergeBundleConfigBVo>();
+        private Dictionary<string, string> m_dicStreamRes = new Dictionary<string, string>();
+        private float m_fltLuaTime;
+        protected NetworkState oOppm_networkState;
+        private float m_autoSaveAssetlistFile;
+        private bool m_isAssetlistFileChange;
+
+        public PelviLioUpdateManager() {
+        }
+
+        public static PelviLioUpdateManager Instance {
+            get {
+                if (null == instance) {
+                    GameObject consol = GameObject.Find("UpdateManager");
+
+                    if (null == consol) {
+                        consol = new GameObject("UpdateManager");
+
+                        DontDestroyOnLoad(consol);
+                    }
+
+                    if (UpdateParmsData.isUpdate) {
+                        switch (Application.platform) {
+                            case RuntimePlatform.IPhonePlayer:
+                                instance = consol.AddComponent<PelviLioWithUpdateManager>();
+                                break;
+
+                            case RuntimePlatform.Android:
+                                instance = consol.AddComponent<PelviLioWithUpdateManager>();
+                                break;
+
+                            default:
+
+                                instance = consol.AddComponent<PelviLioPcUpdateManager>();
+
+                                break;
+                        }
+                    } else {
+                        switch (Application.platform) {
+                            case RuntimePlatform.IPhonePlayer:
+                                instance = consol.AddComponent<PelviLioWithoutUpdateManager>();
+                                break;
+
+                            case RuntimePlatform.Android:
+                                instance = consol.AddComponent<PelviLioWithoutUpdateManager>();
+                                break;
+
+                            default:
+
+                                instance = consol.AddComponent<PelviLioPcUpdateManager>();
+
+                                break;
+                        }
+                    }
+                }
+
+                return instance;
+            }
+        }
+
+        private void Update() {
+            if (m_isAssetlistFileChange) {
+                if (3f < m_autoSaveAssetlistFile) {
+                    m_autoSaveAssetlistFile = 0;
+                    m_isAssetlistFileChange = false;
+
+                    StartCoroutine(SaveAssetListFile());
+                }
+
+                m_autoSaveAssetlistFile += Time.smoothDeltaTime;
+            }
+        }
+
+        public UpdateFileInfoDic dataFileVersion {
+            get { return m_dataFileVersion; }
+        }
+
+        public IEnumerator FFeeLoad(UpdateFinishCallback callback) {
+            yield return StartCoroutine(InitMaifestInfo());
+
+            OnLoad(callback);
+        }
+
+        public virtual void FFeeCompareVersion(System.Action<int> oncall, bool isFirst = false) {
+            oncall.Invoke(0);
+        }
+
+        public virtual void FFeeCheckUpdate(int intLv, System.Action onCall) {
+            onCall.Invoke();
+        }
+
+        public virtual void FFeeDownModuleRes(List<UpdateFileInfo> listRes, System.Action<int> onDownEnd) {
+            onDownEnd.Invoke(1);
+        }
+
+        public void FlagMissingLuaFile(string strKey) {
+            if (m_dataFileVersion.dicLuaInfo.ContainsKey(strKey)) {
+                m_dataFileVersion.dicLuaInfo[strKey].md5 = "0";
+            }
+
+            m_dataFileVersion.strCodeVersion = "1";
+
+            m_isAssetlistFileChange = true;
+        }
+
+        public void FlagMissingResFile(string strKey) {
+            if (m_dataFileVersion.dicResInfo.ContainsKey(strKey)) {
+                m_dataFileVersion.dicResInfo[strKey].md5 = "0";
+            }
+
+            m_dataFileVersion.strResVersion = "1";
+
+            m_isAssetlistFileChange = true;
+        }
+        #region inside
+        protected virtual void OnLoad(UpdateFinishCallback callback) {
+            callback.Invoke();
+        }
+
+        protected IEnumerator StartDownModuleRes(List<UpdateFileInfo> listRes, System.Action<int> onDownEnd) {
+            UpdateFileInfo fileInfo = null;
+            var hasNewRes = false;
+
+            for (int i = 0, max = listRes.Count; i < max; i++) {
+                fileInfo = listRes[i];
+
+                if (!m_dataFileVersion.dicResInfo.ContainsKey(fileInfo.name)) {
+                    if (!IsRelativeFileName(fileInfo.name)) {
+                        Debug.LogError("invalid res name:" + fileInfo.name);
+                        onDownEnd(0);
+                        yield break;
+                    }
+
+                    string downloadFilePath = PelviLioResourcePath.FFeeGetServerFilePath(fileInfo.name, fileInfo.md5);
+                    NhABWwwLoader loader = new NhABWwwLoader(downloadFilePath, true);
+                    yield return StartCoroutine(loader.FFeeLoadAsync());
+
+                    if (0 == loader.bytesDownloaded) {
+                        //下载失败
+                        onDownEnd(0);
+                        loader.FFeeUnload(true);
+                        yield break;
+                    }
+
+                    string fileDestination = PelviLioResourcePath.FFeeGetDecompressFilePath(fileInfo.name);
+
+                    PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(fileDestination, loader.bytes);
+                    yield return writeWait;
+
+                    if (!string.IsNullOrEmpty(writeWait.error)) {
+                        onDownEnd(0);
+                        loader.FFeeUnload(true);
+                        yield break;
+                    }
+
+                    hasNewRes = true;
+                    loader.FFeeUnload(true);
+                    fileInfo.location = fileInfo.location | 1;
+                    m_dataFileVersion.dicResInfo.Add(fileInfo.name, fileInfo);
+                    Debug.Log("res load:" + fileInfo.name);
+                }
+            }
+
+            if (hasNewRes) {
+                string fileDestination = PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist");
+                PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(fileDestination, m_dataFileVersion);
+                yield return writeWait;
+
+                if (!string.IsNullOrEmpty(writeWait.error)) {
+                    Debug.LogError("write assetlist error:" + writeWait.error);
+                }
+
+                yield return StartCoroutine(InitAssetMd5Info());
+                yield return StartCoroutine(InitMaifestInfo());
+            }
+
+            onDownEnd(1);
+        }
+
+        protected IEnumerator DeComposeResource() {
+            NhABWwwLoader streamVesLoader = new NhABWwwLoader("version.txt", false);
+            yield return StartCoroutine(streamVesLoader.FFeeLoadAsync(null,0));
+            string strLocalVersion = streamVesLoader.text.Replace("\r\n", string.Empty).Replace("\n", string.Empty);
+            UpdateParmsData.strStreamVes = strLocalVersion;
+            streamVesLoader.FFeeUnload(true);
+            streamVesLoader = null;
+
+            string streamMd5 = PelviLioUpdateUtils.GetMD5(strLocalVersion);
+            string prefsMd5 = PlayerPrefs.GetString("VersionNumber", null);
+
+            if (string.IsNullOrEmpty(prefsMd5) || streamMd5 != prefsMd5 || !PelviLioResourcePath.FFeeExitsLocalFile("assetlist") || !PelviLioResourcePath.FFeeExitsLocalFile("version.txt")) {
+                //释放文件
+                oOppm_updateStateMVo.m_updateState = UpdateState.Uncompress;
+                oOppm_updateStateMVo.m_currentUncompressSize = 0;
+                oOppm_updateStateMVo.m_totalUncompressSize = 1;
+                Debug.Log("first load game!:" + streamMd5 + ":" + prefsMd5 + ":" + PelviLioResourcePath.FFeeExitsLocalFile("assetlist") + ":" + PelviLioResourcePath.FFeeExitsLocalFile("version.txt"));
+
+                PelviLioWaitForDelDirectory waitFor = new PelviLioWaitForDelDirectory(PelviLioResourcePath.FFeeGetDecompressFilePath("luabytes"));
+                yield return waitFor;
+
+                NhABWwwLoader streamLuaLoader = new NhABWwwLoader(luaFileName, false);
+                yield return StartCoroutine(streamLuaLoader.FFeeLoadAsync(null,0));
+                TextAsset[] luaAsset = streamLuaLoader.FFeeLoadAllAssets<TextAsset>();
+
+                oOppm_updateStateMVo.m_totalUncompressSize = luaAsset.Length;
+                m_fltLuaTime = Time.realtimeSinceStartup;
+                PelviLioWaitForCopyLua waitforLuaCopy = new PelviLioWaitForCopyLua(luaAsset, oOppm_updateStateMVo, OnCopyLuaEnd);
+                luaAsset = null;
+
+                streamLuaLoader.FFeeUnload(true);
+                oOppm_updateStateMVo.m_currentUncompressSize = oOppm_updateStateMVo.m_totalUncompressSize;
+
+                NhABWwwLoader streamMd5Loader = new NhABWwwLoader("assetlist", false);
+                yield return StartCoroutine(streamMd5Loader.FFeeLoadAsync(null,0));
+
+                PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("version.txt"), strLocalVersion);
+                yield return writeWait;
+
+                writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), streamMd5Loader.FFeeMainAsset<TextAsset>().bytes);
+                yield return writeWait;
+
+                streamMd5Loader.FFeeUnload(true);
+                streamMd5Loader = null;
+
+                PlayerPrefs.SetString("VersionNumber_", streamMd5);
+            } else {
+                //比对本地文件有无丢失 和 有效性，并进行刷新
+                float tt1 = Time.realtimeSinceStartup;
+                WaitForReadFile fileReader = new WaitForReadFile();
+                fileReader.ReadLocalPathBytes("assetlist");
+                yield return fileReader;
+
+                PelviLioWaitForSerialze<UpdateFileInfoDic> waitforSerial = new PelviLioWaitForSerialze<UpdateFileInfoDic>(fileReader.oOppBytes);
+                yield return waitforSerial;
+                UpdateFileInfoDic dataCacheFile = waitforSerial.tObj;
+
+                fileReader = new WaitForReadFile();
+                fileReader.ReadLocalPathString("version.txt", true, false);
+                string strCacheVersion = fileReader.oOppText;
+
+                if (2f < Time.realtimeSinceStartup - tt1) {
+                    Debug.LogError("DeComposeResource use time too long！1");
+                }
+
+                tt1 = Time.realtimeSinceStartup;
+
+                if (dataCacheFile != null && !string.IsNullOrEmpty(strCacheVersion)) {
+                    FileInfo fileInfo = null;
+
+                    bool hasCodeChange = false;
+                    foreach (KeyValuePair<string, UpdateFileInfo> kvp in dataCacheFile.dicLuaInfo) {
+                        fileInfo = new FileInfo(PelviLioResourcePath.FFeeGetDecompressFilePath(kvp.Value.name));
+                        if (!fileInfo.Exists || fileInfo.Length != kvp.Value.size) {
+                            hasCodeChange = true;
+                            kvp.Value.md5 = "0";
+                        }
+                    }
+
+                    if (hasCodeChange) {
+                        dataCacheFile.strCodeVersion = "1";
+                    }
+
+                    bool hasResChange = false;
+                    foreach (KeyValuePair<string, UpdateFileInfo> kvp in dataCacheFile.dicResInfo) {
+                        if ((kvp.Value.location & 1) == 1) {
+                            fileInfo = new FileInfo(PelviLioResourcePath.FFeeGetDecompressFilePath(kvp.Value.name));
+                            if (!fileInfo.Exists || fileInfo.Length != kvp.Value.size) {
+                                hasResChange = true;
+                                kvp.Value.md5 = "0";
+                            }
+                        }
+                    }
+
+                    if (hasResChange) {
+                        dataCacheFile.strResVersion = "1";
+                    }
+
+                    if (hasCodeChange || hasResChange) {
+                        Debug.Log("local file has change:" + hasCodeChange + "," + hasResChange);
+                        string[] arrCacheVersions = strCacheVersion.Split(':');
+                        strCacheVersion = string.Format("{0}:{1}:{2}:", arrCacheVersions[0], hasResChange ? "1" : arrCacheVersions[1], hasCodeChange ? "1" : arrCacheVersions[2]);
+
+                        PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("version.txt"), strCacheVersion);
+                        yield return writeWait;
+
+                        writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), PelviLioUpdateUtils.SerializeToBytes(dataCacheFile));
+                        yield return writeWait;
+                    } else {
+                        Debug.Log("local file has not change!");
+                    }
+
+                    if (3f < Time.realtimeSinceStartup - tt1) {
+                        Debug.LogError("DeComposeResource use time too long！2");
+                    }
+                } else {
+                    tt1 = Time.realtimeSinceStartup;
+                    NhABWwwLoader streamMd5Loader = new NhABWwwLoader("assetlist", false);
+                    yield return StartCoroutine(streamMd5Loader.FFeeLoadAsync(null,0));
+
+                    PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("version.txt"), strLocalVersion);
+                    yield return writeWait;
+
+                    writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), streamMd5Loader.FFeeMainAsset<TextAsset>().bytes);
+                    yield return writeWait;
+
+                    streamMd5Loader.FFeeUnload(true);
+                    streamMd5Loader = null;
+
+                    if (2f < Time.realtimeSinceStartup - tt1) {
+                        Debug.LogError("DeComposeResource use time too long！3");
+                    }
+                }
+            }
+        }
+
+        private void OnCopyLuaEnd() {
+            if (null != PelviLioActionMono.Instance) {
+                PelviLioActionMono.Instance.AddNextFrameAction(() => {
+                    Debug.Log("copy lua use time:" + (Time.realtimeSinceStartup - m_fltLuaTime));
+                    PlayerPrefs.SetString("VersionNumber", PlayerPrefs.GetString("VersionNumber_"));
+                    PlayerPrefs.Save();
+                });
+            }
+        }
+
+        protected IEnumerator OnCompareVersion(System.Action<int> oncall, bool isFirst) {
+            float tt1 = Time.realtimeSinceStartup;
+            WaitForReadFile fileReader = new WaitForReadFile();
+            fileReader.ReadLocalPathString("version.txt", true, false);
+            string strLocalVersion = fileReader.oOppText;
+
+            if (null == strLocalVersion) {
+                Debug.Log("no find the local version.txt");
+                oncall(-1);
+                yield break;
+            }
+
+            if (1f < Time.realtimeSinceStartup - tt1) {
+                Debug.LogError("OnCompareVersion use too long time! 1");
+            }
+
+            tt1 = Time.realtimeSinceStartup;
+            NhABWwwLoader serverVesLoder = new NhABWwwLoader(PelviLioResourcePath.FFeeGetServerFilePath("version.txt"), true);
+            yield return StartCoroutine(serverVesLoder.FFeeLoadAsync());
+
+            if (6f < Time.realtimeSinceStartup - tt1) {
+                Debug.LogError("OnCompareVersion use too long time! 2:" + (Time.realtimeSinceStartup - tt1));
+            }
+
+            string strServerRes = serverVesLoder.text;
+            serverVesLoder.FFeeUnload(true);
+            serverVesLoder = null;
+
+            if (string.IsNullOrEmpty(strServerRes)) {
+                Debug.Log("no find the server version.txt");
+                oncall(-1);
+                yield break;
+            }
+
+            string[] arrLocalVersions = strLocalVersion.Split(':');
+            string[] arrServerVersions = strServerRes.Split(':');
+            Debug.Log(string.Format("isPre:{0},localV:{1},serverV:{2}", UpdateParmsData.isPreServer, strLocalVersion, strServerRes));
+
+            if (HasNewApp(arrLocalVersions[0], arrServerVersions[0])) {
+                oncall(1); //有新的应用需要下载
+            } else if (arrLocalVersions[1] != arrServerVersions[1]) {
+                oncall(2); //有新资源需要下载
+            } else if ((2 < arrLocalVersions.Length) && (arrLocalVersions[2] != arrServerVersions[2])) {
+                oncall(2); //有代码更新需要下载
+            } else {
+                oncall(0); //无需更新
+            }
+        }
+
+        private static bool IsRelativeFileName(string name) {
+            if (string.IsNullOrEmpty(name) || name.IndexOfAny(Path.GetInvalidPathChars()) >= 0 || Path.IsPathRooted(name)) {
+                return false;
+            }
+
+            foreach (string part in name.Split('/', '\\')) {
+                if (".." == part) {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+        private bool HasNewApp(string strLocalVes, string strServerVes) {
+            bool hasNeedDown = false;
+            string[] arrLocalVersions = strLocalVes.Split('.');
+            string[] arrServerVersions = strServerVes.Split('.');
+            if (int.Parse(arrLocalVersions[0]) < int.Parse(arrServerVersions[0])) {
+                return true;
+            }
+
+            if (int.Parse(arrLocalVersions[1]) < int.Parse(arrServerVersions[1])) {
+                return true;
+            }
+
+            if (int.Parse(arrLocalVersions[2]) < int.Parse(arrServerVersions[2])) {
+                return true;
+            }
+
+            return hasNeedDown;
+        }
+
+        protected IEnumerator InitAssetMd5Info() {
+            WaitForReadFile fileReader = new WaitForReadFile();
+            fileReader.ReadLocalPathBytes("assetlist");
+            yield return fileReader;
+            byte[] objTxtLocal = fileReader.oOppBytes;
+
+            if (objTxtLocal == null || objTxtLocal.Length == 0) {
+                Debug.Log("load local assetList fail!");
+                yield break;
+            }
+
+            PelviLioWaitForSerialze<UpdateFileInfoDic> wairtFor = new PelviLioWaitForSerialze<UpdateFileInfoDic>(objTxtLocal);
+            yield return wairtFor;
+
+            UpdateFileInfoDic dataLocalFile = wairtFor.tObj;
+            if (null != dataLocalFile) {
+                m_dataFileVersion = dataLocalFile;
+
+                UpdateParmsData.strAppVersion = dataLocalFile.strAppVersion;
+                UpdateParmsData.strResVersion = dataLocalFile.strResVersion;
+                UpdateParmsData.strCodeVersion = dataLocalFile.strCodeVersion;
+            } else {
+                Debug.LogError("InitAssetMd5Info error!");
+            }
+        }
+
+        protected IEnumerator InitMaifestInfo() {
+            PelviLioABFileLoader mergeLoader = new PelviLioABFileLoader("mergeConfig");
+            if (PelviLioResourcePath.FFeeExitsLocalFile("mergeConfig")) {
+                yield return StartCoroutine(mergeLoader.FFeeLoadAsync(null,1));
+            } else {
+                yield return StartCoroutine(mergeLoader.FFeeLoadAsync(null,0));
+            }
+
+            PelviLioWaitForSerialze<MergeResConfigB> wairtFor = new PelviLioWaitForSerialze<MergeResConfigB>(mergeLoader.FFeeMainAsset<TextAsset>().bytes);
+            yield return wairtFor;
+
+            var data = wairtFor.tObj;
+            var hasResConfig = false;
+            if (null != data) {
+                m_dicAssetsToAb = data.dicMerge;
+                hasResConfig = data.hasRelfectionRes;
+            } else {
+                Debug.LogError("InitMaifestInfo error!" + wairtFor.error);
+            }
+
+            mergeLoader.FFeeUnload(true);
+
+            byte[] manifestBytes = null;
+            NhABWwwLoader mainfestLoader = new NhABWwwLoader(PelviLioResourcePath.oOppstrManifestFile, false);
+            yield return StartCoroutine(mainfestLoader.FFeeLoadAsync());
+
+            manifestBytes = mainfestLoader.bytes;
+
+            mainfestLoader.FFeeUnload(true);
+
+            if (manifestBytes.Length == 0) {
+                Debug.LogError("load manifest bytes null!");
+            } else {
+
+                PelviLioWaitForSerialze<ResDependeceConfig> waitforSerial = new PelviLioWaitForSerialze<ResDependeceConfig>(manifestBytes);
+                yield return waitforSerial;
+
+                m_abDependeceConfig = waitforSerial.tObj;
+            }
+        }
+
+        protected IEnumerator CompareAssetAndDownload(int intLv = 0) {
+            oOppm_updateStateMVo.m_updateState = UpdateState.CheckUpdate;
+
+            WaitForReadFile fileReader = new WaitForReadFile();
+            fileReader.ReadLocalPathBytes("assetlist");
+            yield return fileReader;
+            byte[] byteMd5Local = fileReader.oOppBytes;
+
+            if (byteMd5Local == null) {
+                Debug.Log("load local assetList fail! 1");
+                yield break;
+            } else if (byteMd5Local.Length == 0) {
+                Debug.Log("load local assetList fail! 2");
+                yield break;
+            }
+
+            Debug.Log("Read local Md5 list!, bytes length:" + byteMd5Local.Length);
+
+
+            NhABWwwLoader serverMd5Loder = new NhABWwwLoader(PelviLioResourcePath.FFeeGetServerFilePath("assetlist"), true);
+            yield return StartCoroutine(serverMd5Loder.FFeeLoadAsync());
+            TextAsset objTxtServer = serverMd5Loder.FFeeMainAsset<TextAsset>();
+
+            if (null == objTxtServer) {
+                oOppm_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
+                Debug.Log("load server assetList fail! 1:" + PelviLioResourcePath.FFeeGetServerFilePath("assetlist"));
+                yield break;
+            } else if (0 == objTxtServer.bytes.Length) {
+                oOppm_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
+                Debug.Log("load server assetList fail! 2:" + PelviLioResourcePath.FFeeGetServerFilePath("assetlist"));
+                yield break;
+            }
+
+            Debug.Log("Read server Md5 list!, bytes length:" + objTxtServer.bytes.Length);
+
+            byte[] byteMd5Server = objTxtServer.bytes;
+            objTxtServer = null;
+            serverMd5Loder.FFeeUnload(true);
+            serverMd5Loder = null;
+
+
+            NhABWwwLoader serverVesLoder = new NhABWwwLoader(PelviLioResourcePath.FFeeGetServerFilePath("version.txt"), true);
+            yield return StartCoroutine(serverVesLoder.FFeeLoadAsync());
+            string strServerVes = serverVesLoder.text;
+            serverVesLoder.FFeeUnload(true);
+            serverVesLoder = null;
+
+            if (string.IsNullOrEmpty(strServerVes)) {
+                oOppm_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
+                Debug.Log("load server version.txt fail!");
+                yield break;
+            }
+
+            PelviLioWaitForSerialze<UpdateFileInfoDic> waitforSerial = new PelviLioWaitForSerialze<UpdateFileInfoDic>(byteMd5Local);
+            yield return waitforSerial;
+
+            UpdateFileInfoDic dataLocalFile = waitforSerial.tObj;
+
+            waitforSerial = new PelviLioWaitForSerialze<UpdateFileInfoDic>(byteMd5Server);
+            yield return waitforSerial;
+
+            UpdateFileInfoDic dataServerFile = waitforSerial.tObj;
+
+            if (dataLocalFile == null || dataServerFile == null) {
+                Debug.Log("assetlist data unserial error!" + dataLocalFile + ":" + dataServerFile);
+                yield break;
+            }
+
+            oOppm_updateStateMVo.m_totalUpdateSize = 0;
+            PelviLioWaitForGetDownList waitforGetDownlist = new PelviLioWaitForGetDownList(dataLocalFile.strResVersion, dataServerFile.strResVersion, dataLocalFile.dicResInfo, dataServerFile.dicResInfo, m_dataFileVersion.dicResInfo);
+            yield return waitforGetDownlist;
+
+            List<UpdateFileInfo> downResList = waitforGetDownlist.oOppdownList;
+            oOppm_updateStateMVo.m_totalUpdateSize += waitforGetDownlist.oOppsize;
+
+            waitforGetDownlist = new PelviLioWaitForGetDownList(dataLocalFile.strCodeVersion, dataServerFile.strCodeVersion, dataLocalFile.dicLuaInfo, dataServerFile.dicLuaInfo, m_dataFileVersion.dicLuaInfo);
+            yield return waitforGetDownlist;
+
+            List<UpdateFileInfo> downLuaList = waitforGetDownlist.oOppdownList;
+            oOppm_updateStateMVo.m_totalUpdateSize += waitforGetDownlist.oOppsize;
+
+            if (!PelviLioPlatformIterface.Instance.IsEnoughFreeDisk(oOppm_updateStateMVo.m_totalUpdateSize)) {
+                oOppm_updateStateMVo.m_updateState = UpdateState.NoFreeSpace;
+                yield break;
+            }
+
+
+            //开始下载
+            oOppm_updateStateMVo.m_updateState = UpdateState.Updating;
+            oOppm_updateStateMVo.m_totalUpdateCount = downResList.Count + downLuaList.Count;
+            oOppm_updateStateMVo.m_currentUpdateCount = 0;
+            oOppm_updateStateMVo.m_currentUpdateSize = 0;
+
+            m_dataFileVersion.strAppVersion = dataLocalFile.strAppVersion;
+            m_dataFileVersion.strResVersion = dataLocalFile.strResVersion;
+            m_dataFileVersion.strCodeVersion = dataLocalFile.strCodeVersion;
+            var hasFailLoad = false;
+            if (0 < downResList.Count) {
+                Debug.Log(dataLocalFile.strResVersion + ": " + dataServerFile.strResVersion + " file num1:" + downResList.Count);
+                PelviLioDownResHelper downHelper = new PelviLioDownResHelper(this, m_dataFileVersion, downResList, OnDownProcess);
+                yield return downHelper;
+
+                if (downHelper.oOpplistFail.Count == 0) {
+                    m_dataFileVersion.strResVersion = dataServerFile.strResVersion;
+                } else {
+                    hasFailLoad = true;
+                    Debug.LogError("load res end, fail file num:" + downHelper.oOpplistFail.Count);
+                }
+            }
+
+            if (0 < downLuaList.Count) {
+                Debug.Log(dataLocalFile.strCodeVersion + ": " + dataServerFile.strCodeVersion + " file num2:" + downLuaList.Count);
+                PelviLioDownResHelper downHelper = new PelviLioDownResHelper(this, m_dataFileVersion, downLuaList, OnDownProcess);
+                yield return downHelper;
+
+                if (downHelper.oOpplistFail.Count == 0) {
+                    m_dataFileVersion.strCodeVersion = dataServerFile.strCodeVersion;
+                } else {
+                    hasFailLoad = true;
+                    Debug.LogError("load lua end, fail file num:" + downHelper.oOpplistFail.Count);
+                }
+            }
+
+
+            if (0 == oOppm_updateStateMVo.m_totalUpdateCount) {
+                Debug.Log("no down!");
+            }
+
+            PelviLioWaitForFileWrite writeWaitVes = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), m_dataFileVersion);
+            yield return writeWaitVes;
+
+            if (!string.IsNullOrEmpty(writeWaitVes.error)) {
+                Debug.Log("write assetlist failed!2");
+            }
+
+            if (!hasFailLoad) {
+                writeWaitVes = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("version.txt"), strServerVes);
+                yield return writeWaitVes;
+
+                if (!string.IsNullOrEmpty(writeWaitVes.error)) {
+                    Debug.Log("write version failed!3");
+                }
+            } else {
+                oOppm_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
+            }
+
+            UpdateParmsData.strResVersion = m_dataFileVersion.strResVersion;
+            UpdateParmsData.strCodeVersion = m_dataFileVersion.strCodeVersion;
+            UpdateParmsData.strAppVersion = m_dataFileVersion.strAppVersion;
+        }
+
+        private void OnDownProcess(int intNum, int intHasDown, UpdateFileInfo file) {
+            oOppm_updateStateMVo.m_currentUpdateCount += intNum;
+            oOppm_updateStateMVo.m_currentUpdateSize += file.size;
+        }
+
+        private IEnumerator SaveAssetListFile() {
+            PelviLioWaitForFileWrite writeWaitVes = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), m_dataFileVersion);
+            yield return writeWaitVes;
+        }
+        #endregion
+
+        #region out
+        public int FFeeGetResLocation(string abName) {
+            if (m_dataFileVersion.dicResInfo.ContainsKey(abName)) {
+                return m_dataFileVersion.dicResInfo[abName].location & 1;
+            } else if (PelviLioResourcePath.FFeeExitsLocalFile(abName)) {
+                return 1;
+            } else if (0 == m_dataFileVersion.dicResInfo.Count) {
+                return 0;
+            } else {
+                return 1;
+            }
+        }
+
+        public void FFeeGetAbName(string path, out string abName, out string assetName) {
+            assetName = null;
+
+            if (m_dicAssetsToAb.ContainsKey(path)) {
+                MergeBundleConfigBVo bundleVo = m_dicAssetsToAb[path];
+
+                abName = bundleVo.strBundle;
+                assetName = bundleVo.strAssetName;
+            } else {
+                abName = path.ToLower();
+            }
+        }
+
+        public string FFeeGetResReflPath(string abName) {
+            return abName;
+        }
+
+        public string[] FFeeGetAllDependencies(string strBundleName) {
+            if ("uipb/update" == strBundleName) {
+                return new[] { "font/fontsimhei", "shader/shaderobj", "uiatlasb/atlaslogin" };
+            }
+            return m_abDependeceConfig.GetAllDependence(strBundleName);
+        }
+        #endregion
+    }
+}
