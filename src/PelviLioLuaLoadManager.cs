@@ -4,7 +4,7 @@ using LuaInterface;
 using Soldevio.Resource;
 
 
-using Debug = Debugger; namespace Soldevio.Core
+using Debug = LuaInterface.Debugger; namespace Soldevio.Core
 {
     public class PelviLioLuaLoadManager : MonoBehaviour
     {

@@ -5,7 +5,7 @@ using System.IO;
 using System;
 using System.Collections.Generic;
 
-using Debug = Debugger; 
+using Debug = LuaInterface.Debugger; 
 namespace Soldevio.Core
 {
     public class PelviLioLuaFileLoader : LuaFileUtils

@@ -3,7 +3,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Soldevio.SDK;
 using Soldevio.Resource;
-using Debugger;
 
 namespace Soldevio.Core
 {
@@ -33,7 +32,7 @@ namespace Soldevio.Core
 		/// <param name="msg"></param>
 		public static void PrintLog(string msg)
 		{
-            Debugger.BuglyAgent.PrintLog(Debugger.LogSeverity.LogError, msg);
+            BuglyAgent.PrintLog(LogSeverity.LogError, msg);
 		}
 
 		public static string GetMD5(string str1)

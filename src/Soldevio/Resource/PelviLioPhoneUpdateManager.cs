@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System;
 using Soldevio.Core;
 using LitJson;
-using Debugger;
 
 namespace Soldevio.Resource
 {

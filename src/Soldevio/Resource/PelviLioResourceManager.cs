@@ -279,7 +279,7 @@ namespace Soldevio.Resource
             }
             listRequest.Add(requestVo);
 
-            if (PelviLioAssetBundleLoader.PelviLioLoadState.Init == loader.oOpploadState)   //未加载
+            if (PelviLioAssetBundleLoader.PelviLioLoadState.None == loader.oOpploadState)   //未加载
             {
                 if (m_intCurLoadCount > intLoaderLimit)     //超出请求上限
                 {
@@ -365,7 +365,7 @@ namespace Soldevio.Resource
                 loader.listDeps.Add(loaderDep);
                 
                 loaderHelper.AppendLoader(loaderDep);
-                if(PelviLioAssetBundleLoader.PelviLioLoadState.Init == loaderDep.oOpploadState)
+                if(PelviLioAssetBundleLoader.PelviLioLoadState.None == loaderDep.oOpploadState)
                 {
                     StartCoroutine(loaderDep.FFeeLoadAsync());
                 }

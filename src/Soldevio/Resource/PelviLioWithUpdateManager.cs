@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using Soldevio.Core;
 using LitJson;
-using Debugger;
 
 namespace Soldevio.Resource
 {
@@ -17,7 +16,7 @@ namespace Soldevio.Resource
             StartCoroutine(OnCompareVersion(oncall, isFirst));
         }
 
-        protected override IEnumerator OnStartUpdate(PelviLioPhoneUpdateManager.UpdateFinishCallback callback)
+        protected override IEnumerator OnStartUpdate(UpdateFinishCallback callback)
         {
             yield return StartCoroutine(RequestCdnInfo());
             yield return StartCoroutine(DeComposeResource());
@@ -188,19 +187,19 @@ namespace Soldevio.Resource
                 case RuntimePlatform.Android:
                     {
                         strUrl = string.Format("{0}?type={1}&channel={2}&channel_id={3}&test={4}&ver={5}",
-                            strUrl, "android", UpdateParmsData.strGameChanneld, UpdateParmsData.strChanneld, UpdateParmsData.isInWhiteList || UpdateParmsData.versionType == EnumVersionType.Release ? 1 : 0, strVersion);
+                            strUrl, "android", UpdateParmsData.strGameChanneld, UpdateParmsData.strChanneld, UpdateParmsData.isInWhiteList || UpdateParmsData.versionType == VersionType.ReleaseFTP ? 1 : 0, strVersion);
                     }
                     break;
                 case RuntimePlatform.IPhonePlayer:
                     {
                         strUrl = string.Format("{0}?type={1}&channel={2}&channel_id={3}&test={4}&ver={5}",
-                            strUrl, "ios", UpdateParmsData.strGameChanneld, UpdateParmsData.strChanneld, UpdateParmsData.isInWhiteList || UpdateParmsData.versionType == EnumVersionType.Release ? 1 : 0, strVersion);
+                            strUrl, "ios", UpdateParmsData.strGameChanneld, UpdateParmsData.strChanneld, UpdateParmsData.isInWhiteList || UpdateParmsData.versionType == VersionType.ReleaseFTP ? 1 : 0, strVersion);
                     }
                     break;
                 default:
                     {
                         strUrl = string.Format("{0}?type={1}&channel={2}&test={3}&ver={4}",
-                            strUrl, "exe", UpdateParmsData.strGameChanneld, UpdateParmsData.isInWhiteList || UpdateParmsData.versionType == EnumVersionType.Release ? 1 : 0, strVersion);
+                            strUrl, "exe", UpdateParmsData.strGameChanneld, UpdateParmsData.isInWhiteList || UpdateParmsData.versionType == VersionType.ReleaseFTP ? 1 : 0, strVersion);
                     }
                     break;
             }

@@ -121,7 +121,7 @@ namespace Soldevio.Resource
                     strVesType = cfgs[2];
                     strChangeGame = cfgs[3];
                     strLoginWay = cfgs[4];
-                    AppDefConfig.updateAppType = ("2" == cfgs[5]) ? AppDefConfig.UpdateAppType.JumpUrl : AppDefConfig.UpdateAppType.DownApp;
+                    AppDefConfig.updateAppType = ("2" == cfgs[5]) ? AppDefConfig.UpdateAppType.GotoStore : AppDefConfig.UpdateAppType.DownApp;
                 }
                 else if (Application.platform == RuntimePlatform.IPhonePlayer)
                 {

@@ -272,24 +272,4 @@ namespace Soldevio.Resource
             Application.Quit();
         }
     }
-
-    public class NhLoaderRequestVo
-    {
-        public string strAssetName;
-        public ResourceCallback onAssetsCall;
-        public PelviLioAssetBundleLoader.OnLoaderLoaded onLoaderCall;
-        public System.Object parms;
-        public NhLoaderRequestVo(string strName, ResourceCallback onCall, System.Object parms)
-        {
-            strAssetName = strName;
-            this.parms = parms;
-            onAssetsCall = onCall;
-        }
-        public NhLoaderRequestVo(string strName, PelviLioAssetBundleLoader.OnLoaderLoaded onCall, System.Object parms)
-        {
-            strAssetName = strName;
-            this.parms = parms;
-            onLoaderCall = onCall;
-        }
-    }
 }

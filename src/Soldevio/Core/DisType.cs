@@ -1,0 +1,9 @@
+namespace Soldevio.Core
+{
+	public enum DisType
+	{
+		Exception,
+		Disconnect,
+		ConnectTimeOut
+	}
+}

@@ -1,0 +1,4 @@
+namespace Soldevio.Core
+{
+	public delegate void HttpCallback(bool isSus, string text);
+}

@@ -1,0 +1,10 @@
+namespace Soldevio.Core
+{
+    public class PelviLioLoginData
+    {
+        public float strTime;
+        public string strMessage;
+        public string strStack;
+        public string result;
+    }
+}

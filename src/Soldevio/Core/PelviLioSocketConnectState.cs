@@ -1,0 +1,11 @@
+namespace Soldevio.Core
+{
+	public enum PelviLioSocketConnectState
+	{
+		OffLine,
+		Connnecting,
+		Connected,
+		ConnectFail,
+		Disconnect
+	}
+}

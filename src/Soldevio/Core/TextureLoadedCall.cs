@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace Soldevio.Core
+{
+	public delegate void TextureLoadedCall(Texture tex);
+}

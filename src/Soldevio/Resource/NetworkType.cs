@@ -1,0 +1,8 @@
+namespace Soldevio.Resource
+{
+    public enum NetworkType
+    {
+        LAN,
+        WAN
+    }
+}

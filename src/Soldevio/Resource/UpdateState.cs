@@ -1,0 +1,17 @@
+namespace Soldevio.Resource
+{
+    public enum UpdateState
+    {
+        Start,
+        Connecting,
+        Uncompress,
+        CheckUpdate,
+        Updating,
+        UpdateFailed,
+        NoFreeSpace,
+        StartDownApp,
+        DownAppUpdating,
+        DownAppEnd,
+        End
+    }
+}

@@ -1,0 +1,11 @@
+namespace Soldevio.Resource
+{
+    public enum VersionType
+    {
+        ReleaseFTP,
+        ReleaseCDN,
+        CopyRight,
+        Stable,
+        Debug
+    }
+}
