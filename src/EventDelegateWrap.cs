@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class EventDelegateWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(EventDelegate), typeof(System.Object));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class TweenAlphaWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(TweenAlpha), typeof(UITweener));
+		L.EndClass();
+	}
+}

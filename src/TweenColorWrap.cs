@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class TweenColorWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(TweenColor), typeof(UITweener));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class TweenPositionWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(TweenPosition), typeof(UITweener));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class TweenRotationWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(TweenRotation), typeof(UITweener));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class TweenScaleWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(TweenScale), typeof(UITweener));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class TweenWidthWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(TweenWidth), typeof(UITweener));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class TypewriterEffectWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(TypewriterEffect), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

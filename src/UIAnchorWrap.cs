@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIAnchorWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIAnchor), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIAtlasWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIAtlas), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIBasicSpriteWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIBasicSprite), typeof(UIWidget));
+		L.EndClass();
+	}
+}

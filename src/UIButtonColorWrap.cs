@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIButtonColorWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIButtonColor), typeof(UIWidgetContainer));
+		L.EndClass();
+	}
+}

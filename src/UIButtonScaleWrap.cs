@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIButtonScaleWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIButtonScale), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

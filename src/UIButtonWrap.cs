@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIButtonWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIButton), typeof(UIButtonColor));
+		L.EndClass();
+	}
+}

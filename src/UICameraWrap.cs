@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UICameraWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UICamera), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

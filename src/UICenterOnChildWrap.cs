@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UICenterOnChildWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UICenterOnChild), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIDragScrollViewWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIDragScrollView), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIDraggableCameraWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIDraggableCamera), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

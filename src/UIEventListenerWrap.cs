@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIEventListenerWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIEventListener), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

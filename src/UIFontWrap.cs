@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIFontWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIFont), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UILabelWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UILabel), typeof(UIWidget));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIPanelWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIPanel), typeof(UIRect));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIPlayTweenWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIPlayTween), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIRectWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIRect), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

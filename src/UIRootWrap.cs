@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIRootWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIRoot), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIScrollBarWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIScrollBar), typeof(UISlider));
+		L.EndClass();
+	}
+}

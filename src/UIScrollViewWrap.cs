@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIScrollViewWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIScrollView), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

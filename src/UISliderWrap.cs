@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UISliderWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UISlider), typeof(UIProgressBar));
+		L.EndClass();
+	}
+}

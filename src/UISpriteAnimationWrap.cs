@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UISpriteAnimationWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UISpriteAnimation), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UISpriteWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UISprite), typeof(UIBasicSprite));
+		L.EndClass();
+	}
+}

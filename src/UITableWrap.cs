@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UITableWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UITable), typeof(UIWidgetContainer));
+		L.EndClass();
+	}
+}

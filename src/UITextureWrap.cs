@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UITextureWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UITexture), typeof(UIBasicSprite));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UITweenerWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UITweener), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIViewportWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIViewport), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIWidgetContainerWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIWidgetContainer), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

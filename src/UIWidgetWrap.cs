@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIWidgetWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIWidget), typeof(UIRect));
+		L.EndClass();
+	}
+}

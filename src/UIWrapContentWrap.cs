@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UIWrapContentWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UIWrapContent), typeof(UnityEngine.MonoBehaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_AnimationClipWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.AnimationClip), typeof(UnityEngine.Motion));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_AnimationStateWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.AnimationState), typeof(UnityEngine.TrackedReference));
+		L.EndClass();
+	}
+}

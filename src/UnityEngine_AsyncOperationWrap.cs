@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_AsyncOperationWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.AsyncOperation), typeof(UnityEngine.YieldInstruction));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_AudioClipWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.AudioClip), typeof(UnityEngine.Object));
+		L.EndClass();
+	}
+}

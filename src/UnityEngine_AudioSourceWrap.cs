@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_AudioSourceWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.AudioSource), typeof(UnityEngine.Behaviour));
+		L.EndClass();
+	}
+}

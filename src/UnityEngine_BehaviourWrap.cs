@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_BehaviourWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Behaviour), typeof(UnityEngine.Component));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_CameraWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Camera), typeof(UnityEngine.Behaviour));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_ComponentWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Component), typeof(UnityEngine.Object));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_GameObjectWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.GameObject), typeof(UnityEngine.Object));
+		L.EndClass();
+	}
+}

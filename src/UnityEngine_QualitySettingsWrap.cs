@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_QualitySettingsWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.QualitySettings), typeof(UnityEngine.Object));
+		L.EndClass();
+	}
+}

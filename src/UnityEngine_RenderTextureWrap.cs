@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_RenderTextureWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.RenderTexture), typeof(UnityEngine.Texture));
+		L.EndClass();
+	}
+}

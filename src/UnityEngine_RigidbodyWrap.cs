@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_RigidbodyWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Rigidbody), typeof(UnityEngine.Component));
+		L.EndClass();
+	}
+}

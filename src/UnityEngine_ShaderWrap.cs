@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_ShaderWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Shader), typeof(UnityEngine.Object));
+		L.EndClass();
+	}
+}

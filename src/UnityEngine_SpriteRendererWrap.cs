@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_SpriteRendererWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.SpriteRenderer), typeof(UnityEngine.Renderer));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_Texture2DWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Texture2D), typeof(UnityEngine.Texture));
+		L.EndClass();
+	}
+}

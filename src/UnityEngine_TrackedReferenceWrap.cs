@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_TrackedReferenceWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.TrackedReference), typeof(System.Object));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_TransformWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.Transform), typeof(UnityEngine.Component));
+		L.EndClass();
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+using LuaInterface;
+
+public class UnityEngine_WWWWrap
+{
+	public static void Register(LuaState L)
+	{
+		L.BeginClass(typeof(UnityEngine.WWW), typeof(UnityEngine.CustomYieldInstruction));
+		L.EndClass();
+	}
+}
