@@ -439,11 +439,12 @@ namespace LuaInterface
         static int DelegateCall(IntPtr L)
         {
             Delegate d = (Delegate)ToLua.CheckObject(L, 1, typeof(Delegate));
-            var ps = d.Method.GetParameters();
+            var invoke = d.GetType().GetMethod("Invoke");
+            var ps = invoke.GetParameters();
             object[] args = new object[ps.Length];
             for (int i = 0; i < ps.Length; i++) args[i] = ToLua.ToObjectOfType(L, i + 2, ps[i].ParameterType);
             object ret = d.DynamicInvoke(args);
-            if (d.Method.ReturnType == typeof(void)) return 0;
+            if (invoke.ReturnType == typeof(void)) return 0;
             ToLua.Push(L, ret);
             return 1;
         }
