@@ -383,6 +383,8 @@ public class NxScrollPage : MonoBehaviour
         UIEventListener.Get(dragArear).onDrag = OnDrag;
         UIEventListener.Get(dragArear).onDragStart = OnDragStart;
         UIEventListener.Get(dragArear).onDragEnd = OnDragEnd;
+        UIEventListener.Get(dragArear).onPress = OnPress;
+        UIEventListener.Get(dragArear).onClick = OnClick;
         OnAwake();
     }
     public void Start()

@@ -16,7 +16,12 @@ public sealed class BuglyAgent
         mLogCallback = handler;
         if (mHooked) return;
         mHooked = true;
-        Application.logMessageReceived += (c, s, t) => { LogCallbackDelegate h = mLogCallback; if (h != null) h(c, s, t); };
+        Application.logMessageReceived += (c, s, t) =>
+        {
+            LogCallbackDelegate h = mLogCallback;
+            try { if (h != null) h(c, s, t); }
+            catch (Exception e) { Console.WriteLine("[Bugly] log callback failed: " + e.Message); } // as Unity: never back into the logging call
+        };
     }
 
     public static void PrintLog(LogSeverity level, string format, params object[] args)

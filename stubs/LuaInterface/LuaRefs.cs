@@ -77,7 +77,6 @@ namespace LuaInterface
         public void PushValue<T>(T o) where T : struct { ToLua.Push(luaState.L, (object)o); }
         public void PushGeneric<T>(T o) { StackTraits<T>.Push(luaState.L, o); }
         public void PushArgs(object[] args) { if (args != null) foreach (object o in args) Push(o); }
-        public void PushByteBuffer(byte[] b) { Push(b); }
 
         public double CheckNumber() { return LuaDLL.luaL_checknumber(luaState.L, ++retPos); }
         public bool CheckBoolean() { return LuaDLL.luaL_checkboolean(luaState.L, ++retPos); }

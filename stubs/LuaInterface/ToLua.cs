@@ -25,7 +25,6 @@ namespace LuaInterface
                 case TypeCode.Int32: case TypeCode.UInt32: case TypeCode.Single: case TypeCode.Double: case TypeCode.Decimal:
                     if (!(o is Enum)) { LuaDLL.lua_pushnumber(L, Convert.ToDouble(o)); return; } break;
             }
-            if (o is byte[]) { LuaDLL.lua_pushbytes(L, (byte[])o); return; }
             if (o is LuaBaseRef) { ((LuaBaseRef)o).PushRef(L); return; }
             if (o is Vector3) { Vector3 v = (Vector3)o; PushLuaValue(L, "Vector3", "x", v.x, "y", v.y, "z", v.z); return; }
             if (o is Vector2) { Vector2 v = (Vector2)o; PushLuaValue(L, "Vector2", "x", v.x, "y", v.y); return; }
@@ -100,12 +99,11 @@ namespace LuaInterface
             else if (t.IsInstanceOfType(o)) return o;
             else if (o is double)
             {
-                if (t.IsEnum) return Enum.ToObject(t, (long)(double)o);
                 if (t.IsPrimitive && t != typeof(bool)) return Convert.ChangeType(o, t);
                 if (t == typeof(string)) return LuaDLL.lua_tostring(L, pos);
             }
             throw new LuaException(string.Format("bad argument #{0} ({1} expected, got {2})", pos, t.FullName,
-                o == null ? LuaDLL.TypeName(L, pos) : o.GetType().FullName));
+                lt == (int)LuaTypes.LUA_TUSERDATA && o != null ? o.GetType().FullName : LuaDLL.TypeName(L, pos)));
         }
 
         public static object CheckObject(IntPtr L, int pos, System.Type t) { return ToObjectOfType(L, pos, t); }

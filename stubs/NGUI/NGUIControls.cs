@@ -100,6 +100,7 @@ public class UICamera : MonoBehaviour
     {
         MouseOrTouch t = Touch();
         t.lastPos = t.pos; t.pos = pos; t.delta = pos - t.lastPos; t.current = go;
+        Input.SetMousePosition(pos);
         hoveredObject = go;
         if (pressed)
         {
@@ -132,6 +133,7 @@ public class UICamera : MonoBehaviour
         MouseOrTouch t = Touch();
         if (t.pressed == null) t.pressed = go;
         t.lastPos = t.pos; t.pos += delta; t.delta = delta; t.totalDelta += delta; t.current = go;
+        Input.SetMousePosition(t.pos);
         isDragging = true;
         if (!t.dragStarted)
         {

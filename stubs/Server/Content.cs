@@ -49,15 +49,16 @@ static class Content
         return table;
     }
 
-    // What the server serves under /Android/: the folder's files, plus assetlist and assetlistdown made from them.
-    public static Dictionary<string, byte[]> CdnFiles(string dir)
+    // What the server serves under /Android/ (made at each request, so it follows the folder): its files, plus assetlist and assetlistdown made from them.
+    public static Dictionary<string, byte[]> CdnFiles(string dir, bool print)
     {
         var files = new Dictionary<string, byte[]>();
-        if (!File.Exists(Path.Combine(dir, "version.txt"))) { Console.WriteLine("no version.txt in CDN folder " + dir); return files; }
+        if (!File.Exists(Path.Combine(dir, "version.txt"))) { if (print) Console.WriteLine("no version.txt in CDN folder " + dir); return files; }
         UpdateFileInfoDic t = Table(dir, files);
         files["version.txt"] = File.ReadAllBytes(Path.Combine(dir, "version.txt"));
         files["assetlist"] = Bundle("assetlist", Proto(t));
         files["assetlistdown"] = Bundle("assetlistdown", Proto(new UpdateFileInfoList { listResDown = t.dicResInfo.Values.ToList() }));
+        if (!print) return files;
         Console.WriteLine("CDN version " + t.strAppVersion + ":" + t.strResVersion + ":" + t.strCodeVersion);
         foreach (UpdateFileInfo e in t.dicResInfo.Values.Concat(t.dicLuaInfo.Values))
             Console.WriteLine("  " + e.name + " md5 " + e.md5 + " size " + e.size + " location " + e.location);
@@ -85,8 +86,10 @@ static class Content
     static IEnumerable<string[]> Lines(string file) => File.ReadAllLines(file)
         .Select(l => l.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries)).Where(w => w.Length > 0 && !w[0].StartsWith("#"));
 
+    // Unchanged content keeps its file (and time), so the bundles made from it stay the same bytes, hence the same md5.
     static void Write(string file, byte[] bytes)
     {
+        if (File.Exists(file) && File.ReadAllBytes(file).SequenceEqual(bytes)) return;
         Directory.CreateDirectory(Path.GetDirectoryName(file));
         File.WriteAllBytes(file, bytes);
         Console.WriteLine("wrote " + file + " (" + bytes.Length + " bytes)");

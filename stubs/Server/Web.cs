@@ -13,7 +13,6 @@ class Web
     readonly HttpListener listener = new HttpListener();
     readonly string root, cdnDir, apkFile, logFile;
     readonly string[] whitelist;
-    Dictionary<string, byte[]> cdn;
 
     public Web(int port, string cdnDir, string apkFile, string logFile, string whitelist)
     {
@@ -25,10 +24,10 @@ class Web
 
     public void Start()
     {
-        cdn = Content.CdnFiles(cdnDir);
+        int files = Content.CdnFiles(cdnDir, true).Count;
         listener.Start();
         new Thread(() => { while (true) { var c = listener.GetContext(); ThreadPool.QueueUserWorkItem(_ => Handle(c)); } }) { IsBackground = true }.Start();
-        Console.WriteLine("HTTP on " + root + "/  CDN folder " + Path.GetFullPath(cdnDir) + " (" + cdn.Count + " files)  APK " + apkFile);
+        Console.WriteLine("HTTP on " + root + "/  CDN folder " + Path.GetFullPath(cdnDir) + " (" + files + " files)  APK " + apkFile);
     }
 
     void Handle(HttpListenerContext c)
@@ -43,7 +42,7 @@ class Web
             if (path == "/list.php") Send(c, RequestInfo(body));
             else if (path == "/whitelist.php") Send(c, JsonMapper.ToJson(whitelist));
             else if (path == "/cdn.php") Send(c, CdnInfo());
-            else if (path.StartsWith("/Android/") && cdn.TryGetValue(path.Substring(9), out var file)) Send(c, file);
+            else if (path.StartsWith("/Android/") && Content.CdnFiles(cdnDir, false).TryGetValue(path.Substring(9), out var file)) Send(c, file);
             else if (path == "/apk/game.apk") Apk(c);
             else if (path == "/user/log_client.php") { Log(body); Send(c, "ok"); }
             else { Console.WriteLine("  404"); c.Response.StatusCode = 404; c.Response.Close(); }

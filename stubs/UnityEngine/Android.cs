@@ -1,4 +1,5 @@
-// Stand-in for Unity's UnityEngine: AndroidJavaObject/AndroidJavaClass, a device stand-in that logs each call and answers plausibly.
+// Stand-in for Unity's UnityEngine: AndroidJavaObject/AndroidJavaClass, a device stand-in that logs each call and answers the ones the code makes
+// (sdk info, free disk, clipboard, keyboard, uuid, intents); a method the device lacks answers "".
 using System;
 using System.IO;
 using System.Linq;
@@ -22,8 +23,9 @@ namespace UnityEngine
                     case "getSdkInfo": r = "{\"game_channel_id\":\"\",\"channel_id\":\"4\",\"game_id\":\"\"}"; break;
                     case "getKeyboardHeight": r = "{\"height\":0}"; break;
                     case "getUUID": r = SystemInfo.deviceUniqueIdentifier; break;
+                    case "getTextFromClipboard": r = GUIUtility.systemCopyBuffer; break;
                     case "GetFreeDiskSpace": r = FreeBytes(args.Length > 0 ? args[0] as string : null).ToString(); break;
-                    default: r = m; break;
+                    default: r = ""; break;
                 }
             else if (t == typeof(int)) r = m == "FLAG_ACTIVITY_NEW_TASK" ? 0x10000000 : 0;
             else if (t == typeof(long)) r = m.IndexOf("Free", StringComparison.OrdinalIgnoreCase) >= 0 ? FreeBytes(null) : 0L;
@@ -37,7 +39,11 @@ namespace UnityEngine
             try { return new DriveInfo(Path.GetPathRoot(Path.GetFullPath(path ?? Application.persistentDataPath))).AvailableFreeSpace; }
             catch { return 64L << 30; }
         }
-        public void Call(string method, params object[] args) => Log(method, args, null);
+        public void Call(string method, params object[] args)
+        {
+            if (method == "copyTextToClipboard" && args.Length > 0) GUIUtility.systemCopyBuffer = args[0] as string ?? "";
+            Log(method, args, null);
+        }
         public T Call<T>(string method, params object[] args) => Answer<T>(method, args);
         public void CallStatic(string method, params object[] args) => Log(method, args, null);
         public T CallStatic<T>(string method, params object[] args) => Answer<T>(method, args);

@@ -192,7 +192,7 @@ namespace Soldevio.Core
             UIPanelStatic = false;
         }
 
-        public static PelviLioSpineClip Set(GameObject gameObject, string strShader = "nx_clip", string strShader2 = "Spine/SkeletonClip")
+        public static PelviLioSpineClip Set(GameObject gameObject, string strShader = "SkeletonClip", string strShader2 = "Spine/SkeletonClip")
         {
             oOppm_strClipShader = strShader;
             oOppm_strClipShader2 = strShader2;
