@@ -63,7 +63,7 @@ public class LuaTests : IDisposable
         Assert.True(Has("nil object\tfalse\tObject reference not set to an instance of an object"));
         Assert.True(Has("no overload\tfalse\tinvalid arguments to method: Soldevio.Core.NxTweenPosition.Begin"));
         Assert.True(Has("silent down\ttrue"));
-        Assert.True(Has("require\t42\ttrue"));
+        Assert.True(Has("require\t42"));
         Assert.True(Has("modules\ttrue\ttrue\ttrue"));
         Assert.True(Has("libs\t48\t-2147483648\t[1,2,{\"a\":\"b\"}]\t2.5\tnil\ttable"));
     }

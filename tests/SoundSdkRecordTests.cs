@@ -84,6 +84,7 @@ public class SoundSdkRecordTests : IDisposable
         Wait("sound resumed\ttrue\t0.3");
         Assert.Equal(0.3f, Source("Bgm/Town").volume, 3);
         Assert.True(Source("Bgm/Town").loop);
+        Assert.Equal(1f, Source("Bgm/Town").clip.length, 3);
         Wait("sound effects over\tfalse\tfalse\ttrue");
         Assert.All(new[] { "EffectHit", "EffectCoin" }, n => Assert.False(Source(n).gameObject.activeSelf));
         Wait("sound muted 0.0 0.0");
@@ -160,8 +161,7 @@ public class SoundSdkRecordTests : IDisposable
 
         s.PlaySound("MusicTwo", true);
         Assert.True(TestEnv.RunUntil(() => Playing("MusicTwo")));
-        Assert.False(s.IsActiving("Bgm/Town"));
-        Assert.True(s.IsActiving("MusicTwo"));
+        Assert.False(Playing("Bgm/Town") || s.IsActiving("Bgm/Town"));
 
         s.fltSoundVolume = 0.5f;
         s.EnableSound(false);

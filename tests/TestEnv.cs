@@ -9,7 +9,7 @@ public static class TestEnv
     public static readonly List<string> Logs = new List<string>();
     static bool hooked;
 
-    public static string Fresh(string platform = "WindowsPlayer", float frameDelta = 0.25f)
+    public static string Fresh(string platform = "LinuxPlayer", float frameDelta = 0.25f)
     {
         EngineLoop.Reset();
         EngineLoop.FrameDelta = frameDelta;
@@ -17,6 +17,8 @@ public static class TestEnv
         Environment.SetEnvironmentVariable("UNITY_PLATFORM", platform);
         Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", persistent);
         PlayerPrefs.DeleteAll();
+        PlayerPrefs.SetString("strIp", "127.0.0.1"); // the client-error upload's setting: this machine, a closed port
+        PlayerPrefs.SetInt("intPhpPort", 9);
         lock (Logs) Logs.Clear();
         if (!hooked)
         {

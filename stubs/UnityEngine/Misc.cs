@@ -67,7 +67,7 @@ namespace UnityEngine
         static string Env(string k) { var v = Environment.GetEnvironmentVariable(k); return string.IsNullOrEmpty(v) ? null : v; }
         public static RuntimePlatform platform
         {
-            get { var v = Env("UNITY_PLATFORM"); return v != null && Enum.TryParse(v, out RuntimePlatform p) ? p : RuntimePlatform.WindowsPlayer; }
+            get { var v = Env("UNITY_PLATFORM"); return v != null && Enum.TryParse(v, out RuntimePlatform p) ? p : RuntimePlatform.LinuxPlayer; }
         }
         public static bool isEditor => platform.ToString().EndsWith("Editor");
         public static bool isMobilePlatform => platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer;

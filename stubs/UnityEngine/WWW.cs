@@ -104,6 +104,7 @@ namespace UnityEngine
         }
         void Http(string u, byte[] post, Dictionary<string, string> headers)
         {
+            if (!new Uri(u).IsLoopback) throw new IOException("Cannot connect to destination host (the stand-in device reaches only this machine)");
             req = (HttpWebRequest)WebRequest.Create(u);
             req.Method = post != null ? "POST" : "GET";
             req.Proxy = null;

@@ -7,7 +7,7 @@ local RecIf = Soldevio.Core.PelviLioRecordInterface
 faceRoledata = {}
 SDKCallback = {}
 for _, n in ipairs({ "LoginSus", "LoginFail", "InitSus", "LogOut", "ShowExitUI", "PayBack", "FacebookShareBack" }) do
-    SDKCallback[n] = function(s) print("SDKCallback." .. n .. " " .. s) end
+    SDKCallback[n] = function(s) exited = exited or n == "ShowExitUI"; print("SDKCallback." .. n .. " " .. s) end
 end
 RecordCallback = {
     OnConvertOver = function(name) print("RecordCallback.OnConvertOver " .. name) end,
@@ -57,6 +57,11 @@ function jobs.sdk()
     SDK.Reset()
     SDK.Instance:SDKCall("login")
     print("sdk waiting for exit")
+    WaitForSeconds(6)
+    if not exited then
+        print("sdk exit from Lua") -- what the Escape key does, for a run without keys
+        SDK.Instance:SDKCall("exit")
+    end
 end
 
 function jobs.record()
