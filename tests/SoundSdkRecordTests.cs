@@ -75,7 +75,7 @@ public class SoundSdkRecordTests : IDisposable
     static bool Playing(string name) =>
         GameObject.FindGameObjectWithTag("MainCamera").GetComponentsInChildren<AudioSource>(true).Any(a => a.gameObject.name == name && a.isPlaying);
 
-    [Theory, InlineData("WindowsPlayer"), InlineData("Android")]
+    [Theory, InlineData("LinuxPlayer"), InlineData("Android")]
     public void SoundFromLuaPlaysPausesResumesSetsVolumesAndFreesFinishedEffects(string platform)
     {
         Boot(platform, "sound");
@@ -95,7 +95,7 @@ public class SoundSdkRecordTests : IDisposable
         Assert.Empty(GameObject.FindGameObjectWithTag("MainCamera").GetComponentsInChildren<AudioSource>(true));
     }
 
-    [Theory, InlineData("WindowsPlayer"), InlineData("Android")]
+    [Theory, InlineData("LinuxPlayer"), InlineData("Android")]
     public void SdkResultsReachLuaWithThePersistedIdentityAndEscapeAsksForExit(string platform)
     {
         Boot(platform, "sdk");
@@ -115,7 +115,7 @@ public class SoundSdkRecordTests : IDisposable
         Input.SetKey(KeyCode.Escape, false);
     }
 
-    [Theory, InlineData("WindowsPlayer"), InlineData("Android")]
+    [Theory, InlineData("LinuxPlayer"), InlineData("Android")]
     public void VoiceFileWrittenFromLuaIsReadBackAndAMissingOneGivesErrorEvent(string platform)
     {
         Boot(platform, "record");
@@ -127,14 +127,14 @@ public class SoundSdkRecordTests : IDisposable
         Wait("RecordCallback.ErrorEvent upload|file://" + persistent + "/record/nothing.amr|nothing.amr");
     }
 
-    [Theory, InlineData("WindowsPlayer"), InlineData("Android")]
+    [Theory, InlineData("LinuxPlayer"), InlineData("Android")]
     public void PlatformInfoGivesChannelAtStartDeviceIdAndFreeDiskCheck(string platform)
     {
         Boot(platform, "none");
         Assert.Equal("4", UpdateParmsData.strChanneld);
         Assert.Equal(SystemInfo.deviceUniqueIdentifier, PelviLioPlatformIterface.Instance.FFeeGetUUID());
         Assert.True(PelviLioPlatformIterface.Instance.IsEnoughFreeDisk(1 << 20));
-        Assert.Equal(platform == "WindowsPlayer", PelviLioPlatformIterface.Instance.IsEnoughFreeDisk(long.MaxValue / 4));
+        Assert.Equal(platform == "LinuxPlayer", PelviLioPlatformIterface.Instance.IsEnoughFreeDisk(long.MaxValue / 4));
     }
 
     [Fact]
@@ -150,7 +150,7 @@ public class SoundSdkRecordTests : IDisposable
     [Fact]
     public void EffectLimitMusicReplacesMusicEnableSoundRestoresAndStopSoundNeedsTheFirstPathPart()
     {
-        Boot("WindowsPlayer", "none");
+        Boot("LinuxPlayer", "none");
         var s = PelviLioSoundManager.Instance;
         for (int i = 0; i < 3; i++) s.PlaySound("EffectHit", false, 2);
         s.PlaySound("EffectCoin", true);
