@@ -2,8 +2,11 @@
 // Usage: Host.exe [seconds=30] [server=http://127.0.0.1:8800] [apk_config text, e.g. "20240101;wan;debug;true;false;1"]
 using System;
 using System.Globalization;
+using System.Linq;
 using System.IO;
 using System.IO.Compression;
+using Soldevio.Core;
+using Soldevio.Resource;
 using UnityEngine;
 
 static class Program
@@ -37,6 +40,9 @@ static class Program
         PlayerPrefs.SetInt("intPhpPort", uri.Port);
         new GameObject("LuaManager");
         new GameObject("ApplicationStart").AddComponent<ApplicationStart>();
+        var milestones = new GameObject("HostMilestones").AddComponent<Milestones>();
+        int main = System.Threading.Thread.CurrentThread.ManagedThreadId;
+        Application.logMessageReceived += (text, trace, type) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId == main) milestones.Check(); };
         EngineLoop.Run(seconds);
         Environment.Exit(0);
     }
@@ -56,4 +62,27 @@ static class Program
             foreach (ZipArchiveEntry e in zip.Entries)
                 e.ExtractToFile(Path.Combine(dir, Path.GetFileNameWithoutExtension(e.Name)), true);
     }
+}
+
+// Prints the start's steps that the code does not log itself, once each, checked every frame and at every log line.
+class Milestones : MonoBehaviour
+{
+    bool view, proxies, tree;
+    string text;
+
+    void Update() { Check(); }
+
+    public void Check()
+    {
+        var v = FindObjectOfType<UpdateProcessView>();
+        if (!view && v != null && v.gameObject.activeInHierarchy) { view = true; Say("update view shown"); }
+        var label = v == null ? null : v.transform.Find("BarLabel")?.GetComponent<UILabel>();
+        if (label != null && label.text != text && (text = label.text) != "") Say("update view text: " + text);
+        var facade = PelviLioSingleton<NhAppFacde>.Instance;
+        if (!proxies && new[] { NhAppFacde.KeyWord, NhAppFacde.Lua, NhAppFacde.SDK, NhAppFacde.ClientError, NhAppFacde.Record }.All(n => facade.RetrieveProxy(n) != null))
+        { proxies = true; Say("five proxies registered"); }
+        if (!tree && PelviLioSingleton<PelviLioKeyWordTools>.Instance.keyTreeB != null) { tree = true; Say("word tree loaded"); }
+    }
+
+    static void Say(string line) => Console.WriteLine("[Host] " + line);
 }

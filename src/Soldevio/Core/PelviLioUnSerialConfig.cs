@@ -37,7 +37,6 @@ namespace Soldevio.Core
             lock (m_listRequest)
             {
                 m_listRequest.Add(new PelviLioUnSerialData(bytes, type, onBack));
-            }
 			if (m_thread == null) 
 			{
 				m_workerObject = new PelviLioThreadDoWorker ( DoWork  );
@@ -45,20 +44,24 @@ namespace Soldevio.Core
 				m_thread.Start ();
 				while (!m_thread.IsAlive);
 			}
+            }
         }	
 
 		public void FFeeStopUnSerialize(bool test = true)
 		{
 			if (m_thread != null) 
 			{
-				m_workerObject.FFeeStop ();
-				m_thread.Abort ();
+				Thread thread = m_thread;
 				m_thread = null;
+				m_workerObject.FFeeStop ();
+				thread.Abort ();
 			}
 		}
 
 		void DoWork()
 		{   
+			lock (m_listRequest)
+			{
 			if(m_listRequest.Count == 0)
 			{
 				FFeeStopUnSerialize (true);
@@ -85,6 +88,7 @@ namespace Soldevio.Core
 				}
             }		
 			m_listRequest.Clear ();
+			}
 		}
 		//--------------------------------------------------------------------
 		private class PelviLioUnSerialData  
