@@ -130,7 +130,7 @@ public class LuaTests : IDisposable
         Bundle(persistent, "uipb/update", "uipb/update/uiupdateview");
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(Repo(), "Assets/StreamingAssets"));
         first.FFeeCallFunction("Back");
-        Assert.True(TestEnv.RunUntil(() => Has("MainStart\t\t1") && TestEnv.CountLogs("MainStart") == 2, 10));
+        Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("MainStart\t1\t") == 2, 10));
         Assert.True(Has("quit") && Has("destroy"));
         Assert.False(PelviLioSingleton<PelviLioLuaToCsInterface>.Instance.isBackToLogin);
         Assert.NotSame(first, PelviLioLuaLoadManager.Instance);

@@ -27,29 +27,32 @@ static class Content
         return ms.ToArray();
     }
 
-    // Table of a folder: versions from its version.txt "A.B.C:res:code:"; luabytes/* are Lua entries served zlib-compressed
-    // (IsLua|IsZip), other files resources served as they are (InStreamPath); md5 of the bytes served, size of the file.
+    // Table of a folder: versions from its version.txt "A.B.C:res:code:"; luabytes/* are Lua entries (IsLua|IsZip), other files
+    // resources (InStreamPath); optional location.txt lines "name flags" add flags (2 DynLoad, 4 IsZip, 16, 32 IsDownBackground);
+    // IsZip files are served zlib-compressed; md5 of the bytes served, size of the file.
     public static UpdateFileInfoDic Table(string dir, Dictionary<string, byte[]> served)
     {
         string[] v = File.ReadAllText(Path.Combine(dir, "version.txt")).Trim().Split(':');
         var table = new UpdateFileInfoDic { strAppVersion = v[0], strResVersion = v[1], strCodeVersion = v[2] };
-        string full = Path.GetFullPath(dir).TrimEnd('/') + "/";
+        string full = Path.GetFullPath(dir).TrimEnd('/') + "/", flagFile = full + "location.txt";
+        var flags = File.Exists(flagFile) ? Lines(flagFile).ToDictionary(w => w[0], w => int.Parse(w[1])) : new Dictionary<string, int>();
         foreach (string file in Directory.GetFiles(full, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
         {
             string name = file.Substring(full.Length);
-            if (name == "version.txt" || name == "assetlist" || name == "assetlistdown") continue;
+            if (name == "version.txt" || name == "assetlist" || name == "assetlistdown" || name == "location.txt") continue;
             byte[] raw = File.ReadAllBytes(file);
             bool lua = name.StartsWith("luabytes/");
-            byte[] data = lua ? Zip(raw) : raw;
-            var e = new UpdateFileInfo { name = name, md5 = PelviLioUpdateUtils.GetMD5(data), size = raw.Length,
-                location = lua ? UpdateFileTag.IsLua | UpdateFileTag.IsZip : UpdateFileTag.InStreamPath };
+            int location = (lua ? UpdateFileTag.IsLua | UpdateFileTag.IsZip : UpdateFileTag.InStreamPath) | (flags.TryGetValue(name, out int f) ? f : 0);
+            byte[] data = (location & UpdateFileTag.IsZip) != 0 ? Zip(raw) : raw;
+            var e = new UpdateFileInfo { name = name, md5 = PelviLioUpdateUtils.GetMD5(data), size = raw.Length, location = location };
             (lua ? table.dicLuaInfo : table.dicResInfo)[name] = e;
             if (served != null) served[name] = data;
         }
         return table;
     }
 
-    // What the server serves under /Android/ (made at each request, so it follows the folder): its files, plus assetlist and assetlistdown made from them.
+    // What the server serves under /Android/ (made at each request, so it follows the folder): its files, plus assetlist and
+    // assetlistdown (the IsDownBackground resources) made from them.
     public static Dictionary<string, byte[]> CdnFiles(string dir, bool print)
     {
         var files = new Dictionary<string, byte[]>();
@@ -57,7 +60,7 @@ static class Content
         UpdateFileInfoDic t = Table(dir, files);
         files["version.txt"] = File.ReadAllBytes(Path.Combine(dir, "version.txt"));
         files["assetlist"] = Bundle("assetlist", Proto(t));
-        files["assetlistdown"] = Bundle("assetlistdown", Proto(new UpdateFileInfoList { listResDown = t.dicResInfo.Values.ToList() }));
+        files["assetlistdown"] = Bundle("assetlistdown", Proto(new UpdateFileInfoList { listResDown = t.dicResInfo.Values.Where(e => (e.location & UpdateFileTag.IsDownBackground) != 0).ToList() }));
         if (!print) return files;
         Console.WriteLine("CDN version " + t.strAppVersion + ":" + t.strResVersion + ":" + t.strCodeVersion);
         foreach (UpdateFileInfo e in t.dicResInfo.Values.Concat(t.dicLuaInfo.Values))
@@ -81,6 +84,19 @@ static class Content
         foreach (string[] w in Lines(Path.Combine(assetsDir, "Config/manifestconfig.txt")))
             manifest.dicResDependece[PelviLioUnityUtils.EncryptString(w[0])] = w.Skip(1).Select(PelviLioUnityUtils.EncryptString).ToArray();
         Write(Path.Combine(outDir, "manifestconfig"), Proto(manifest));
+        MakeProxy(assetsDir, outDir);
+    }
+
+    // Build step: the config/proxy bundle's folder (<out>/proxy): its files, the word list data_chat_key_word.txt (a word a line)
+    // made into the KeyWordTreeB data_chat_key_word.bytes (root depth 0, each node one deeper) by the tree's own Insert.
+    static void MakeProxy(string assetsDir, string outDir)
+    {
+        string src = Path.Combine(assetsDir, "Bundles/config/proxy"), words = Path.Combine(src, "data_chat_key_word.txt");
+        foreach (string file in Directory.GetFiles(src).Where(f => f != words))
+            Write(Path.Combine(outDir, "proxy", Path.GetFileName(file)), File.ReadAllBytes(file));
+        var tree = new KeyWordTreeB();
+        foreach (string[] w in Lines(words)) tree.Insert(w[0], tree);
+        Write(Path.Combine(outDir, "proxy/data_chat_key_word.bytes"), Proto(tree));
     }
 
     static IEnumerable<string[]> Lines(string file) => File.ReadAllLines(file)

@@ -18,7 +18,7 @@ static class Program
         string Get(string key, string def) => opt.TryGetValue(key, out var v) ? v : def;
         int http = int.Parse(Get("http", "8800")), tcp = int.Parse(Get("tcp", "8801"));
         new Web(http, Get("cdn", "host/bin/Debug/Cdn/Android"), Get("apk", typeof(Program).Assembly.Location),
-            Get("log", "client_log.txt"), Get("whitelist", "")).Start();
+            Get("log", "client_log.txt"), Get("whitelist", ""), Get("bad", "")).Start();
         if (opt.ContainsKey("refuse")) Console.WriteLine("TCP game server: refusing (port " + tcp + " not listened)");
         else GameServer.Start(tcp, int.Parse(Get("zip-min", "1024")), int.Parse(Get("delay", "0")));
         Console.WriteLine("Request-info URL: http://127.0.0.1:" + http + "/list.php");

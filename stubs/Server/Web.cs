@@ -12,10 +12,12 @@ class Web
 {
     readonly HttpListener listener = new HttpListener();
     readonly string root, cdnDir, apkFile, logFile;
-    readonly string[] whitelist;
+    readonly string[] whitelist, bad;
 
-    public Web(int port, string cdnDir, string apkFile, string logFile, string whitelist)
+    // bad: CDN files served with one byte more than the table's md5 and size describe (a broken CDN copy).
+    public Web(int port, string cdnDir, string apkFile, string logFile, string whitelist, string bad = "")
     {
+        this.bad = bad.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
         root = "http://127.0.0.1:" + port;
         this.cdnDir = cdnDir; this.apkFile = apkFile; this.logFile = logFile;
         this.whitelist = whitelist.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
@@ -42,7 +44,7 @@ class Web
             if (path == "/list.php") Send(c, RequestInfo(body));
             else if (path == "/whitelist.php") Send(c, JsonMapper.ToJson(whitelist));
             else if (path == "/cdn.php") Send(c, CdnInfo());
-            else if (path.StartsWith("/Android/") && Content.CdnFiles(cdnDir, false).TryGetValue(path.Substring(9), out var file)) Send(c, file);
+            else if (path.StartsWith("/Android/") && Content.CdnFiles(cdnDir, false).TryGetValue(path.Substring(9), out var file)) Send(c, bad.Contains(path.Substring(9)) ? file.Concat(new byte[] { 0 }).ToArray() : file);
             else if (path == "/apk/game.apk") Apk(c);
             else if (path == "/user/log_client.php") { Log(body); Send(c, "ok"); }
             else { Console.WriteLine("  404"); c.Response.StatusCode = 404; c.Response.Close(); }

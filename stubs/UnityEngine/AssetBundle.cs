@@ -47,7 +47,7 @@ namespace UnityEngine
 
         static AssetBundle Open(byte[] bytes, string where)
         {
-            if (bytes == null || bytes.Length < 4 || bytes[0] != 'P' || bytes[1] != 'K') { Debug.LogError("Failed to decompress data for the AssetBundle '" + where + "'."); return null; }
+            if (bytes == null || bytes.Length < 4 || bytes[0] != 'P' || bytes[1] != 'K') { Debug.LogWarning("Failed to decompress data for the AssetBundle '" + where + "'."); return null; }
             try
             {
                 var b = new AssetBundle { name = "" };

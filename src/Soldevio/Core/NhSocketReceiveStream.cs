@@ -46,7 +46,8 @@ namespace Soldevio.Core
 			if (oOppm_receiveThread != null)
 			{
 				oOppm_isThreadWork = false;
-				oOppm_receiveThread.Abort();
+				// Not on the receive thread itself (a peer close or failed read): aborting there would end it before its 102 notice is queued.
+				if (oOppm_receiveThread != Thread.CurrentThread) oOppm_receiveThread.Abort();
 				oOppm_receiveThread = null;
 			}
 			oOppm_client = null;

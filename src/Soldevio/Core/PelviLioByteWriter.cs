@@ -39,7 +39,7 @@ namespace Soldevio.Core
         public override void Write(byte[] buffer, int offset, int count)
         {
             base.Write(buffer, offset, count);
-            oOppm_intLength += buffer.Length;
+            oOppm_intLength += count;
         }
 
 		private int oOppm_intCanrui;

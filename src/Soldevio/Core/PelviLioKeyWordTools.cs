@@ -149,12 +149,12 @@ namespace Soldevio.Core
         /* 获得键盘高度 百分百 */
         public float GetKeyBoardHeight()
         {
-            // Reads the integer "height" field from the SDK's JSON reply and returns the share of
-            // the screen not covered by it. A height of 600 on a 2400-pixel screen gives
-            // (2400-600)/2400 = 0.75.
+            // Reads the "height" field from the SDK's JSON reply (an integer, or a number such as the
+            // desktop SDK's 0.5) and returns the share of the screen not covered by it. A height of
+            // 600 on a 2400-pixel screen gives (2400-600)/2400 = 0.75.
             string jsonS = PelviLioSDKInterface.Instance.SDKCallWithReturn("getKeyboardHeight");
             JsonData keyboardJD = JsonMapper.ToObject(jsonS);
-            float keyboardInt = (int)keyboardJD["height"] * 1f;
+            float keyboardInt = keyboardJD["height"].IsDouble ? (float)(double)keyboardJD["height"] : (int)keyboardJD["height"] * 1f;
             return (Screen.height - keyboardInt) / Screen.height;
 
         }

@@ -141,7 +141,7 @@ namespace Soldevio.Core
 						this.oOppm_onMessage(this.oOppm_listThreadMsg[i].buffer, this.oOppm_listThreadMsg[i].cmd);
 						i++;
 					}
-					this.oOppm_listThreadMsg.Clear();
+					this.oOppm_listThreadMsg.RemoveRange(0, count);
 				}
 			}
 		}
@@ -218,11 +218,10 @@ namespace Soldevio.Core
 
 		private void FFeeOnDisconnected(string msg, DisType dis)
 		{
-			if (this.oOppm_client != null)
-			{
-				this.oOppm_client.Close();
-				this.oOppm_client = null;
-			}
+			// Dropped first, closed last: Close wakes a pending connect callback, which must then find no client, and a
+			// Receive blocked on the receive thread, which must be stopped (Dispose) before it throws there.
+			TcpClient client = this.oOppm_client;
+			this.oOppm_client = null;
 			if (this.oOppm_sendStream != null)
 			{
 				this.oOppm_sendStream.Dispose();
@@ -234,6 +233,10 @@ namespace Soldevio.Core
 				this.oOppm_receiveStream.Dispose();
 				this.oOppm_receiveStream.Close();
 				this.oOppm_receiveStream = null;
+			}
+			if (client != null)
+			{
+				client.Close();
 			}
 			switch (dis)
 			{

@@ -218,11 +218,11 @@ namespace Soldevio.Resource {
 
                 oOppm_updateStateMVo.m_totalUncompressSize = luaAsset.Length;
                 m_fltLuaTime = Time.realtimeSinceStartup;
+                PlayerPrefs.SetString("VersionNumber_", streamMd5);
                 PelviLioWaitForCopyLua waitforLuaCopy = new PelviLioWaitForCopyLua(luaAsset, oOppm_updateStateMVo, OnCopyLuaEnd);
                 luaAsset = null;
 
                 streamLuaLoader.FFeeUnload(true);
-                oOppm_updateStateMVo.m_currentUncompressSize = oOppm_updateStateMVo.m_totalUncompressSize;
 
                 NhABWwwLoader streamMd5Loader = new NhABWwwLoader("assetlist", false);
                 yield return StartCoroutine(streamMd5Loader.FFeeLoadAsync(null,0));
@@ -235,8 +235,6 @@ namespace Soldevio.Resource {
 
                 streamMd5Loader.FFeeUnload(true);
                 streamMd5Loader = null;
-
-                PlayerPrefs.SetString("VersionNumber_", streamMd5);
             } else {
                 //比对本地文件有无丢失 和 有效性，并进行刷新
                 float tt1 = Time.realtimeSinceStartup;
@@ -404,16 +402,10 @@ namespace Soldevio.Resource {
             bool hasNeedDown = false;
             string[] arrLocalVersions = strLocalVes.Split('.');
             string[] arrServerVersions = strServerVes.Split('.');
-            if (int.Parse(arrLocalVersions[0]) < int.Parse(arrServerVersions[0])) {
-                return true;
-            }
-
-            if (int.Parse(arrLocalVersions[1]) < int.Parse(arrServerVersions[1])) {
-                return true;
-            }
-
-            if (int.Parse(arrLocalVersions[2]) < int.Parse(arrServerVersions[2])) {
-                return true;
+            for (int i = 0; i < 3; i++) {
+                if (int.Parse(arrLocalVersions[i]) != int.Parse(arrServerVersions[i])) {
+                    return int.Parse(arrLocalVersions[i]) < int.Parse(arrServerVersions[i]);
+                }
             }
 
             return hasNeedDown;
@@ -447,7 +439,7 @@ namespace Soldevio.Resource {
 
         protected IEnumerator InitMaifestInfo() {
             PelviLioABFileLoader mergeLoader = new PelviLioABFileLoader("mergeConfig");
-            if (PelviLioResourcePath.FFeeExitsLocalFile("mergeConfig")) {
+            if (PelviLioResourcePath.FFeeExitsLocalFile("mergeconfig")) {
                 yield return StartCoroutine(mergeLoader.FFeeLoadAsync(null,1));
             } else {
                 yield return StartCoroutine(mergeLoader.FFeeLoadAsync(null,0));

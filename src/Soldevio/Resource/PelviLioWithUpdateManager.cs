@@ -35,6 +35,7 @@ namespace Soldevio.Resource
                 {
                     break;
                 }
+                yield return new WaitForSeconds(1f);
             }
             if (0 == m_intCompareVesResult)
             {

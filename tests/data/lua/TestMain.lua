@@ -1,7 +1,7 @@
 -- Entry script of LuaTests: one global function per job, called from C# by name.
 local C = Soldevio.Core
 local function show(name, ...) local r = table.pack(pcall(...)) print(name, table.unpack(r, 1, r.n)) end
-function MainStart(info) state = (state or 0) + 1 print('MainStart', info, state) end
+function MainStart(info) state = (state or 0) + 1 print('MainStart', state, info) end
 function MainOnApplicationPause(p, t) print('pause', p, type(t)) end
 function MainOnApplicationQuit() print('quit') end
 function MainOnDetroy() print('destroy') end
