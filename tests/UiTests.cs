@@ -1,6 +1,11 @@
 using Environment = System.Environment;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Runtime.CompilerServices;
 using Soldevio.Core;
+using Soldevio.Resource;
 using UnityEngine;
 using Xunit;
 
@@ -405,6 +410,170 @@ public class UiTests
         Assert.Equal("print(1)", System.IO.File.ReadAllText(persistent + "/BasicObjLogic.lua"));
         Assert.NotEqual(8, new System.IO.FileInfo(persistent + "/BasicObjLogic2").Length);
         Environment.SetEnvironmentVariable("UNITY_DATA_PATH", null);
+        EngineLoop.Reset();
+    }
+
+    static string Repo(string path, [CallerFilePath] string f = "") => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(f), "..", path));
+    static void Zip(string src, string dst)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(dst));
+        ZipFile.CreateFromDirectory(Repo(src), dst);
+    }
+
+    // The pools as Lua calls them (tests/data/ui/PoolMain.lua as the entry script), their bundles in the persistent folder.
+    [Fact]
+    public void ModelAndIconPoolsFromLuaReuseFreeDestroyAndReleaseUnderTheLayerRoots()
+    {
+        string p = TestEnv.Fresh(frameDelta: 0.05f);
+        Directory.CreateDirectory(Path.Combine(p, "luabytes"));
+        File.Copy(Repo("tests/data/ui/PoolMain.lua"), Path.Combine(p, "luabytes", "Main"));
+        Zip("Assets/Bundles/shader/shaderobj", p + "/shader/shaderobj");
+        foreach (string b in new[] { "prefabs/effect/fx", "icon/a", "icon/b" }) Zip("tests/data/ui/bundles/" + b, p + "/" + b);
+        new GameObject("LuaManager");
+        var facade = PelviLioSingleton<NhAppFacde>.Instance;
+        facade.RemoveProxy("Lua");
+        facade.RegisterProxy(new NhLuaProxy());
+        Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("MainStart") > 0, 5), "Lua did not start");
+        PelviLioLuaLoadManager lua = PelviLioLuaLoadManager.Instance;
+        object[] Lua(string f, params object[] a) => lua.FFeeLazyCall(f, a);
+
+        lua.FFeeCallFunction("Seed", "fx");
+        Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("seeded\ttrue\ttrue") == 1, 2));
+        var lm = PelviLioSingleton<PelviLioLayerManager>.Instance;
+        Transform models = lm.ModelRoot.transform;
+        Assert.Same(lm.UIRoot2D.transform, models.parent);
+        var seed = models.GetChild(0).GetComponent<PelviLioGameModelItem>();
+        Assert.True(seed.freeInPool && !seed.gameObject.activeSelf);   // made, then freed into the pool
+        object[] r = Lua("Get", "fx");
+        Assert.Equal(true, r[0]);
+        Assert.Same(seed, r[1]);                                       // handed out again at once
+        Assert.True(seed.gameObject.activeSelf && !seed.freeInPool);
+        var second = (PelviLioGameModelItem)Lua("Get", "fx")[1];      // none free: a new instance
+        Assert.NotSame(seed, second);
+        Assert.Same(models, second.transform.parent);
+        Assert.Equal(false, Lua("Get", "fx", 2)[0]);                  // two in use, at most two
+        seed.transform.position = new Vector3(5, 5, 5);
+        Lua("Free", seed);
+        Assert.True(seed.freeInPool && !seed.gameObject.activeSelf);
+        Assert.Equal(Vector3.zero, seed.transform.position);
+        Lua("Free", second);
+        Lua("Destroy", second);
+        Frames(1);
+        Assert.False(second);
+        Assert.Same(seed, Lua("Get", "fx")[1]);
+        var third = (PelviLioGameModelItem)Lua("Get", "fx")[1];       // the destroyed one left the pool
+        Assert.True(third && third != second);
+        Lua("Get", "none");
+        Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("Not Find Obj: Prefabs/Effect/none") == 1, 2));
+        Assert.Equal(false, Lua("Last")[0]);                           // the callback still comes, with nil
+
+        var tex = new GameObject("icon").AddComponent<UITexture>();
+        Lua("Icon", tex, "icon/a");
+        Lua("Icon", tex, "icon/b");                                    // asked again before a came: a is dropped
+        Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("icon\tb (") == 1, 2));
+        Frames(2);
+        Texture icon = tex.mainTexture;
+        Assert.Equal("b", icon.name);
+        Assert.Equal(0, TestEnv.CountLogs("icon\ta"));
+        Lua("Icon", tex, "");                                          // no path: released with its bundle
+        Assert.Null(tex.mainTexture);
+        Assert.False(icon);
+
+        PelviLioSingleton<PelviLioGameModelPool>.Instance.DestroyAll();
+        facade.RemoveProxy("Lua");
+        EngineLoop.Reset();
+        Assert.True(lm.ModelRoot && lm.ModelRoot.transform.parent == lm.UIRoot2D.transform);  // the roots are made again
+        Assert.True(lm.uiPool.transform.parent == lm.UIRoot2D.transform && !lm.uiPool.activeSelf);
+        EngineLoop.Reset();
+    }
+
+    [Fact]
+    public void DebugAppStartRunsTheChooserWhoseGoButtonSavesTheChoiceAndContinuesTheStart()
+    {
+        string sa = Path.Combine(TestEnv.Fresh(frameDelta: 0.05f), "sa", "Android");
+        Zip("Assets/Bundles/font/fontsimhei", sa + "/font/fontsimhei");
+        Zip("Assets/Bundles/uiatlasb/atlaslogin", sa + "/uiatlasb/atlaslogin");
+        Zip("tests/data/ui/bundles/uipb/update", sa + "/uipb/update");
+        Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.GetDirectoryName(sa));
+        PlayerPrefs.SetString("strRequestInfoUrl", "http://127.0.0.1:9/list.php");
+        new GameObject("Main Camera").AddComponent<Camera>().tag = "MainCamera";
+        var saved = (UpdateParmsData.isUpdate, UpdateParmsData.isUseSDK, UpdateParmsData.networkType, UpdateParmsData.versionType);
+        ApplicationStart.isDebugApp = true;
+        try
+        {
+            new GameObject("Start").AddComponent<ApplicationStart>();
+            ChoiceAppInfoView view = null;
+            Assert.True(TestEnv.RunUntil(() => (view = Object.FindObjectOfType<ChoiceAppInfoView>()) != null, 5));
+            Assert.Same(PelviLioSingleton<PelviLioLayerManager>.Instance.UIRoot2D.transform, view.transform.parent);
+            Frames(5);
+            Assert.Equal(0, TestEnv.CountLogs("RequestHttpInfo fail:"));  // the start waits for the choice
+            GameObject test = view.transform.Find("test").gameObject;
+            Assert.False(test.activeSelf);
+            Assert.True(view.transform.Find("update/flag").gameObject.activeSelf);
+            UICamera.SimulateClick(view.transform.Find("wan").gameObject);
+            Assert.True(test.activeSelf && view.transform.Find("wan/flag").gameObject.activeSelf);
+            UICamera.SimulateClick(test);
+            UICamera.SimulateClick(view.transform.Find("update").gameObject);
+            UICamera.SimulateClick(view.transform.Find("btn").gameObject);
+            Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("RequestHttpInfo fail:") > 0, 10), "the start did not go on");
+            Assert.False(view);
+            Assert.Equal(new[] { 1, 0, 0, 1 }, new[] { "wan", "sdk", "update", "test" }.Select(k => PlayerPrefs.GetInt("appInfo_" + k)));
+            Assert.Equal(NetworkType.WAN, UpdateParmsData.networkType);
+            Assert.Equal(VersionType.ReleaseFTP, UpdateParmsData.versionType);
+            Assert.False(UpdateParmsData.isUpdate);
+        }
+        finally
+        {
+            (UpdateParmsData.isUpdate, UpdateParmsData.isUseSDK, UpdateParmsData.networkType, UpdateParmsData.versionType) = saved;
+            ApplicationStart.isDebugApp = false;
+            typeof(ChoiceAppInfoView).GetField("m_intStep", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, 0);
+            Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", null);
+            EngineLoop.Reset();
+        }
+    }
+
+    [Fact]
+    public void ShaderFixFindsShadersAgainAndScrollPanelToolsResizeAndRevertTheView()
+    {
+        TestEnv.Fresh(frameDelta: 0.05f);
+        Shader dead = Shader.Find("Spine/Skeleton");
+        Object.Destroy(dead);                                           // as when the bundle that brought it is unloaded
+        Frames(1);
+        Material spineMat = new Material(dead), plainMat = new Material(dead), projMat = new Material(dead);
+        var root = new GameObject("model");
+        GameObject spine = Child(root, "spine");
+        spine.AddComponent<Spine.Unity.SkeletonRenderer>();
+        var sr = spine.AddComponent<MeshRenderer>();
+        sr.sharedMaterial = spineMat;
+        var pr = Child(root, "plain").AddComponent<MeshRenderer>();
+        pr.sharedMaterial = plainMat;
+        root.AddComponent<Projector>().material = projMat;
+        root.AddComponent<ShaderFix>();
+        Shader live = Shader.Find("Spine/Skeleton");
+        Assert.True(live && live != dead);
+        Assert.Same(live, spineMat.shader);                             // Spine: the shared material too
+        Assert.Same(live, sr.materials[0].shader);
+        Assert.Same(live, pr.materials[0].shader);                      // others: their own copies only
+        Assert.Same(dead, plainMat.shader);
+        Assert.Same(live, projMat.shader);
+
+        var holder = new GameObject("list");
+        GameObject pgo = Child(holder, "Panel");
+        var panel = pgo.AddComponent<UIPanel>();
+        panel.clipping = UIDrawCall.Clipping.SoftClip;
+        panel.baseClipRegion = new Vector4(0, 0, 640, 400);
+        pgo.AddComponent<UIScrollView>().contentPivot = UIWidget.Pivot.Left;
+        var w = Child(pgo, "content").AddComponent<UIWidget>();
+        w.pivot = UIWidget.Pivot.Left; w.width = 1280; w.height = 200;
+        w.transform.localPosition = new Vector3(-320, 0, 0);
+        UIScrollView scroll = NxScrollPanelTools.GetUIScrollView(holder);
+        scroll.SetWindowSize(320, 300);
+        Assert.Equal(new Vector4(0, 0, 320, 300), panel.baseClipRegion);
+        pgo.transform.localPosition = new Vector3(-500, 0, 0);
+        panel.clipOffset = new Vector2(500, 0);
+        scroll.RevertPosition();                                        // the content's left edge back at the window's
+        Near(new Vector3(160, 0, 0), pgo.transform.localPosition);
+        Near(-160f, panel.clipOffset.x);
         EngineLoop.Reset();
     }
 }
