@@ -39,6 +39,7 @@ static class Program
         PlayerPrefs.SetString("strIp", uri.Host); // client-log endpoint (PelviLioBugUploadManager)
         PlayerPrefs.SetInt("intPhpPort", uri.Port);
         new GameObject("LuaManager");
+        ApplicationStart.isDebugApp = Environment.GetEnvironmentVariable("DEBUG_APP") == "1"; // a debug build: the start opens the chooser
         new GameObject("ApplicationStart").AddComponent<ApplicationStart>();
         var milestones = new GameObject("HostMilestones").AddComponent<Milestones>();
         int main = System.Threading.Thread.CurrentThread.ManagedThreadId;
@@ -67,13 +68,14 @@ static class Program
 // Prints the start's steps that the code does not log itself, once each, checked every frame and at every log line.
 class Milestones : MonoBehaviour
 {
-    bool view, proxies, tree;
+    bool chooser, view, proxies, tree;
     string text;
 
     void Update() { Check(); }
 
     public void Check()
     {
+        if (!chooser && FindObjectOfType<ChoiceAppInfoView>() != null) { chooser = true; Say("chooser shown"); }
         var v = FindObjectOfType<UpdateProcessView>();
         if (!view && v != null && v.gameObject.activeInHierarchy) { view = true; Say("update view shown"); }
         var label = v == null ? null : v.transform.Find("BarLabel")?.GetComponent<UILabel>();

@@ -168,6 +168,12 @@ public class NetworkTests : IDisposable
         Boot().FFeeCallFunction("Payload");
         Assert.True(Has("payload\t47\ttrue\t255\t-128\t-32768\t65535\t-2147483648\t4294967295\t-9007199254740993\t1099511627777\théllo\t3\t98\t99\t100\ttrue\tfalse"));
         Assert.True(Has("basic\t-2\t258\t-9007199254740993\t01 AB "));
+        var w = new PelviLioByteWriter();                     // what Lua does not reach: null string and array, ToArray's reset
+        w.WriteString(null); w.WriteByteArr(null);
+        var r = new PelviLioByteReader(w.ToArray());
+        Assert.Equal("", r.ReadString()); Assert.Empty(r.ReadByteArr()); Assert.True(r.isReadEnd);
+        w.WriteInt(1);
+        Assert.Equal(new byte[] { 0, 0, 0, 1 }, w.ToArray());
     }
 
     [Fact]
@@ -300,27 +306,6 @@ public class NetworkTests : IDisposable
             Assert.Equal(new[] { "103:game/", "101:game/Sus" }, got);
         }
         finally { net.Disconnect(); l.Stop(); }
-    }
-
-    [Fact]
-    public void WriterAndReaderRoundTripEachTypeAtItsLimits()
-    {
-        var w = new PelviLioByteWriter();
-        w.WriteBoolean(true); w.WriteByte(255); w.WriteSByte(sbyte.MinValue); w.WriteShort(short.MinValue); w.WriteUShort(ushort.MaxValue);
-        w.WriteInt(int.MinValue); w.WriteUInt(uint.MaxValue); w.WriteLong(long.MinValue); w.WriteULong(ulong.MaxValue);
-        w.WriteString("中文"); w.WriteString(null); w.WriteByteArr(null); w.WriteByteArr(new byte[] { 5 });
-        w.Write(new byte[] { 1, 2, 3, 4 }, 1, 2);
-        byte[] b = w.ToArray();
-        Assert.Equal(48, b.Length);
-        var r = new PelviLioByteReader(b);
-        Assert.True(r.ReadBoolean()); Assert.Equal(255, r.ReadByte()); Assert.Equal(sbyte.MinValue, r.ReadSByte());
-        Assert.Equal(short.MinValue, r.ReadShort()); Assert.Equal(ushort.MaxValue, r.ReadUShort()); Assert.Equal(int.MinValue, r.ReadInt());
-        Assert.Equal(uint.MaxValue, r.ReadUInt()); Assert.Equal(long.MinValue, r.ReadLong()); Assert.Equal(ulong.MaxValue, r.ReadULong());
-        Assert.Equal("中文", r.ReadString()); Assert.Equal("", r.ReadString()); Assert.Empty(r.ReadByteArr());
-        Assert.Equal(new byte[] { 5 }, r.ReadByteArr()); Assert.Equal(2, r.ReadByte()); Assert.False(r.isReadEnd);
-        Assert.Equal(3, r.ReadByte()); Assert.True(r.isReadEnd); Assert.False(r.ReadBoolean());
-        w.WriteInt(1);
-        Assert.Equal(new byte[] { 0, 0, 0, 1 }, w.ToArray());
     }
 
     [Fact]

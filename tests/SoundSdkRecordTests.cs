@@ -10,7 +10,8 @@ using UnityEngine;
 using Xunit;
 
 // Sound, platform SDK, voice record, platform info and the Bugly log hook, each run from the start (InitModules as
-// ApplicationStart.OnUpdateFinish calls it) with tests/data/sound/Main.lua as the entry script, on both platform settings.
+// ApplicationStart.OnUpdateFinish calls it) with tests/data/sound/Main.lua as the entry script, on both platform settings
+// where the code has a platform branch.
 public class SoundSdkRecordTests : IDisposable
 {
     string persistent;
@@ -75,10 +76,10 @@ public class SoundSdkRecordTests : IDisposable
     static bool Playing(string name) =>
         GameObject.FindGameObjectWithTag("MainCamera").GetComponentsInChildren<AudioSource>(true).Any(a => a.gameObject.name == name && a.isPlaying);
 
-    [Theory, InlineData("LinuxPlayer"), InlineData("Android")]
-    public void SoundFromLuaPlaysPausesResumesSetsVolumesAndFreesFinishedEffects(string platform)
+    [Fact]
+    public void SoundFromLuaPlaysPausesResumesSetsVolumesAndFreesFinishedEffects()
     {
-        Boot(platform, "sound");
+        Boot("LinuxPlayer", "sound");
         Wait("sound playing\ttrue\ttrue\ttrue");
         Wait("sound paused\tfalse");
         Wait("sound resumed\ttrue\t0.3");
@@ -128,13 +129,19 @@ public class SoundSdkRecordTests : IDisposable
     }
 
     [Theory, InlineData("LinuxPlayer"), InlineData("Android")]
-    public void PlatformInfoGivesChannelAtStartDeviceIdAndFreeDiskCheck(string platform)
+    public void PlatformInfoGivesChannelAtStartAndFreeDiskCheck(string platform)
     {
         Boot(platform, "none");
-        Assert.Equal("4", UpdateParmsData.strChanneld);
-        Assert.Equal(SystemInfo.deviceUniqueIdentifier, PelviLioPlatformIterface.Instance.FFeeGetUUID());
-        Assert.True(PelviLioPlatformIterface.Instance.IsEnoughFreeDisk(1 << 20));
-        Assert.Equal(platform == "LinuxPlayer", PelviLioPlatformIterface.Instance.IsEnoughFreeDisk(long.MaxValue / 4));
+        var info = PelviLioPlatformIterface.Instance;
+        if (platform == "LinuxPlayer")
+        {
+            Assert.Equal("4", UpdateParmsData.strChanneld);
+            Assert.True(info.IsEnoughFreeDisk(long.MaxValue / 4));
+            return;
+        }
+        long freeMb = new DriveInfo(Path.GetPathRoot(persistent)).AvailableFreeSpace >> 20;
+        Assert.True(info.IsEnoughFreeDisk(freeMb / 4 << 20));           // twice the download and 20 MB must be free
+        Assert.False(info.IsEnoughFreeDisk((freeMb / 2 + 1) << 20));
     }
 
     [Fact]

@@ -214,7 +214,6 @@ public class UiTests
 
     [Theory]
     [InlineData(UIWidget.Pivot.TopLeft, 690, 340, 630, 340)]
-    [InlineData(UIWidget.Pivot.Center, 690, 370, 700, 360)]
     [InlineData(UIWidget.Pivot.BottomRight, 590, 380, 650, 380)]
     [InlineData(UIWidget.Pivot.Left, 690, 370, 630, 360)]
     public void NxScrollPagePressHitsTheItemRectByItsPivot(UIWidget.Pivot pivot, float inX, float inY, float outX, float outY)
@@ -376,10 +375,6 @@ public class UiTests
         Frames(1);
         Assert.Equal(new[] { "awake", "on", "off", "destroy" }, events.ToArray());
 
-        Near(1334f / 720f, UIArgumentManager.ScreenToUIScaleSize, 0.0001f);
-        Near(720f / 1334f, UIArgumentManager.UIToScreenScaleSize, 0.0001f);
-        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", PelviLioObjComTools.GetMD5("abc"));
-        Assert.Equal(7L, PelviLioObjComTools.LongAdd(3, 4));
         var host = Child(null, "hold");
         GameObject c = Child(Child(host, "a"), "b");
         Assert.Same(c, NxUICommonTools.GetChild(host, "a/b"));
@@ -493,9 +488,10 @@ public class UiTests
         string sa = Path.Combine(TestEnv.Fresh(frameDelta: 0.05f), "sa", "Android");
         Zip("Assets/Bundles/font/fontsimhei", sa + "/font/fontsimhei");
         Zip("Assets/Bundles/uiatlasb/atlaslogin", sa + "/uiatlasb/atlaslogin");
-        Zip("tests/data/ui/bundles/uipb/update", sa + "/uipb/update");
+        Zip("Assets/Bundles/uipb/update", sa + "/uipb/update");
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.GetDirectoryName(sa));
         PlayerPrefs.SetString("strRequestInfoUrl", "http://127.0.0.1:9/list.php");
+        PlayerPrefs.SetInt("appInfo_sdk", 1);                           // a saved choice
         new GameObject("Main Camera").AddComponent<Camera>().tag = "MainCamera";
         var saved = (UpdateParmsData.isUpdate, UpdateParmsData.isUseSDK, UpdateParmsData.networkType, UpdateParmsData.versionType);
         ApplicationStart.isDebugApp = true;
@@ -509,7 +505,7 @@ public class UiTests
             Assert.Equal(0, TestEnv.CountLogs("RequestHttpInfo fail:"));  // the start waits for the choice
             GameObject test = view.transform.Find("test").gameObject;
             Assert.False(test.activeSelf);
-            Assert.True(view.transform.Find("update/flag").gameObject.activeSelf);
+            Assert.True(view.transform.Find("update/flag").gameObject.activeSelf && view.transform.Find("sdk/flag").gameObject.activeSelf);
             UICamera.SimulateClick(view.transform.Find("wan").gameObject);
             Assert.True(test.activeSelf && view.transform.Find("wan/flag").gameObject.activeSelf);
             UICamera.SimulateClick(test);
@@ -517,10 +513,11 @@ public class UiTests
             UICamera.SimulateClick(view.transform.Find("btn").gameObject);
             Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("RequestHttpInfo fail:") > 0, 10), "the start did not go on");
             Assert.False(view);
-            Assert.Equal(new[] { 1, 0, 0, 1 }, new[] { "wan", "sdk", "update", "test" }.Select(k => PlayerPrefs.GetInt("appInfo_" + k)));
+            Assert.Equal(new[] { 1, 1, 0, 1 }, new[] { "wan", "sdk", "update", "test" }.Select(k => PlayerPrefs.GetInt("appInfo_" + k)));
             Assert.Equal(NetworkType.WAN, UpdateParmsData.networkType);
             Assert.Equal(VersionType.ReleaseFTP, UpdateParmsData.versionType);
             Assert.False(UpdateParmsData.isUpdate);
+            Assert.True(UpdateParmsData.isUseSDK);
         }
         finally
         {

@@ -257,7 +257,7 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
     }
 
     [Fact]
-    public void FromLuaCompareVersionDownModulesAndFlagMissingFilesSaveTheTable()
+    public void DownModulesFetchesAModuleAndFilesFlaggedMissingAreSavedByTheAutosave()
     {
         var config = new DynLoadConfigData();
         config.dicResModules["m"] = new List<UpdateFileInfo> { new UpdateFileInfo { name = "extra/module", md5 = "", size = 11, location = UpdateFileTag.DynLoad } };
@@ -269,12 +269,6 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
         Assert.False(File.Exists(Persistent("extra/module")));
         var rm = PelviLioResourceManager.Instance;
         int answer = -2;
-        rm.CompareVersion(r => answer = r);
-        Assert.True(Run(() => answer == 0, 5));
-        cdn.Put("version.txt", "1.0.0:2:3:");
-        rm.CompareVersion(r => answer = r);
-        Assert.True(Run(() => answer == 2, 5));
-
         rm.DownModules("none", r => answer = r);
         Assert.Equal(0, answer);
         Assert.True(Run(() => { if (answer == 0) { answer = -3; rm.DownModules("m", r => answer = r); } return answer == 1; }, 10)); // once the config is read

@@ -24,7 +24,7 @@ namespace UnityEngine
                     case "getKeyboardHeight": r = "{\"height\":0}"; break;
                     case "getUUID": r = SystemInfo.deviceUniqueIdentifier; break;
                     case "getTextFromClipboard": r = GUIUtility.systemCopyBuffer; break;
-                    case "GetFreeDiskSpace": r = FreeBytes(args.Length > 0 ? args[0] as string : null).ToString(); break;
+                    case "GetFreeDiskSpace": r = (FreeBytes(args.Length > 0 ? args[0] as string : null) >> 20).ToString(); break; // megabytes, as IsEnoughFreeDisk reads them
                     default: r = ""; break;
                 }
             else if (t == typeof(int)) r = m == "FLAG_ACTIVITY_NEW_TASK" ? 0x10000000 : 0;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine: AssetBundle in the stand-in's own format, a zip whose entries become assets (text, prefab outline, image, shader, wav).
+// Stand-in for Unity's UnityEngine: AssetBundle in the stand-in's own format, a zip whose entries (in name order) become assets (text, prefab outline, image, shader, wav).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -52,7 +52,7 @@ namespace UnityEngine
             {
                 var b = new AssetBundle { name = "" };
                 using (var z = new ZipArchive(new MemoryStream(bytes), ZipArchiveMode.Read))
-                    foreach (var e in z.Entries)
+                    foreach (var e in z.Entries.OrderBy(x => x.FullName, StringComparer.OrdinalIgnoreCase))
                     {
                         if (e.FullName.EndsWith("/")) continue;
                         var ms = new MemoryStream(); using (var s = e.Open()) s.CopyTo(ms);

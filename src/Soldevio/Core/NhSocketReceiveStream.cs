@@ -46,8 +46,10 @@ namespace Soldevio.Core
 			if (oOppm_receiveThread != null)
 			{
 				oOppm_isThreadWork = false;
-				// Not on the receive thread itself (a peer close or failed read): aborting there would end it before its 102 notice is queued.
-				if (oOppm_receiveThread != Thread.CurrentThread) oOppm_receiveThread.Abort();
+				if (oOppm_receiveThread != Thread.CurrentThread)
+				{
+					oOppm_receiveThread.Abort();
+				}
 				oOppm_receiveThread = null;
 			}
 			oOppm_client = null;

@@ -35,7 +35,7 @@ namespace Soldevio.Core
 		/// Start the tweening operation.
 		/// </summary>
 
-		static public NxTweenPosition Begin (GameObject go, Vector3 from, Vector3 to, float duration, float delay, int loop = 1, float loopGap = 0f)
+		static public NxTweenPosition Begin (GameObject go, Vector3 from, Vector3 to, float duration, float delay, int loop = -1, float loopGap = 0f)
 		{
 			NxTweenPosition comp = NxTweener.Begin<NxTweenPosition>(go, duration , delay , loop , loopGap);
 			comp.from = from;

@@ -218,8 +218,6 @@ namespace Soldevio.Core
 
 		private void FFeeOnDisconnected(string msg, DisType dis)
 		{
-			// Dropped first, closed last: Close wakes a pending connect callback, which must then find no client, and a
-			// Receive blocked on the receive thread, which must be stopped (Dispose) before it throws there.
 			TcpClient client = this.oOppm_client;
 			this.oOppm_client = null;
 			if (this.oOppm_sendStream != null)

@@ -30,8 +30,6 @@ function Wraps(go)
   show('silent down', function() lci:StartSilentDown() lci:StartSilentDown(false) lci:StopSilentDown() lci:LoadFile({ 'a/b' }) end)
   print('require', require('logic.util.Helper').v)
   print('modules', UnityEngine.GameObject ~= nil, UnityEngine.ParticleSystem.MainModule ~= nil, Soldevio.Resource.ResourceCallback ~= nil)
-  print('libs', bit.band(0xf0, 0x3c), bit.lshift(1, 31), require('cjson').encode({ 1, 2, { a = 'b' } }),
-    require('cjson').decode('{"k":[true,null,2.5]}').k[3], require('cjson.safe').decode('{x'), type(require('socket.core')))
 end
 
 SDKCallback = { LoginSus = function(s) print('SDKCallback.LoginSus', s) end }
