@@ -50,9 +50,6 @@ namespace UnityEngine
         public T Get<T>(string field) => Answer<T>(field, new object[0]);
         public void Set<T>(string field, T v) => Log(field + " =", new object[] { v }, null);
         public T GetStatic<T>(string field) => Answer<T>(field, new object[0]);
-        public void SetStatic<T>(string field, T v) => Log(field + " =", new object[] { v }, null);
-        public IntPtr GetRawObject() => IntPtr.Zero;
-        public IntPtr GetRawClass() => IntPtr.Zero;
         public void Dispose() { }
     }
 

@@ -16,7 +16,6 @@ namespace UnityEngine
         public float value { get; set; }
         public float inTangent { get; set; }
         public float outTangent { get; set; }
-        public int tangentMode { get; set; }
         public Keyframe(float time, float value) : this(time, value, 0, 0) { }
         public Keyframe(float time, float value, float inTangent, float outTangent) : this() { this.time = time; this.value = value; this.inTangent = inTangent; this.outTangent = outTangent; }
     }
@@ -40,9 +39,6 @@ namespace UnityEngine
             if (i < 0) i = k.Count;
             k.Insert(i, key); return i;
         }
-        public int MoveKey(int i, Keyframe key) { k.RemoveAt(i); return AddKey(key); }
-        public void RemoveKey(int i) => k.RemoveAt(i);
-        public void SmoothTangents(int i, float w) { }
         public float Evaluate(float t)
         {
             if (k.Count == 0) return 0;
@@ -68,22 +64,13 @@ namespace UnityEngine
             return new AnimationCurve(new Keyframe(t0, v0, 0, tan), new Keyframe(t1, v1, tan, 0));
         }
         public static AnimationCurve EaseInOut(float t0, float v0, float t1, float v1) => new AnimationCurve(new Keyframe(t0, v0, 0, 0), new Keyframe(t1, v1, 0, 0));
-        public static AnimationCurve Constant(float t0, float t1, float v) => new AnimationCurve(new Keyframe(t0, v, 0, 0), new Keyframe(t1, v, 0, 0));
     }
 
     public partial class Motion : Object { }
     public partial class AnimationClip : Motion
     {
         public float length { get; set; } = 1f;
-        public float frameRate { get; set; } = 60f;
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; } = true;
-        public bool isLooping => wrapMode == WrapMode.Loop || wrapMode == WrapMode.PingPong;
-        public Bounds localBounds { get; set; }
-        public void SampleAnimation(GameObject go, float time) { }
-        public void SetCurve(string path, Type type, string prop, AnimationCurve c) { }
-        public void ClearCurves() { }
-        public void EnsureQuaternionContinuity() { }
     }
 
     public sealed partial class AnimationState : TrackedReference
@@ -93,14 +80,10 @@ namespace UnityEngine
         public string name { get; set; }
         public bool enabled { get { return playing; } set { playing = value; } }
         public float speed { get; set; } = 1;
-        public float weight { get; set; } = 1;
         public int layer { get; set; }
         public WrapMode wrapMode { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
         public float length => clip != null ? clip.length : 0;
         public float time { get { return playing ? (float)((Time.t - started) * speed) : 0; } set { started = Time.t - value / (speed == 0 ? 1 : speed); } }
-        public float normalizedTime { get { return length > 0 ? time / length : 1; } set { time = value * length; } }
-        public float normalizedSpeed { get { return length > 0 ? speed / length : 0; } set { speed = value * length; } }
         internal bool Running
         {
             get
@@ -112,9 +95,6 @@ namespace UnityEngine
                 return playing;
             }
         }
-        public void AddMixingTransform(Transform t) { }
-        public void AddMixingTransform(Transform t, bool recursive) { }
-        public void RemoveMixingTransform(Transform t) { }
     }
 
     public sealed partial class Animation : Behaviour, IEnumerable
@@ -122,14 +102,9 @@ namespace UnityEngine
         readonly List<AnimationState> states = new List<AnimationState>();
         AnimationClip main;
         public AnimationClip clip { get { return main; } set { main = value; if (value != null && this[value.name] == null) AddClip(value, value.name); } }
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
-        public Bounds localBounds { get; set; }
         public AnimationState this[string name] { get { foreach (var s in states) if (s.name == name) return s; return null; } }
         public IEnumerator GetEnumerator() => states.ToArray().GetEnumerator();
-        public int GetClipCount() => states.Count;
-        public AnimationClip GetClip(string name) => this[name]?.clip;
         public void AddClip(AnimationClip c, string name)
         {
             RemoveClip(name);
@@ -150,20 +125,11 @@ namespace UnityEngine
             foreach (var o in states) if (o != s) o.playing = false;
             s.playing = true; s.started = Time.t; return true;
         }
-        public void CrossFade(string name) => Play(name);
-        public void CrossFade(string name, float fade) => Play(name);
-        public void CrossFade(string name, float fade, PlayMode m) => Play(name, m);
-        public AnimationState CrossFadeQueued(string name) { Play(name); return this[name]; }
-        public AnimationState CrossFadeQueued(string name, float fade, QueueMode q) { Play(name); return this[name]; }
-        public AnimationState PlayQueued(string name) { Play(name); return this[name]; }
-        public AnimationState PlayQueued(string name, QueueMode q) { Play(name); return this[name]; }
         public void Blend(string name) { var s = this[name]; if (s != null && !s.playing) { s.playing = true; s.started = Time.t; } }
         public void Blend(string name, float w) => Blend(name);
         public void Blend(string name, float w, float fade) => Blend(name);
         public void Stop() { foreach (var s in states) s.playing = false; }
         public void Stop(string name) { var s = this[name]; if (s != null) s.playing = false; }
-        public void Rewind() { foreach (var s in states) s.time = 0; }
-        public void Rewind(string name) { var s = this[name]; if (s != null) s.time = 0; }
         public void Sample() { }
     }
 
@@ -172,30 +138,14 @@ namespace UnityEngine
         readonly Dictionary<int, object> pars = new Dictionary<int, object>();
         int state; double started;
         public float speed { get; set; } = 1;
-        public bool applyRootMotion { get; set; }
-        public bool isInitialized => true;
-        public int layerCount => 1;
         public static int StringToHash(string n) { unchecked { int h = 17; foreach (var c in n ?? "") h = h * 31 + c; return h; } }
         public void Play(string n) => Play(StringToHash(n), -1, 0);
         public void Play(string n, int layer) => Play(StringToHash(n), layer, 0);
         public void Play(string n, int layer, float t) => Play(StringToHash(n), layer, t);
         public void Play(int h, int layer = -1, float t = 0) { state = h; started = Time.t; }
-        public void CrossFade(string n, float d) => Play(n);
-        public void CrossFade(string n, float d, int layer) => Play(n, layer);
-        public void CrossFade(string n, float d, int layer, float t) => Play(n, layer, t);
-        public bool IsInTransition(int layer) => false;
-        public void SetTrigger(string n) => pars[StringToHash(n)] = true;
-        public void ResetTrigger(string n) => pars.Remove(StringToHash(n));
-        public void SetBool(string n, bool v) => pars[StringToHash(n)] = v;
-        public bool GetBool(string n) => pars.TryGetValue(StringToHash(n), out var v) && v is bool b && b;
         public void SetFloat(string n, float v) => pars[StringToHash(n)] = v;
         public float GetFloat(string n) => pars.TryGetValue(StringToHash(n), out var v) && v is float f ? f : 0;
-        public void SetInteger(string n, int v) => pars[StringToHash(n)] = v;
-        public int GetInteger(string n) => pars.TryGetValue(StringToHash(n), out var v) && v is int i ? i : 0;
-        public void SetLayerWeight(int layer, float w) { }
         public void Update(float dt) { started -= dt; }
-        public void Rebind() { }
-        public void StopPlayback() { }
     }
 
     public partial class ParticleSystem : Component
@@ -205,38 +155,15 @@ namespace UnityEngine
             internal ParticleSystem ps;
             public float duration { get { return ps.dur; } set { ps.dur = value; } }
             public bool loop { get { return ps.looping; } set { ps.looping = value; } }
-            public bool playOnAwake { get { return ps.awakePlay; } set { ps.awakePlay = value; } }
-            public float startDelay { get { return ps.delay; } set { ps.delay = value; } }
-            public float startDelayMultiplier { get { return ps.delay; } set { ps.delay = value; } }
-            public float startLifetime { get { return ps.life; } set { ps.life = value; } }
-            public float startLifetimeMultiplier { get { return ps.life; } set { ps.life = value; } }
-            public float startSpeed { get; set; }
-            public float startSize { get; set; }
-            public float startSizeMultiplier { get; set; }
-            public float startRotation { get; set; }
-            public Color startColor { get { return ps.color; } set { ps.color = value; } }
-            public float simulationSpeed { get { return ps.simSpeed; } set { ps.simSpeed = value; } }
-            public int maxParticles { get { return ps.maxP; } set { ps.maxP = value; } }
-            public float gravityModifier { get; set; }
         }
-        internal float dur = 5, delay, life = 5, simSpeed = 1; internal bool looping = true, awakePlay = true; internal Color color = Color.white; internal int maxP = 1000;
+        internal float dur = 5, delay, life = 5, simSpeed = 1; internal bool looping = true, awakePlay = true;
         bool playing, paused; double startedAt; float pausedAt;
         public ParticleSystem() { if (awakePlay) { playing = true; startedAt = Time.t; } }
         public MainModule main => new MainModule { ps = this };
         public float duration => dur;
         public bool loop { get { return looping; } set { looping = value; } }
-        public float startDelay { get { return delay; } set { delay = value; } }
-        public float startLifetime { get { return life; } set { life = value; } }
-        public float playbackSpeed { get { return simSpeed; } set { simSpeed = value; } }
-        public bool playOnAwake { get { return awakePlay; } set { awakePlay = value; } }
-        public Color startColor { get { return color; } set { color = value; } }
-        public int maxParticles { get { return maxP; } set { maxP = value; } }
         public float time { get { return paused ? pausedAt : playing ? (float)(Time.t - startedAt) * simSpeed : 0; } set { startedAt = Time.t - value / (simSpeed == 0 ? 1 : simSpeed); } }
         public bool isPlaying { get { if (playing && !paused && !looping && time > delay + dur + life) playing = false; return playing && !paused; } }
-        public bool isPaused => paused;
-        public bool isStopped => !playing;
-        public bool isEmitting => isPlaying && (looping || time < delay + dur);
-        public int particleCount => isEmitting ? 1 : 0;
         public bool IsAlive() => isPlaying;
         public bool IsAlive(bool withChildren) => isPlaying;
         IEnumerable<ParticleSystem> Tree(bool children) => children ? GetComponentsInChildren<ParticleSystem>() : new[] { this };
@@ -255,62 +182,30 @@ namespace UnityEngine
         {
             foreach (var p in Tree(withChildren)) { var b = restart ? 0 : p.time; p.playing = true; p.paused = true; p.pausedAt = b + t; }
         }
-        public void Emit(int count) { }
     }
 
     public partial class ParticleEmitter : Component
     {
-        public bool emit { get; set; } = true;
-        public float minSize { get; set; } = 0.1f;
-        public float maxSize { get; set; } = 0.1f;
-        public float minEnergy { get; set; } = 3;
-        public float maxEnergy { get; set; } = 3;
-        public float minEmission { get; set; } = 50;
-        public float maxEmission { get; set; } = 50;
-        public bool useWorldSpace { get; set; }
         public bool enabled { get; set; } = true;
-        public int particleCount => 0;
-        public void ClearParticles() { }
-        public void Emit() { }
-        public void Emit(int count) { }
         public void Simulate(float deltaTime) { }
     }
     public partial class ParticleRenderer : Renderer
     {
-        public float lengthScale { get; set; } = 2;
-        public float velocityScale { get; set; }
-        public float maxParticleSize { get; set; } = 0.25f;
     }
     public partial class ParticleAnimator : Component
     {
-        public bool doesAnimateColor { get; set; } = true;
-        public bool autodestruct { get; set; }
-        public Vector3 force { get; set; }
-        public float damping { get; set; } = 1;
-        public Color[] colorAnimation { get; set; } = new Color[5];
     }
 
     public partial class Collider : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isTrigger { get; set; }
-        public Rigidbody attachedRigidbody => GetComponentInParent<Rigidbody>();
         public virtual Bounds bounds => new Bounds(transform.position, Vector3.zero);
         public bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) { hit = new RaycastHit(); return false; }
-        public Vector3 ClosestPointOnBounds(Vector3 p) => bounds.center;
-    }
-    public partial class BoxCollider : Collider
-    {
-        public Vector3 center { get; set; }
-        public Vector3 size { get; set; } = Vector3.one;
-        public override Bounds bounds => new Bounds(transform.TransformPoint(center), Vector3.Scale(size, transform.lossyScale));
     }
     public partial class Collider2D : Behaviour
     {
-        public bool isTrigger { get; set; }
         public Vector2 offset { get; set; }
         public virtual Bounds bounds => new Bounds(transform.TransformPoint(offset), Vector3.zero);
-        public bool OverlapPoint(Vector2 p) => false;
     }
     public partial class BoxCollider2D : Collider2D
     {
@@ -320,55 +215,10 @@ namespace UnityEngine
 
     public partial class Rigidbody : Component
     {
-        public bool isKinematic { get; set; }
-        public bool useGravity { get; set; } = true;
-        public bool detectCollisions { get; set; } = true;
-        public float mass { get; set; } = 1;
         public float drag { get; set; }
-        public float angularDrag { get; set; } = 0.05f;
         public Vector3 velocity { get; set; }
-        public Vector3 angularVelocity { get; set; }
         public Vector3 position { get { return transform.position; } set { transform.position = value; } }
         public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
-        public void MovePosition(Vector3 p) => position = p;
-        public void MoveRotation(Quaternion r) => rotation = r;
         public void Sleep() { }
-        public void WakeUp() { }
-        public bool IsSleeping() => false;
-    }
-    public static partial class Physics
-    {
-        public const int DefaultRaycastLayers = -5, IgnoreRaycastLayer = 4, AllLayers = -1;
-        public static Vector3 gravity { get; set; } = new Vector3(0, -9.81f, 0);
-        public static bool queriesHitTriggers { get; set; } = true;
-        public static bool Raycast(Ray ray) => false;
-        public static bool Raycast(Ray ray, float dist) => false;
-        public static bool Raycast(Ray ray, float dist, int mask) => false;
-        public static bool Raycast(Ray ray, out RaycastHit hit) { hit = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hit, float dist) { hit = new RaycastHit(); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hit, float dist, int mask) { hit = new RaycastHit(); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 dir, float dist = float.PositiveInfinity, int mask = DefaultRaycastLayers) => false;
-        public static bool Raycast(Vector3 origin, Vector3 dir, out RaycastHit hit, float dist = float.PositiveInfinity, int mask = DefaultRaycastLayers) { hit = new RaycastHit(); return false; }
-        public static RaycastHit[] RaycastAll(Ray ray) => new RaycastHit[0];
-        public static RaycastHit[] RaycastAll(Ray ray, float dist) => new RaycastHit[0];
-        public static RaycastHit[] RaycastAll(Ray ray, float dist, int mask) => new RaycastHit[0];
-        public static Collider[] OverlapSphere(Vector3 p, float r) => new Collider[0];
-        public static Collider[] OverlapSphere(Vector3 p, float r, int mask) => new Collider[0];
-        public static void IgnoreLayerCollision(int a, int b, bool ignore = true) { }
-    }
-    public static partial class Physics2D
-    {
-        public const int DefaultRaycastLayers = -5, AllLayers = -1;
-        public static Vector2 gravity { get; set; } = new Vector2(0, -9.81f);
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 dir) => new RaycastHit2D();
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 dir, float dist) => new RaycastHit2D();
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 dir, float dist, int mask) => new RaycastHit2D();
-        public static RaycastHit2D[] RaycastAll(Vector2 origin, Vector2 dir, float dist = float.PositiveInfinity, int mask = DefaultRaycastLayers) => new RaycastHit2D[0];
-        public static RaycastHit2D GetRayIntersection(Ray ray, float dist = float.PositiveInfinity, int mask = DefaultRaycastLayers) => new RaycastHit2D();
-        public static RaycastHit2D[] GetRayIntersectionAll(Ray ray, float dist = float.PositiveInfinity, int mask = DefaultRaycastLayers) => new RaycastHit2D[0];
-        public static Collider2D OverlapPoint(Vector2 p) => null;
-        public static Collider2D OverlapPoint(Vector2 p, int mask) => null;
-        public static Collider2D[] OverlapPointAll(Vector2 p) => new Collider2D[0];
-        public static Collider2D[] OverlapPointAll(Vector2 p, int mask) => new Collider2D[0];
     }
 }

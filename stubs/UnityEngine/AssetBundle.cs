@@ -41,9 +41,6 @@ namespace UnityEngine
         public static AssetBundle LoadFromMemory(byte[] bytes, uint crc) => Open(bytes, "memory");
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] bytes) => new AssetBundleCreateRequest(LoadFromMemory(bytes));
         public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] bytes, uint crc) => new AssetBundleCreateRequest(LoadFromMemory(bytes));
-        public static AssetBundleCreateRequest CreateFromMemory(byte[] bytes) => LoadFromMemoryAsync(bytes);
-        public static AssetBundle CreateFromMemoryImmediate(byte[] bytes) => LoadFromMemory(bytes);
-        public static AssetBundle CreateFromFile(string path) => LoadFromFile(path);
 
         static AssetBundle Open(byte[] bytes, string where)
         {
@@ -82,11 +79,7 @@ namespace UnityEngine
             return o;
         }
 
-        public Object mainAsset => entries.Count > 0 ? Asset(entries[0]) : null;
-        public bool isStreamedSceneAssetBundle => false;
         public bool Contains(string name) => Entry(name) != null;
-        public string[] GetAllAssetNames() => entries.Select(e => e.ToLowerInvariant()).ToArray();
-        public string[] GetAllScenePaths() => new string[0];
         public Object LoadAsset(string name) => LoadAsset(name, typeof(Object));
         public T LoadAsset<T>(string name) where T : Object => LoadAsset(name, typeof(T)) as T;
         public Object LoadAsset(string name, Type type)

@@ -13,9 +13,6 @@ namespace UnityEngine
         public int channels { get; private set; } = 1;
         public int frequency { get; private set; } = 44100;
         public float length => frequency > 0 ? samples / (float)frequency : 0;
-        public bool preloadAudioData => true;
-        public bool LoadAudioData() => true;
-        public bool UnloadAudioData() => true;
         internal static AudioClip Make(string name, int samples, int channels, int frequency) => new AudioClip { name = name, samples = samples, channels = Math.Max(1, channels), frequency = frequency };
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream) => Make(name, lengthSamples, channels, frequency);
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream, PCMReaderCallback reader) => Create(name, lengthSamples, channels, frequency, stream, reader, null);
@@ -25,11 +22,6 @@ namespace UnityEngine
             if (reader != null) { c.data = new float[lengthSamples * c.channels]; reader(c.data); }
             setPos?.Invoke(0);
             return c;
-        }
-        public bool GetData(float[] d, int offset)
-        {
-            if (data == null) data = new float[samples * channels];
-            Array.Copy(data, Math.Min(offset * channels, data.Length), d, 0, Math.Max(0, Math.Min(d.Length, data.Length - offset * channels))); return true;
         }
         public bool SetData(float[] d, int offset)
         {
@@ -58,16 +50,8 @@ namespace UnityEngine
         public float volume { get; set; } = 1;
         public float pitch { get; set; } = 1;
         public bool loop { get; set; }
-        public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
         public int priority { get; set; } = 128;
-        public float spatialBlend { get; set; }
-        public float panStereo { get; set; }
-        public float minDistance { get; set; } = 1;
         public float maxDistance { get; set; } = 500;
-        public bool ignoreListenerPause { get; set; }
-        public bool ignoreListenerVolume { get; set; }
-        public bool bypassEffects { get; set; }
         float P => pitch == 0 ? 1 : Math.Abs(pitch);
         float Elapsed => (float)(Time.t - startedAt) * P;
         public float time
@@ -75,7 +59,6 @@ namespace UnityEngine
             get { if (paused) return pausedAt; if (!isPlaying || clip == null) return 0; var e = Elapsed; return loop && clip.length > 0 ? e % clip.length : e; }
             set { if (paused) pausedAt = value; else startedAt = Time.t - value / P; }
         }
-        public int timeSamples { get { return clip != null ? (int)(time * clip.frequency) : 0; } set { if (clip != null) time = value / (float)clip.frequency; } }
         public bool isPlaying
         {
             get
@@ -87,14 +70,8 @@ namespace UnityEngine
         }
         public void Play() { if (paused) { paused = false; startedAt = Time.t - pausedAt / P; playing = true; return; } playing = true; startedAt = Time.t; }
         public void Play(ulong delay) => Play();
-        public void PlayDelayed(float delay) { Play(); startedAt += delay; }
         public void Stop() { playing = false; paused = false; }
         public void Pause() { if (playing && !paused) { pausedAt = time; paused = true; } }
-        public void UnPause() { if (paused) Play(); }
-        public void PlayOneShot(AudioClip c) { }
-        public void PlayOneShot(AudioClip c, float volumeScale) { }
-        public static void PlayClipAtPoint(AudioClip c, Vector3 p) { }
-        public static void PlayClipAtPoint(AudioClip c, Vector3 p, float v) { }
     }
 
     public partial class AudioListener : Behaviour

@@ -9,13 +9,11 @@ namespace UnityEngine
     public enum LogType { Error, Assert, Warning, Log, Exception }
     public enum RuntimePlatform { OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8, Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17, WSAPlayerX86 = 18, WSAPlayerX64 = 19, WSAPlayerARM = 20, PS4 = 25, XboxOne = 27, tvOS = 31, Switch = 32 }
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Hungarian, Icelandic, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, ChineseSimplified, ChineseTraditional, Unknown }
 
     public static partial class Debug
     {
         static readonly object sync = new object();
         [ThreadStatic] static bool inCallback;
-        public static bool isDebugBuild => true;
         public static void Log(object m) => Write(LogType.Log, m, null);
         public static void Log(object m, Object ctx) => Write(LogType.Log, m, null);
         public static void LogWarning(object m) => Write(LogType.Warning, m, null);
@@ -23,14 +21,10 @@ namespace UnityEngine
         public static void LogError(object m) => Write(LogType.Error, m, null);
         public static void LogError(object m, Object ctx) => Write(LogType.Error, m, null);
         public static void LogFormat(string f, params object[] a) => Write(LogType.Log, string.Format(f, a), null);
-        public static void LogWarningFormat(string f, params object[] a) => Write(LogType.Warning, string.Format(f, a), null);
-        public static void LogErrorFormat(string f, params object[] a) => Write(LogType.Error, string.Format(f, a), null);
         public static void LogException(Exception e) => Write(LogType.Exception, e.GetType().FullName + ": " + e.Message, e.StackTrace ?? "");
         public static void LogException(Exception e, Object ctx) => LogException(e);
         public static void Assert(bool c) { if (!c) Write(LogType.Assert, "Assertion failed", null); }
         public static void Assert(bool c, object m) { if (!c) Write(LogType.Assert, m, null); }
-        public static void DrawLine(Vector3 a, Vector3 b, Color c = default(Color), float d = 0) { }
-        public static void DrawRay(Vector3 a, Vector3 dir, Color c = default(Color), float d = 0) { }
         public static void Break() { }
 
         static void Write(LogType type, object m, string stack)
@@ -56,7 +50,6 @@ namespace UnityEngine
         public static event LowMemoryCallback lowMemory;
         static LogCallback registered;
         public static void RegisterLogCallback(LogCallback h) { registered = h; }
-        public static void RegisterLogCallbackThreaded(LogCallback h) { registered = h; }
         internal static void Raise(string c, string s, LogType t)
         {
             registered?.Invoke(c, s, t);
@@ -69,11 +62,8 @@ namespace UnityEngine
         {
             get { var v = Env("UNITY_PLATFORM"); return v != null && Enum.TryParse(v, out RuntimePlatform p) ? p : RuntimePlatform.LinuxPlayer; }
         }
-        public static bool isEditor => platform.ToString().EndsWith("Editor");
         public static bool isMobilePlatform => platform == RuntimePlatform.Android || platform == RuntimePlatform.IPhonePlayer;
-        public static bool isConsolePlatform => false;
         public static bool isPlaying => true;
-        public static bool isFocused => true;
         public static string dataPath => (Env("UNITY_DATA_PATH") ?? Path.Combine(Directory.GetCurrentDirectory(), "Assets")).Replace('\\', '/');
         public static string streamingAssetsPath => (Env("UNITY_STREAMING_ASSETS_PATH") ?? dataPath + "/StreamingAssets").Replace('\\', '/');
         public static string persistentDataPath
@@ -84,22 +74,11 @@ namespace UnityEngine
                 Directory.CreateDirectory(p); return p;
             }
         }
-        public static string temporaryCachePath { get { var p = persistentDataPath + "/../cache"; Directory.CreateDirectory(p); return Path.GetFullPath(p).Replace('\\', '/'); } }
         public static string version => Env("UNITY_APP_VERSION") ?? "1.0.0";
-        public static string unityVersion => "5.6.0f1";
-        public static string identifier => Env("UNITY_APP_IDENTIFIER") ?? "com.standin.game";
-        public static string bundleIdentifier => identifier;
-        public static string productName => "Game";
-        public static string companyName => "Company";
-        public static string cloudProjectId => "";
-        public static SystemLanguage systemLanguage => SystemLanguage.ChineseSimplified;
         public static NetworkReachability internetReachability => NetworkReachability.ReachableViaLocalAreaNetwork;
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; } = true;
-        public static bool isLoadingLevel => false;
         public static void Quit() { Debug.Log("Application.Quit"); EngineLoop.quitRequested = true; }
         public static void OpenURL(string url) => Debug.Log("Application.OpenURL: " + url);
-        public static bool RequestAdvertisingIdentifierAsync(AdvertisingIdentifierCallback cb) { cb?.Invoke("", false, "not supported"); return false; }
         internal static void RaiseLowMemory() => lowMemory?.Invoke();
     }
 
@@ -118,13 +97,9 @@ namespace UnityEngine
         static int w = 1280, h = 720;
         public static int width { get { return w; } }
         public static int height { get { return h; } }
-        public static float dpi => 96f;
         public static bool fullScreen { get; set; }
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
         public static Resolution currentResolution => new Resolution { width = w, height = h, refreshRate = 60 };
-        public static Resolution[] resolutions => new[] { currentResolution };
-        public static Rect safeArea => new Rect(0, 0, w, h);
-        public static bool showCursor { get; set; } = true;
         public static void SetResolution(int width, int height, bool full) { w = width; h = height; fullScreen = full; }
         public static void SetResolution(int width, int height, bool full, int rate) => SetResolution(width, height, full);
     }
@@ -143,9 +118,6 @@ namespace UnityEngine
                     return uid = BitConverter.ToString(sha.ComputeHash(Encoding.UTF8.GetBytes(seed))).Replace("-", "").ToLowerInvariant();
             }
         }
-        public static string deviceModel => Application.isMobilePlatform ? "StandIn Phone" : "StandIn PC";
-        public static string deviceName => Environment.MachineName;
-        public static string operatingSystem => Application.platform == RuntimePlatform.Android ? "Android OS 8.1.0 / API-27" : Environment.OSVersion.ToString();
         public static int systemMemorySize
         {
             get
@@ -154,18 +126,6 @@ namespace UnityEngine
                 return 4096;
             }
         }
-        public static int processorCount => Environment.ProcessorCount;
-        public static int processorFrequency => 2000;
-        public static string processorType => Environment.Is64BitProcess ? "x86_64" : "x86";
-        public static int graphicsMemorySize => 1024;
-        public static string graphicsDeviceName => "StandIn GPU";
-        public static string graphicsDeviceVendor => "StandIn";
-        public static string graphicsDeviceVersion => "OpenGL ES 3.0";
-        public static int graphicsShaderLevel => 30;
-        public static bool supportsImageEffects => true;
-        public static bool supportsRenderTextures => true;
-        public static int maxTextureSize => 4096;
-        public static bool SupportsRenderTextureFormat(RenderTextureFormat f) => true;
     }
 
     public static partial class PlayerPrefs
@@ -211,7 +171,6 @@ namespace UnityEngine
         public static string GetString(string k) => GetString(k, "");
         public static string GetString(string k, string d) => Get(k) is string s ? s : d;
         public static bool HasKey(string k) { lock (sync) return Data.ContainsKey(k); }
-        public static void DeleteKey(string k) { lock (sync) { Data.Remove(k); Save(); } }
         public static void DeleteAll() { lock (sync) { Data.Clear(); Save(); } }
         public static void Save()
         {
@@ -300,22 +259,5 @@ namespace UnityEngine
 namespace UnityEngine.Events
 {
     public delegate void UnityAction();
-    public delegate void UnityAction<T0>(T0 arg0);
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
-    public partial class UnityEvent
-    {
-        readonly List<UnityAction> calls = new List<UnityAction>();
-        public void AddListener(UnityAction a) => calls.Add(a);
-        public void RemoveListener(UnityAction a) => calls.Remove(a);
-        public void RemoveAllListeners() => calls.Clear();
-        public void Invoke() { foreach (var c in calls.ToArray()) c(); }
-    }
-    public partial class UnityEvent<T0>
-    {
-        readonly List<UnityAction<T0>> calls = new List<UnityAction<T0>>();
-        public void AddListener(UnityAction<T0> a) => calls.Add(a);
-        public void RemoveListener(UnityAction<T0> a) => calls.Remove(a);
-        public void RemoveAllListeners() => calls.Clear();
-        public void Invoke(T0 v) { foreach (var c in calls.ToArray()) c(v); }
-    }
 }

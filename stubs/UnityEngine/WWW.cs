@@ -16,7 +16,6 @@ namespace UnityEngine
         public bool isDone => done;
         public float progress => done ? 1 : prog;
         public int priority { get; set; }
-        public bool allowSceneActivation { get; set; } = true;
         public event Action<AsyncOperation> completed;
         internal void Finish() { prog = 1; done = true; completed?.Invoke(this); }
     }
@@ -62,7 +61,6 @@ namespace UnityEngine
     public partial class WWW : CustomYieldInstruction, IDisposable
     {
         volatile bool done; volatile string err; byte[] result = new byte[0]; volatile float prog; long got;
-        Dictionary<string, string> respHeaders = new Dictionary<string, string>();
         Texture2D tex; AssetBundle bundle; bool bundleTried; HttpWebRequest req;
         public string url { get; private set; }
         public WWW(string url) : this(url, null, null) { }
@@ -76,8 +74,6 @@ namespace UnityEngine
         }
         public static WWW LoadFromCacheOrDownload(string url, int version) => new WWW(url);
         public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) => new WWW(url);
-        public static string EscapeURL(string s) => Uri.EscapeDataString(s ?? "");
-        public static string UnEscapeURL(string s) => Uri.UnescapeDataString(s ?? "");
 
         void Fetch(byte[] post, Dictionary<string, string> headers)
         {
@@ -95,7 +91,7 @@ namespace UnityEngine
             }
             catch (WebException e)
             {
-                if (e.Response is HttpWebResponse r) { err = (int)r.StatusCode + " " + r.StatusDescription; ReadHeaders(r); }
+                if (e.Response is HttpWebResponse r) { err = (int)r.StatusCode + " " + r.StatusDescription; }
                 else err = e.Message;
                 result = new byte[0];
             }
@@ -118,27 +114,18 @@ namespace UnityEngine
             if (post != null) { req.ContentLength = post.Length; using (var s = req.GetRequestStream()) s.Write(post, 0, post.Length); }
             using (var resp = (HttpWebResponse)req.GetResponse())
             {
-                ReadHeaders(resp);
                 var total = resp.ContentLength; var ms = new MemoryStream(); var buf = new byte[32768];
                 using (var s = resp.GetResponseStream())
                     for (int n; (n = s.Read(buf, 0, buf.Length)) > 0;) { ms.Write(buf, 0, n); got += n; if (total > 0) prog = Math.Min(0.99f, got / (float)total); }
                 result = ms.ToArray();
             }
         }
-        void ReadHeaders(HttpWebResponse r)
-        {
-            var d = new Dictionary<string, string> { { "STATUS", "HTTP/1.1 " + (int)r.StatusCode + " " + r.StatusDescription } };
-            foreach (string k in r.Headers.AllKeys) d[k.ToUpperInvariant()] = r.Headers[k];
-            respHeaders = d;
-        }
 
         public override bool keepWaiting => !done;
         public bool isDone => done;
         public float progress => done ? 1 : prog;
-        public float uploadProgress => done ? 1 : 0;
         public int bytesDownloaded => (int)Interlocked.Read(ref got);
         public string error => done ? err : null;
-        public Dictionary<string, string> responseHeaders => done ? respHeaders : new Dictionary<string, string>();
         public byte[] bytes => done ? result : new byte[0];
         public int size => bytes.Length;
         public string text
@@ -151,11 +138,6 @@ namespace UnityEngine
             }
         }
         public Texture2D texture { get { if (tex == null) { tex = new Texture2D(2, 2); if (done && err == null) tex.LoadImage(result); } return tex; } }
-        public Texture2D textureNonReadable => texture;
-        public void LoadImageIntoTexture(Texture2D t) { if (done && err == null) t.LoadImage(result); }
-        public AudioClip audioClip => done && err == null ? AudioClip.FromWav(Path.GetFileNameWithoutExtension(url), result) : null;
-        public AudioClip GetAudioClip(bool threeD = false) => audioClip;
-        public AudioClip GetAudioClip(bool threeD, bool stream) => audioClip;
         public AssetBundle assetBundle
         {
             get
@@ -164,7 +146,6 @@ namespace UnityEngine
                 return bundle;
             }
         }
-        public ThreadPriority threadPriority { get; set; }
         public void Dispose() { try { req?.Abort(); } catch { } }
     }
 }
