@@ -54,7 +54,6 @@ namespace LuaInterface
         [DllImport(DLL, CallingConvention = CC)] public static extern void lua_setfield(IntPtr L, int idx, string k);
         [DllImport(DLL, CallingConvention = CC)] public static extern void lua_createtable(IntPtr L, int narr, int nrec);
         [DllImport(DLL, CallingConvention = CC)] public static extern IntPtr lua_newuserdatauv(IntPtr L, UIntPtr size, int nuv);
-        [DllImport(DLL, CallingConvention = CC)] public static extern int lua_getmetatable(IntPtr L, int idx);
         [DllImport(DLL, CallingConvention = CC)] public static extern int lua_setmetatable(IntPtr L, int idx);
         [DllImport(DLL, CallingConvention = CC)] public static extern int lua_next(IntPtr L, int idx);
         [DllImport(DLL, CallingConvention = CC)] static extern int lua_pcallk(IntPtr L, int nargs, int nresults, int errfunc, IntPtr ctx, IntPtr k);
@@ -78,13 +77,10 @@ namespace LuaInterface
         public static void lua_pop(IntPtr L, int n) { lua_settop(L, -n - 1); }
         public static void lua_insert(IntPtr L, int idx) { lua_rotate(L, idx, 1); }
         public static int lua_upvalueindex(int i) { return LuaIndexes.LUA_REGISTRYINDEX - i; }
-        public static bool lua_isnil(IntPtr L, int idx) { return lua_type(L, idx) <= 0; }
         public static bool lua_toboolean(IntPtr L, int idx) { return lua_toboolean_(L, idx) != 0; }
         public static double lua_tonumber(IntPtr L, int idx) { int ok; return lua_tonumberx(L, idx, out ok); }
-        public static bool lua_isnumber(IntPtr L, int idx) { int ok; lua_tonumberx(L, idx, out ok); return ok != 0; }
         public static int lua_objlen(IntPtr L, int idx) { return (int)(ulong)lua_rawlen(L, idx); }
         public static int lua_getglobal(IntPtr L, string name) { lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, 2); lua_pushstring(L, name); int t = lua_rawget(L, -2); lua_insert(L, -2); lua_pop(L, 1); return t; }
-        public static void lua_setglobal(IntPtr L, string name) { lua_rawgeti(L, LuaIndexes.LUA_REGISTRYINDEX, 2); lua_insert(L, -2); lua_pushstring(L, name); lua_insert(L, -2); lua_rawset(L, -3); lua_pop(L, 1); }
         public static int lua_pcall(IntPtr L, int nargs, int nresults, int errfunc) { return lua_pcallk(L, nargs, nresults, errfunc, IntPtr.Zero, IntPtr.Zero); }
         public static int luaL_loadbuffer(IntPtr L, byte[] buff, string name) { return luaL_loadbufferx(L, buff, (UIntPtr)buff.Length, name, null); }
 

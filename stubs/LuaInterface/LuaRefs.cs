@@ -74,7 +74,6 @@ namespace LuaInterface
         public void Push(double d) { LuaDLL.lua_pushnumber(luaState.L, d); }
         public void PushObject(object o) { ToLua.PushObject(luaState.L, o); }
         public void PushSealed<T>(T o) { ToLua.Push(luaState.L, (object)o); }
-        public void PushValue<T>(T o) where T : struct { ToLua.Push(luaState.L, (object)o); }
         public void PushGeneric<T>(T o) { StackTraits<T>.Push(luaState.L, o); }
         public void PushArgs(object[] args) { if (args != null) foreach (object o in args) Push(o); }
 
@@ -86,7 +85,6 @@ namespace LuaInterface
         public LuaTable CheckLuaTable() { return ToLua.CheckLuaTable(luaState.L, ++retPos); }
         public LuaFunction CheckLuaFunction() { return ToLua.CheckLuaFunction(luaState.L, ++retPos); }
         public byte[] CheckByteBuffer() { return ToLua.CheckByteBuffer(luaState.L, ++retPos); }
-        public object CheckVariant() { return ToLua.ToVarObject(luaState.L, ++retPos); }
 
         public void Call() { BeginPCall(); PCall(); EndPCall(); }
         public void Call<T1>(T1 a1) { BeginPCall(); PushGeneric(a1); PCall(); EndPCall(); }

@@ -325,7 +325,6 @@ namespace LuaInterface
         }
 
         public int LuaGC(LuaGCOptions what, int data = 0) { return LuaDLL.lua_gc(L, (int)what, data); }
-        public int LuaGetTop() { return LuaDLL.lua_gettop(L); }
         public void LuaSetTop(int n) { LuaDLL.lua_settop(L, n); }
         public void LuaGetField(int index, string key) { LuaDLL.lua_getfield(L, index, key); }
         public void LuaSetField(int index, string key) { LuaDLL.lua_setfield(L, index, key); }

@@ -46,7 +46,6 @@ namespace LuaInterface
             LuaState.Get(L).PushObject(L, o);
         }
         public static void PushSealed<T>(IntPtr L, T o) { Push(L, (object)o); }
-        public static void PushValue<T>(IntPtr L, T o) where T : struct { Push(L, (object)o); }
         public static void PushGeneric<T>(IntPtr L, T o) { StackTraits<T>.Push(L, o); }
 
         public static object ToObject(IntPtr L, int pos)

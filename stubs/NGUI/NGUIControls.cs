@@ -59,7 +59,6 @@ public class UICamera : MonoBehaviour
         }
     }
     public static Camera currentCamera { get { return mCurrentCamera != null ? mCurrentCamera : mainCamera; } set { mCurrentCamera = value; } }
-    public static int touchCount { get { return currentTouch != null && currentTouch.pressed != null ? 1 : 0; } }
 
     void OnEnable() { if (!list.Contains(this)) list.Add(this); }
     void OnDisable() { list.Remove(this); }
@@ -216,9 +215,9 @@ public class UIButton : UIButtonColor
 public class UIButtonScale : MonoBehaviour { }
 public class UIDraggableCamera : MonoBehaviour { }
 public class UIDragCamera : MonoBehaviour { public UIDraggableCamera draggableCamera; }
-public class UIDragScrollView : MonoBehaviour { public UIScrollView scrollView; }
-public class UISpriteAnimation : MonoBehaviour { public int framesPerSecond = 30; public string namePrefix = ""; public bool loop = true; }
-public class TypewriterEffect : MonoBehaviour { public int charsPerSecond = 20; public List<EventDelegate> onFinished = new List<EventDelegate>(); }
+public class UIDragScrollView : MonoBehaviour { }
+public class UISpriteAnimation : MonoBehaviour { public bool loop = true; }
+public class TypewriterEffect : MonoBehaviour { public List<EventDelegate> onFinished = new List<EventDelegate>(); }
 
 public class UIToggle : UIWidgetContainer
 {
@@ -361,11 +360,7 @@ public class UIInput : UIWidgetContainer
     public delegate char OnValidate(string text, int charIndex, char addedChar);
     public static UIInput current;
     public UILabel label;
-    public InputType inputType;
-    public KeyboardType keyboardType;
-    public Validation validation;
     public int characterLimit;
-    public OnValidate onValidate;
     public List<EventDelegate> onChange = new List<EventDelegate>(), onSubmit = new List<EventDelegate>();
     string mValue = "";
     public string value
@@ -390,7 +385,6 @@ public class UIProgressBar : UIWidgetContainer
 {
     public delegate void OnDragFinished();
     public static UIProgressBar current;
-    public OnDragFinished onDragFinished;
     public List<EventDelegate> onChange = new List<EventDelegate>();
     float mValue = 1f;
     public float value
@@ -417,20 +411,12 @@ public class UIScrollView : MonoBehaviour
     public enum DragEffect { None, Momentum, MomentumAndSpring }
     public delegate void OnDragNotification();
     public Movement movement = Movement.Horizontal;
-    public DragEffect dragEffect = DragEffect.MomentumAndSpring;
     public UIWidget.Pivot contentPivot = UIWidget.Pivot.TopLeft;
-    public OnDragNotification onDragStarted, onDragFinished, onMomentumMove, onStoppedMoving;
-    public Vector3 currentMomentum;
     public UIPanel panel { get { return GetComponent<UIPanel>(); } }
     bool canMoveX { get { return movement != Movement.Vertical; } }
     bool canMoveY { get { return movement != Movement.Horizontal; } }
 
     public void InvalidateBounds() { }
-    public void ResetPosition()
-    {
-        Vector2 pv = NGUIMath.GetPivotOffset(contentPivot);
-        SetDragAmount(pv.x, 1f - pv.y, false);
-    }
     public void SetDragAmount(float x, float y, bool updateScrollbars)
     {
         UIPanel p = panel;
@@ -494,16 +480,12 @@ public class SpringPanel : MonoBehaviour
 public class UICenterOnChild : MonoBehaviour
 {
     public delegate void OnCenterCallback(GameObject centeredObject);
-    public OnCenterCallback onCenter;
     public SpringPanel.OnFinished onFinished;
-    public float springStrength = 8f;
 }
 
 public class UIWrapContent : MonoBehaviour
 {
     public delegate void OnInitializeItem(GameObject go, int wrapIndex, int realIndex);
-    public OnInitializeItem onInitializeItem;
-    public int itemSize = 100, minIndex, maxIndex;
 }
 
 public class UIGrid : UIWidgetContainer

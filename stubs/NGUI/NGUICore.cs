@@ -138,7 +138,6 @@ public class EventDelegate
     public bool oneShot;
     public EventDelegate() { }
     public EventDelegate(Callback call) { mCallback = call; }
-    public bool isValid { get { return mCallback != null; } }
     public bool Execute()
     {
         if (mCallback == null) return false;
@@ -166,11 +165,6 @@ public class EventDelegate
             if (del.oneShot) { list.RemoveAt(i); continue; }
             ++i;
         }
-    }
-    public static bool IsValid(List<EventDelegate> list)
-    {
-        if (list != null) foreach (var d in list) if (d != null && d.isValid) return true;
-        return false;
     }
     public static EventDelegate Set(List<EventDelegate> list, Callback callback)
     {
@@ -218,8 +212,6 @@ public static class Localization
 {
     public delegate byte[] LoadFunction(string path);
     public delegate void OnLocalizeNotification();
-    public static LoadFunction loadFunction;
-    public static OnLocalizeNotification onLocalize;
     public static Dictionary<string, string> dictionary = new Dictionary<string, string>();
     public static string Get(string key)
     {

@@ -34,7 +34,6 @@ public abstract class UITweener : MonoBehaviour
             return mAmountPerDelta;
         }
     }
-    public float tweenFactor { get { return mFactor; } set { mFactor = Mathf.Clamp01(value); } }
 
     protected virtual void Start() { DoUpdate(); }
     protected virtual void Update() { DoUpdate(); }
@@ -98,24 +97,11 @@ public abstract class UITweener : MonoBehaviour
         return 7.5625f * v * v + 0.984375f;
     }
 
-    public void PlayForward() { Play(true); }
-    public void PlayReverse() { Play(false); }
     public void Play(bool forward)
     {
         mAmountPerDelta = Mathf.Abs(amountPerDelta) * (forward ? 1f : -1f);
         if (!enabled) { enabled = true; mStarted = false; }
         DoUpdate();
-    }
-    public void ResetToBeginning()
-    {
-        mStarted = false;
-        mFactor = amountPerDelta < 0f ? 1f : 0f;
-        Sample(mFactor, false);
-    }
-    public void Toggle()
-    {
-        mAmountPerDelta = mFactor > 0f ? -amountPerDelta : Mathf.Abs(amountPerDelta);
-        enabled = true;
     }
 
     protected abstract void OnUpdate(float factor, bool isFinished);

@@ -30,8 +30,6 @@ public class UIWidget : UIRect
     public delegate bool HitCheck(Vector3 worldPos);
 
     public OnDimensionsChanged onChange;
-    public OnPostFillCallback onPostFill;
-    public HitCheck hitCheck;
     public UIPanel panel;
     public UIDrawCall drawCall;
     Color mColor = Color.white;
@@ -83,9 +81,6 @@ public abstract class UIBasicSprite : UIWidget
     public enum AdvancedType { Invisible, Sliced, Tiled }
     public enum Flip { Nothing, Horizontally, Vertically, Both }
     public Type type = Type.Simple;
-    public Flip flip = Flip.Nothing;
-    public FillDirection fillDirection = FillDirection.Radial360;
-    public bool invert;
     float mFillAmount = 1f;
     public float fillAmount { get { return mFillAmount; } set { float v = Mathf.Clamp01(value); if (v != mFillAmount) { mFillAmount = v; MarkAsChanged(); } } }
 }
@@ -130,7 +125,6 @@ public class UIDrawCall
     public UIPanel panel;
     public int renderQueue;
     public List<UIWidget> widgets = new List<UIWidget>();
-    public OnRenderCallback onRender;
 }
 
 public class UIPanel : UIRect
@@ -143,15 +137,12 @@ public class UIPanel : UIRect
     public static List<UIPanel> list = new List<UIPanel>();
     public OnGeometryUpdated onGeometryUpdated;
     public OnClippingMoved onClipMove;
-    public OnCreateMaterial onCreateMaterial;
     public List<UIDrawCall> drawCalls = new List<UIDrawCall>();
     public List<UIWidget> widgets = new List<UIWidget>();
     public bool widgetsAreStatic;
     public RenderQueue renderQueue = RenderQueue.Automatic;
     public int startingRenderQueue = 3000;
-    public int sortingOrder;
     public UIDrawCall.Clipping clipping = UIDrawCall.Clipping.None;
-    public Vector2 clipSoftness = new Vector2(4f, 4f);
     float mAlpha = 1f;
     int mDepth;
     Vector4 mClipRange = new Vector4(0f, 0f, 300f, 200f);
@@ -200,7 +191,6 @@ public class UIPanel : UIRect
         }
     }
     public void SetDirty() { mDirty = true; }
-    public void Refresh() { UpdateAll(); }
 
     void OnEnable() { if (!list.Contains(this)) list.Add(this); }
     void OnDisable()

@@ -7,7 +7,6 @@ namespace Spine
 
     public class TrackEntry
     {
-        public int TrackIndex;
         public string Animation;
         public bool Loop;
     }
@@ -16,9 +15,8 @@ namespace Spine
     {
         public delegate void TrackEntryDelegate(TrackEntry trackEntry);
         public delegate void TrackEntryEventDelegate(TrackEntry trackEntry, Event e);
-        public event TrackEntryDelegate Start, End, Complete;
+        public event TrackEntryDelegate Start, End;
         public event TrackEntryEventDelegate Event;
-        public float TimeScale = 1f;
     }
 }
 
@@ -36,7 +34,6 @@ namespace Spine.Unity
     {
         public delegate void SkeletonRendererDelegate(SkeletonRenderer skeletonRenderer);
         public delegate void InstructionDelegate(SkeletonRendererInstruction instruction);
-        public SkeletonDataAsset skeletonDataAsset;
         public bool controllerMaterialByOut;
         public bool needControllerRenderQueue;
         public int renderQueue;
@@ -46,7 +43,6 @@ namespace Spine.Unity
     public class SkeletonAnimation : SkeletonRenderer, ISkeletonAnimation
     {
         public Spine.AnimationState state = new Spine.AnimationState();
-        public string AnimationName;
         public bool loop;
         public float timeScale = 1f;
     }

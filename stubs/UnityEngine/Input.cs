@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine: Input (state set by tests: SetKey/SetMouseButton/SetMousePosition/SetTouches/SetAxis), KeyCode, Touch, IMGUI (GUI records what it draws).
+// Stand-in for Unity's UnityEngine: Input (state set by tests: SetKey/SetMousePosition), KeyCode, Touch, IMGUI (GUI records what it draws).
 using System;
 using System.Collections.Generic;
 
@@ -28,18 +28,13 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 rawPosition { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public float deltaTime { get; set; }
-        public int tapCount { get; set; }
         public TouchPhase phase { get; set; }
-        public float pressure { get; set; }
     }
 
     public static partial class Input
     {
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
-        static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         static Touch[] touchList = new Touch[0];
         static Vector3 mouse;
         public static void SetKey(KeyCode k, bool pressed)
@@ -47,13 +42,9 @@ namespace UnityEngine
             if (pressed && held.Add(k)) down.Add(k);
             else if (!pressed && held.Remove(k)) up.Add(k);
         }
-        public static void SetMouseButton(int button, bool pressed) => SetKey(KeyCode.Mouse0 + button, pressed);
         public static void SetMousePosition(Vector3 p) { mouse = p; }
-        public static void SetTouches(params Touch[] touches) { touchList = touches ?? new Touch[0]; }
-        public static void SetAxis(string name, float value) { axes[name] = value; }
-        public static void SetInputString(string s) { inputString = s ?? ""; }
-        internal static void Reset() { held.Clear(); axes.Clear(); touchList = new Touch[0]; mouse = Vector3.zero; EndFrame(); }
-        internal static void EndFrame() { down.Clear(); up.Clear(); inputString = ""; }
+        internal static void Reset() { held.Clear(); touchList = new Touch[0]; mouse = Vector3.zero; EndFrame(); }
+        internal static void EndFrame() { down.Clear(); up.Clear(); }
 
         public static bool GetKey(KeyCode k) => held.Contains(k);
         public static bool GetKeyDown(KeyCode k) => down.Contains(k);
@@ -62,29 +53,8 @@ namespace UnityEngine
         public static bool GetKeyDown(string n) => GetKeyDown(Parse(n));
         public static bool GetKeyUp(string n) => GetKeyUp(Parse(n));
         static KeyCode Parse(string n) => Enum.TryParse(n.Replace(" ", ""), true, out KeyCode k) ? k : KeyCode.None;
-        public static bool GetMouseButton(int b) => GetKey(KeyCode.Mouse0 + b);
-        public static bool GetMouseButtonDown(int b) => GetKeyDown(KeyCode.Mouse0 + b);
-        public static bool GetMouseButtonUp(int b) => GetKeyUp(KeyCode.Mouse0 + b);
-        public static float GetAxis(string n) => axes.TryGetValue(n, out var v) ? v : 0f;
-        public static float GetAxisRaw(string n) => GetAxis(n);
-        public static bool GetButton(string n) => GetAxis(n) != 0;
-        public static bool GetButtonDown(string n) => false;
-        public static bool GetButtonUp(string n) => false;
         public static Vector3 mousePosition => mouse;
-        public static Vector2 mouseScrollDelta => new Vector2(0, GetAxis("Mouse ScrollWheel"));
-        public static bool mousePresent => true;
-        public static bool anyKey => held.Count > 0;
-        public static bool anyKeyDown => down.Count > 0;
-        public static string inputString { get; private set; } = "";
-        public static string compositionString => "";
-        public static Vector2 compositionCursorPos { get; set; }
-        public static bool multiTouchEnabled { get; set; } = true;
-        public static bool simulateMouseWithTouches { get; set; } = true;
-        public static bool touchSupported => Application.isMobilePlatform;
-        public static int touchCount => touchList.Length;
         public static Touch[] touches => (Touch[])touchList.Clone();
-        public static Touch GetTouch(int i) => touchList[i];
-        public static Vector3 acceleration => Vector3.zero;
     }
 
     public partial class GUIStyleState { public Color textColor { get; set; } = Color.black; public Texture2D background { get; set; } }
@@ -97,9 +67,7 @@ namespace UnityEngine
         public FontStyle fontStyle { get; set; }
         public Font font { get; set; }
         public bool wordWrap { get; set; }
-        public bool richText { get; set; }
         public static GUIStyle none => new GUIStyle();
-        public Vector2 CalcSize(GUIContent c) => new Vector2((c?.text ?? "").Length * Math.Max(fontSize, 12) * 0.6f, Math.Max(fontSize, 12) * 1.2f);
     }
     public partial class GUIContent
     {
@@ -111,87 +79,40 @@ namespace UnityEngine
         public GUIContent(string t, Texture i) { text = t; image = i; }
         public static GUIContent none => new GUIContent("");
     }
-    public partial class GUISkin : Object
-    {
-        public GUIStyle label { get; set; } = new GUIStyle();
-        public GUIStyle button { get; set; } = new GUIStyle();
-        public GUIStyle box { get; set; } = new GUIStyle();
-        public GUIStyle textField { get; set; } = new GUIStyle();
-        public Font font { get; set; }
-    }
-    public partial class GUILayoutOption { }
 
     public static partial class GUI
     {
         static readonly List<string> texts = new List<string>();
-        static readonly HashSet<string> pressed = new HashSet<string>();
         public static IList<string> FrameTexts => texts.AsReadOnly();
-        public static void PressButton(string text) { pressed.Add(text); }
         internal static void BeginFrame() { texts.Clear(); }
-        internal static bool Draw(string t) { t = t ?? ""; texts.Add(t); return pressed.Remove(t); }
+        internal static void Draw(string t) { t = t ?? ""; texts.Add(t); }
         public static Color color { get; set; } = Color.white;
         public static Color backgroundColor { get; set; } = Color.white;
-        public static Color contentColor { get; set; } = Color.white;
         public static bool enabled { get; set; } = true;
         public static bool changed { get; set; }
         public static int depth { get; set; }
         public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
-        public static GUISkin skin { get; set; } = new GUISkin();
         public static void Label(Rect r, string text) => Draw(text);
         public static void Label(Rect r, string text, GUIStyle s) => Draw(text);
         public static void Label(Rect r, GUIContent c) => Draw(c?.text);
         public static void Label(Rect r, GUIContent c, GUIStyle s) => Draw(c?.text);
-        public static void Box(Rect r, string text) => Draw(text);
-        public static void Box(Rect r, string text, GUIStyle s) => Draw(text);
-        public static bool Button(Rect r, string text) => Draw(text);
-        public static bool Button(Rect r, string text, GUIStyle s) => Draw(text);
-        public static string TextField(Rect r, string text) { Draw(text); return text; }
-        public static string TextField(Rect r, string text, GUIStyle s) { Draw(text); return text; }
-        public static bool Toggle(Rect r, bool v, string text) { return Draw(text) ? !v : v; }
-        public static void DrawTexture(Rect r, Texture t) { }
-    }
-    public static partial class GUILayout
-    {
-        public static void Label(string text, params GUILayoutOption[] o) => GUI.Draw(text);
-        public static void Label(string text, GUIStyle s, params GUILayoutOption[] o) => GUI.Draw(text);
-        public static void Box(string text, params GUILayoutOption[] o) => GUI.Draw(text);
-        public static bool Button(string text, params GUILayoutOption[] o) => GUI.Draw(text);
-        public static bool Button(string text, GUIStyle s, params GUILayoutOption[] o) => GUI.Draw(text);
-        public static string TextField(string text, params GUILayoutOption[] o) { GUI.Draw(text); return text; }
-        public static void BeginHorizontal(params GUILayoutOption[] o) { }
-        public static void EndHorizontal() { }
-        public static void BeginVertical(params GUILayoutOption[] o) { }
-        public static void EndVertical() { }
-        public static void BeginArea(Rect r) { }
-        public static void EndArea() { }
-        public static void Space(float px) { }
-        public static void FlexibleSpace() { }
-        public static GUILayoutOption Width(float w) => new GUILayoutOption();
-        public static GUILayoutOption Height(float h) => new GUILayoutOption();
     }
     public static partial class GUIUtility
     {
         public static string systemCopyBuffer { get; set; } = "";
-        public static int hotControl { get; set; }
-        public static int keyboardControl { get; set; }
     }
     public partial class TextEditor
     {
         public string text { get; set; } = "";
         public void OnFocus() { }
-        public void SelectAll() { }
         public void Copy() { GUIUtility.systemCopyBuffer = text; }
-        public bool Paste() { text = GUIUtility.systemCopyBuffer; return true; }
     }
     public partial class TouchScreenKeyboard
     {
         public static Rect area => new Rect();
         public static bool visible => false;
-        public static bool hideInput { get; set; }
-        public static bool isSupported => false;
         public string text { get; set; }
         public bool active { get; set; }
         public bool done => true;
-        public bool wasCanceled => false;
     }
 }

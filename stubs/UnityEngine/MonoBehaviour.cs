@@ -10,7 +10,6 @@ namespace UnityEngine
     public partial class MonoBehaviour : Behaviour
     {
         internal bool awoken, started;
-        public bool useGUILayout { get; set; } = true;
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");
@@ -31,7 +30,6 @@ namespace UnityEngine
             if (c != null) c.methodName = method;
             return c;
         }
-        public Coroutine StartCoroutine_Auto(IEnumerator routine) => StartCoroutine(routine);
         public void StopCoroutine(Coroutine c) { if (c != null) EngineLoop.Stop(x => x == c); }
         public void StopCoroutine(IEnumerator r) { if (r != null) EngineLoop.Stop(x => x.owner == this && x.routine == r); }
         public void StopCoroutine(string method) => EngineLoop.Stop(x => x.owner == this && x.methodName == method);
@@ -69,20 +67,16 @@ namespace UnityEngine
         internal static double t, ut, ft, dt, udt;
         internal static readonly Stopwatch clock = Stopwatch.StartNew();
         public static float time => (float)t;
-        public static float timeSinceLevelLoad => (float)t;
         public static float unscaledTime => (float)ut;
         public static float deltaTime => (float)dt;
         public static float unscaledDeltaTime => (float)udt;
         public static float smoothDeltaTime => (float)dt;
         public static float fixedTime => (float)ft;
-        public static float fixedUnscaledTime => (float)ft;
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static float maximumDeltaTime { get; set; } = 0.3333333f;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; internal set; }
-        public static int renderedFrameCount => frameCount;
         public static float realtimeSinceStartup => (float)clock.Elapsed.TotalSeconds;
-        public static int captureFramerate { get; set; }
     }
 
     public static partial class EngineLoop
@@ -151,8 +145,6 @@ namespace UnityEngine
             Time.t = Time.ut = Time.ft = Time.dt = Time.udt = 0; Time.frameCount = 0; Time.timeScale = 1;
             Input.Reset(); GUI.BeginFrame();
         }
-
-        public static void Broadcast(string message, object arg = null) => Each(mb => { if (mb.awoken) Send(mb, message, arg); });
 
         static void Each(Action<MonoBehaviour> a)
         {

@@ -16,7 +16,6 @@ namespace UnityEngine
         readonly int id = System.Threading.Interlocked.Increment(ref nextId);
         string objName;
         public virtual string name { get { return objName; } set { objName = value; } }
-        public int GetInstanceID() => id;
         public override int GetHashCode() => id;
         public override bool Equals(object o) => o is Object u ? this == u : o == null && destroyed;
         public override string ToString() => string.Format("{0} ({1})", name, GetType().FullName);
@@ -31,8 +30,6 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) => Destroy(obj, 0f);
         public static void Destroy(Object obj, float t) { if (obj) EngineLoop.QueueDestroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { if (obj) EngineLoop.DestroyNow(obj); }
-        public static void DestroyObject(Object obj) => Destroy(obj);
         public static void DontDestroyOnLoad(Object obj) { }
         internal virtual void OnDestroyed() { destroyed = true; }
 
@@ -186,7 +183,6 @@ namespace UnityEngine
         public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
         public int layer { get { return layerValue; } set { layerValue = value; } }
         public string tag { get { return tagValue; } set { tagValue = value ?? "Untagged"; } }
-        public bool isStatic { get; set; }
         public GameObject gameObject => this;
         public bool CompareTag(string t) => tagValue == t;
 
@@ -224,9 +220,7 @@ namespace UnityEngine
             }
             return null;
         }
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
         public static GameObject FindGameObjectWithTag(string tag) { foreach (var g in All()) if (g.tagValue == tag && g.activeInHierarchy) return g; return null; }
-        public static GameObject[] FindGameObjectsWithTag(string tag) => All().FindAll(g => g.tagValue == tag && g.activeInHierarchy).ToArray();
         internal void Attach(Component c) { c.go = this; components.Add(c); }
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public Component AddComponent(Type t)
@@ -392,12 +386,6 @@ namespace UnityEngine
             GameObject.SetRoot(gameObject, p == null);
             hasChanged = true;
         }
-        public int GetSiblingIndex() => parentT != null ? parentT.children.IndexOf(this) : Array.IndexOf(GameObject.Roots(), gameObject);
-        public void SetSiblingIndex(int i) { if (parentT == null) return; var l = parentT.children; l.Remove(this); l.Insert(Mathf.Clamp(i, 0, l.Count), this); }
-        public void SetAsFirstSibling() => SetSiblingIndex(0);
-        public void SetAsLastSibling() => SetSiblingIndex(int.MaxValue);
-        public void DetachChildren() { foreach (var c in children.ToArray()) c.SetParent(null); }
-        public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.parentT) if (t == p) return true; return false; }
         public Transform Find(string path)
         {
             var t = this;
@@ -412,12 +400,10 @@ namespace UnityEngine
             }
             return t;
         }
-        public Transform FindChild(string n) => Find(n);
 
         public Vector3 localPosition { get { return lp; } set { lp = value; hasChanged = true; } }
         public Quaternion localRotation { get { return lr; } set { lr = value; hasChanged = true; } }
         public Vector3 localScale { get { return ls; } set { ls = value; hasChanged = true; } }
-        public Vector3 localEulerAngles { get { return lr.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
         public Vector3 position
         {
             get { return parentT != null ? parentT.TransformPoint(lp) : lp; }
@@ -433,8 +419,6 @@ namespace UnityEngine
         public Vector3 right { get { return rotation * Vector3.right; } }
         public Vector3 up { get { return rotation * Vector3.up; } }
         public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
-        public Matrix4x4 localToWorldMatrix => parentT != null ? parentT.localToWorldMatrix * Matrix4x4.TRS(lp, lr, ls) : Matrix4x4.TRS(lp, lr, ls);
-        public Matrix4x4 worldToLocalMatrix => localToWorldMatrix.inverse;
         public Vector3 TransformPoint(Vector3 p)
         {
             var q = lr * Vector3.Scale(ls, p) + lp;
@@ -449,9 +433,6 @@ namespace UnityEngine
         }
         public Vector3 InverseTransformPoint(float x, float y, float z) => InverseTransformPoint(new Vector3(x, y, z));
         public Vector3 TransformDirection(Vector3 d) => rotation * d;
-        public Vector3 InverseTransformDirection(Vector3 d) => Quaternion.Inverse(rotation) * d;
-        public Vector3 TransformVector(Vector3 v) => localToWorldMatrix.MultiplyVector(v);
-        public Vector3 InverseTransformVector(Vector3 v) => worldToLocalMatrix.MultiplyVector(v);
         public void Translate(Vector3 d) => Translate(d, Space.Self);
         public void Translate(Vector3 d, Space s) { position += s == Space.Self ? TransformDirection(d) : d; }
         public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
@@ -459,10 +440,6 @@ namespace UnityEngine
         public void Rotate(Vector3 e, Space s) { if (s == Space.Self) localRotation = lr * Quaternion.Euler(e); else rotation = Quaternion.Euler(e) * rotation; }
         public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
         public void Rotate(Vector3 axis, float angle) { localRotation = lr * Quaternion.AngleAxis(angle, axis); }
-        public void RotateAround(Vector3 point, Vector3 axis, float angle)
-        {
-            var q = Quaternion.AngleAxis(angle, axis); position = point + q * (position - point); rotation = q * rotation;
-        }
         public void LookAt(Transform t) => LookAt(t.position);
         public void LookAt(Vector3 p) { var d = p - position; if (d.sqrMagnitude > 0) rotation = Quaternion.LookRotation(d); }
     }

@@ -7,9 +7,7 @@ namespace ComponentAce.Compression.Libs.zlib
 {
     public sealed class zlibConst
     {
-        public const int Z_NO_COMPRESSION = 0, Z_BEST_SPEED = 1, Z_BEST_COMPRESSION = 9, Z_DEFAULT_COMPRESSION = -1;
-        public const int Z_NO_FLUSH = 0, Z_PARTIAL_FLUSH = 1, Z_SYNC_FLUSH = 2, Z_FULL_FLUSH = 3, Z_FINISH = 4;
-        public const int Z_OK = 0, Z_STREAM_END = 1, Z_NEED_DICT = 2, Z_ERRNO = -1, Z_STREAM_ERROR = -2, Z_DATA_ERROR = -3, Z_BUF_ERROR = -5;
+        public const int Z_DEFAULT_COMPRESSION = -1;
     }
 
     public class ZStreamException : IOException
@@ -62,15 +60,12 @@ namespace ComponentAce.Compression.Libs.zlib
         readonly bool mCompress;
         readonly int mLevel;
         bool mFinished;
-        public int FlushMode;
-        public long TotalIn { get; private set; }
-        public long TotalOut { get; private set; }
 
         public ZOutputStream(Stream out_Renamed) { mOut = out_Renamed; }
         public ZOutputStream(Stream out_Renamed, int level) { mOut = out_Renamed; mLevel = level; mCompress = true; }
 
-        public override void Write(byte[] b, int off, int len) { mBuf.Write(b, off, len); TotalIn += len; }
-        public override void WriteByte(byte b) { mBuf.WriteByte(b); TotalIn++; }
+        public override void Write(byte[] b, int off, int len) { mBuf.Write(b, off, len); }
+        public override void WriteByte(byte b) { mBuf.WriteByte(b); }
         public virtual void finish()
         {
             if (mFinished) return;
@@ -78,7 +73,6 @@ namespace ComponentAce.Compression.Libs.zlib
             byte[] src = mBuf.ToArray();
             byte[] r = mCompress ? Zlib.Compress(src, 0, src.Length, mLevel) : Zlib.Decompress(src, 0, src.Length);
             mOut.Write(r, 0, r.Length);
-            TotalOut = r.Length;
             mOut.Flush();
         }
         public virtual void end() { }
@@ -101,7 +95,6 @@ namespace ComponentAce.Compression.Libs.zlib
         readonly bool mCompress;
         readonly int mLevel;
         MemoryStream mResult;
-        public int FlushMode;
 
         public ZInputStream(Stream in_Renamed) { mIn = in_Renamed; }
         public ZInputStream(Stream in_Renamed, int level) { mIn = in_Renamed; mLevel = level; mCompress = true; }
@@ -114,8 +107,6 @@ namespace ComponentAce.Compression.Libs.zlib
             byte[] s = src.ToArray();
             return mResult = new MemoryStream(mCompress ? Zlib.Compress(s, 0, s.Length, mLevel) : Zlib.Decompress(s, 0, s.Length));
         }
-        public long TotalIn { get { Result(); return mIn.CanSeek ? mIn.Length : 0; } }
-        public long TotalOut { get { return Result().Position; } }
         public override int Read(byte[] b, int off, int len) { return Result().Read(b, off, len); }
         public override int ReadByte() { return Result().ReadByte(); }
         public override void Close() { mIn.Close(); base.Close(); }
