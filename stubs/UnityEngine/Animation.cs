@@ -196,12 +196,6 @@ namespace UnityEngine
     {
     }
 
-    public partial class Collider : Component
-    {
-        public bool enabled { get; set; } = true;
-        public virtual Bounds bounds => new Bounds(transform.position, Vector3.zero);
-        public bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) { hit = new RaycastHit(); return false; }
-    }
     public partial class Collider2D : Behaviour
     {
         public Vector2 offset { get; set; }

@@ -51,7 +51,6 @@ namespace UnityEngine
         public float pitch { get; set; } = 1;
         public bool loop { get; set; }
         public int priority { get; set; } = 128;
-        public float maxDistance { get; set; } = 500;
         float P => pitch == 0 ? 1 : Math.Abs(pitch);
         float Elapsed => (float)(Time.t - startedAt) * P;
         public float time

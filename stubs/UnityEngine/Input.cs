@@ -91,7 +91,6 @@ namespace UnityEngine
         public static bool enabled { get; set; } = true;
         public static bool changed { get; set; }
         public static int depth { get; set; }
-        public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
         public static void Label(Rect r, string text) => Draw(text);
         public static void Label(Rect r, string text, GUIStyle s) => Draw(text);
         public static void Label(Rect r, GUIContent c) => Draw(c?.text);
