@@ -180,6 +180,7 @@ public class ApplicationStart : MonoBehaviour
             if (w.error != null)
             {
                 Debug.Log("RequestHttpInfo fail:" + w.error);
+                w.Dispose();
                 yield return new WaitForSeconds(1);
             }
             else
