@@ -12,6 +12,7 @@ public class PelviLioActionMono : MonoBehaviour
     }
 
     List<System.Action> m_listAction = new List<System.Action>();
+    List<System.Action> m_listRun = new List<System.Action>();
 
     /// <summary>下一帧执行（线程安全）</summary>
     public void AddNextFrameAction(System.Action onAction)
@@ -36,14 +37,16 @@ public class PelviLioActionMono : MonoBehaviour
     {
         if (0 < m_listAction.Count)
         {
-            for (int i = 0; i < m_listAction.Count; i++)
-            {
-                m_listAction[i]();//先执行后clear（顺序不要颠倒）
-            }
             lock (m_listAction)
             {
-                m_listAction.Clear();//NOTE:delete后面可能仍然有需要执行的行为——但是或许随后就会销毁
+                m_listRun.AddRange(m_listAction);
+                m_listAction.Clear();
             }
+            for (int i = 0; i < m_listRun.Count; i++)
+            {
+                m_listRun[i]();//先取出后执行
+            }
+            m_listRun.Clear();
         }
     }
 }
