@@ -62,9 +62,10 @@ public static class PelviLioUpdateUtils
         {
             File.Delete(path);
         }
+        FileStream stream = null;
         try
         {
-            FileStream stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
+            stream = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite);
             stream.Write(bytes, 0, bytes.Length);
             stream.Flush();
             stream.Close();
@@ -74,6 +75,13 @@ public static class PelviLioUpdateUtils
         catch (System.Exception)
         {
             Debug.LogError("create file fail:" + path + ", " + bytes.Length);
+        }
+        finally
+        {
+            if (stream != null)
+            {
+                stream.Dispose();
+            }
         }
     }
     public static bool UnSerialzeToT<T>(byte[] buffer, ref T tObj)
