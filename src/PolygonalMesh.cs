@@ -12,6 +12,7 @@ public class PolygonalMesh : MonoBehaviour
     public Texture mainTex;
     MeshRenderer _meshRenderer;
     MeshFilter _meshFilter;
+    Mesh _mesh;
 
     void Awake()
     {
@@ -78,7 +79,7 @@ public class PolygonalMesh : MonoBehaviour
     /// <param name="v3List"></param>
     public void SetData(List<Vector3> v3List)
     {
-        vertexs = v3List;
+        vertexs = new List<Vector3>(v3List);
         CreatePolygon();
     }
 
@@ -131,12 +132,11 @@ public class PolygonalMesh : MonoBehaviour
             }
         }
         if (null == _meshFilter) _meshFilter = GetComponent<MeshFilter>() ?? gameObject.AddComponent<MeshFilter>();
-        _meshFilter.mesh = new Mesh()
-        {
-            vertices = vArr,
-            uv = uvArr,
-            triangles = tArr
-        };
+        if (null == _mesh) _mesh = new Mesh(); else _mesh.Clear();
+        _mesh.vertices = vArr;
+        _mesh.uv = uvArr;
+        _mesh.triangles = tArr;
+        _meshFilter.mesh = _mesh;
     }
 
     private Material GetNewMaterial()
@@ -149,5 +149,7 @@ public class PolygonalMesh : MonoBehaviour
     {
         vertexs = null;
         _mat = null;
+        if (null != _mesh) Destroy(_mesh);
+        _mesh = null;
     }
 }
