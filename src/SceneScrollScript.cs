@@ -251,6 +251,7 @@ public class SceneScrollScript : MonoBehaviour
 	/// <param name="delta"></param>
 	public void Drag (Vector3 delta)
 	{
+		if (!oOppm_isCanDrag) { return; }
 		FFeeStopSpring();
 		// With smoothDragStart the first delta of each drag is dropped: it only marks the drag as
 		// started, clears momentum and re-reads the finger position.
@@ -541,14 +542,14 @@ public class SceneScrollScript : MonoBehaviour
 		float pivotX = pivot == Pivot.Center ? 0.5f : 1f;
 		if (moveMent == Movement.Horizontal)
 		{
-			oOppm_vecStartPos = new Vector2(-(intW - stdW)*pivotX, 0);
-			oOppm_vecEndPos   = new Vector2((intW - stdW)*(1-pivotX), 0);
+			oOppm_vecStartPos = new Vector2(-Mathf.Max(0, intW - stdW)*pivotX, 0);
+			oOppm_vecEndPos   = new Vector2(Mathf.Max(0, intW - stdW)*(1-pivotX), 0);
 			oOppm_isCanDrag = intW > stdW;
 		}
 		else
 		{
-			oOppm_vecStartPos = new Vector2(0, (intH-stdH) * (pivotX));
-			oOppm_vecEndPos   = new Vector2(0, -(intH-stdH) * (1-pivotX));
+			oOppm_vecStartPos = new Vector2(0, Mathf.Max(0, intH-stdH) * (pivotX));
+			oOppm_vecEndPos   = new Vector2(0, -Mathf.Max(0, intH-stdH) * (1-pivotX));
 
 			oOppm_isCanDrag = intH > stdH;
 		}
