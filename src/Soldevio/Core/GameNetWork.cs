@@ -22,7 +22,7 @@ namespace Soldevio.Core
         /// </summary>
         public static Byte[] emptyBytes = new Byte[0];
 
-        public bool bConnected { get { return gameSocket.bConnected; } }
+        public bool bConnected { get { return gameSocket != null && gameSocket.bConnected; } }
 
         public PelviLioTcpSocketClient gameSocket { get; private set; }
         #endregion
