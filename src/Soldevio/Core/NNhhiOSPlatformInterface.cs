@@ -20,7 +20,7 @@ namespace Soldevio.Core {
         public override string FFeeSDKCallWithReturn(string method, string strJson = null) {
             try {
                 if ("getKeyboardHeight" == method) {
-                    return string.Format("{{\"height\" : {0}}}", TouchScreenKeyboard.area.height);
+                    return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{{\"height\" : {0}}}", TouchScreenKeyboard.area.height);
                 }
                 return SendActionWithReturn(method, strJson ?? string.Empty);
             } catch (System.Exception e) {
@@ -43,7 +43,9 @@ namespace Soldevio.Core {
         protected override long GetFreeDiskSpace() {
             var freeSize = FFeeSDKCallWithReturn("GetFreeDiskSpace", Application.persistentDataPath);
             long num = long.MaxValue;
-            long.TryParse(freeSize, out num);
+            if (!long.TryParse(freeSize, out num)) {
+                num = long.MaxValue;
+            }
             return num;
         }
 
