@@ -72,6 +72,9 @@ public class UiTests
         Assert.True(TestEnv.RunUntil(() => !p.enabled, 3));
         Near(new Vector3(100, 0, 0), go.transform.localPosition);  // odd count ends at to
         Assert.InRange(Time.time, 0.8f, 1.0f);                     // 3 × 0.2 s passes + 2 × 0.1 s gaps
+        p = NxTweenPosition.Begin(go, Vector3.zero, new Vector3(100, 0, 0), 0.2f, 0f, 2);
+        Assert.True(TestEnv.RunUntil(() => !p.enabled, 3));
+        Near(new Vector3(100, 0, 0), go.transform.localPosition);  // Loop ends at to, an even count too
 
         var sprite = new GameObject("s").AddComponent<UISprite>();
         NxTweenApha a = NxTweenApha.Begin(sprite.gameObject, 0.2f, 1f, 0.2f, 0f, 2);

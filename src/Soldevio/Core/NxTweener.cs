@@ -223,9 +223,9 @@ namespace Soldevio.Core
 		protected void Sample(float factor, bool isFinished)
 		{
 			if (isFinished){
-				// The end value depends only on loop parity: an odd count ends at factor 1 and an
-				// even count at 0, so a PingPong of 2 passes ends back at from.
-				factor = (loop % 2 == 0) ? 0 : 1;
+				// For PingPong the end value depends on loop parity: an odd count ends at factor 1 and an
+				// even count at 0, so a PingPong of 2 passes ends back at from. Other styles end at 1.
+				factor = (style == Style.PingPong && loop % 2 == 0) ? 0 : 1;
 				OnUpdate(factor , isFinished);
 				this.enabled = false;
 				if (null != onFinished)
