@@ -61,6 +61,10 @@ namespace Soldevio.Core
 
         public void SetUpload(bool upload)
         {
+            if (!upload)
+            {
+                OnDisable();
+            }
             m_upload = upload;
 
             if (m_upload)
@@ -261,7 +265,6 @@ namespace Soldevio.Core
         private string FFeeHttpPost(string Url, string postDataStr)
         {
             Debug.Log("HttpPost+++++++" + Url + "?" + postDataStr);
-            postDataStr = string.Empty;
             byte[] post = Encoding.UTF8.GetBytes(postDataStr);
             HttpWebRequest FFeeHttpWebRequest = (HttpWebRequest)WebRequest.Create(Url);
             FFeeHttpWebRequest.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/31.0.1650.63 Safari/537.36";
