@@ -151,7 +151,10 @@ namespace Soldevio.Core
 				if(NNdnGIBagData.nAudioListLen >= NNdnGIBagData.nMaxAudioWindow)
 				{
 					NNdnGIBagData.nListCallBackLen ++;
-					oCallBackDataTmp(null, sName_, nSeedType_);
+					if(oCallBackDataTmp != null)
+					{
+						oCallBackDataTmp(null, sName_, nSeedType_);
+					}
 					return ;
 				}
 				
@@ -181,7 +184,7 @@ namespace Soldevio.Core
 
 		public void UnLoad(string sName,int nSeedType)
 		{
-			PelviLioVResources.NhUnloadAsset(sName, null);
+			PelviLioVResources.NhUnloadAsset(FFeeGetPath(sName, nSeedType), null);
 		}
 
 		/// <summary>
