@@ -66,8 +66,8 @@ namespace Soldevio.Core
                 return;
             }
             GetModel(modelUrl, itemPoolType, delegate(PelviLioGameModelItem modeItem) {
-                 modeItem.FFeeRelease();
-                  callBack(true);
+                 if (null != modeItem) modeItem.FFeeRelease();
+                  callBack(null != modeItem);
             } );
         }
 
@@ -211,7 +211,6 @@ namespace Soldevio.Core
 
         private PelviLioGameModelItem FFeeInstantiateGameObject(GameObject prefabObj, string modelUrl, int poolType)
         {
-            NNggPoolTypeVo poolVo = FFeeGetPoolType(poolType);
             GameObject instance = NGUITools.AddChild(PelviLioSingleton<PelviLioLayerManager>.Instance.ModelRoot, prefabObj);
             PelviLioGameModelItem item = PelviLioUnityUtils.CheckComponent<PelviLioGameModelItem>(instance);
             item.gameObject.SetActive(true);
