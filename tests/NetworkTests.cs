@@ -227,7 +227,7 @@ public class NetworkTests : IDisposable
         var m = Boot();
         Assert.True(TestEnv.RunUntil(() => PelviLioKeyWordTools.Instance.keyTreeB != null, 5), "word tree not loaded");
         m.FFeeCallFunction("Words");
-        Assert.True(Has("words\tno*s*or*\ttrue\tfalse\tok\u2764"));
+        Assert.True(Has("words\tno*s* or*!\ttrue\tfalse\tok\u2764"));
         Assert.Contains(TestEnv.Logs, l => l.StartsWith("keyboard\ttrue\t0.99"));
     }
 
@@ -314,10 +314,10 @@ public class NetworkTests : IDisposable
         var k = new PelviLioKeyWordTools { keyTreeB = Tree(new[] { "ab", "abcd", "中文" }) };
         Assert.Equal("x*", k.Replace("xabcd"));        // the longest word wins
         Assert.Equal("x*c", k.Replace("xabc"));        // "abc" is no word: the shorter "ab" is masked
-        Assert.Equal("*y", k.Replace("a-b y"));        // separators inside a match (and after it) are consumed
+        Assert.Equal("* y", k.Replace("a-b y"));       // separators inside a match are consumed, those after it stay
         Assert.Equal("a.b", k.Replace("a.b"));         // '.' is no separator
         Assert.Equal("*", k.Replace("a\U0001F600b"));  // emoji go first
-        Assert.Equal("说*", k.Replace("说中 文!"));
+        Assert.Equal("说*!", k.Replace("说中 文!"));
         Assert.True(k.Query("!ab"));
         Assert.False(k.Query("xab"));                  // only at the start
         Assert.False(k.Query("a"));

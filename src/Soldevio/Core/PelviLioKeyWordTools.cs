@@ -100,6 +100,10 @@ namespace Soldevio.Core
                 if (true == data.isTheEnd)
                 {
                     var num = FFeeQueryLen(word.Substring(1), out symbol, data, symbolNum);
+                    if (0 == num)
+                    {
+                        symbol = symbolNum;
+                    }
                     // Prefers the longest word: a deeper word end found further on wins, otherwise
                     // this node's own depth is the match length.
                     return 0 < num ? num : data.btDepth;
