@@ -319,9 +319,12 @@ public class UiTests
         var pgo = Child(panel.gameObject, "particle");
         var pmat = new Material(Shader.Find("Particles/Additive")) { renderQueue = 3100 };
         pmat.SetTexture("_MainTex", new Texture2D(4, 4));
-        pgo.AddComponent<MeshRenderer>().sharedMaterial = pmat;
+        var pr = pgo.AddComponent<MeshRenderer>();
+        pr.sharedMaterial = pmat;
         PelviLioParticleClip.Set(pgo);
         Frames(1);
+        Assert.Equal("Particles/Additive", pmat.shader.name);      // the shared material stays as it is
+        pmat = pr.sharedMaterial;
         Assert.Equal(ClipShader("nx_clip", "Custom/UI/nx_clip"), pmat.shader.name);
         Assert.Equal(3100, pmat.renderQueue);
         Vector4 area = pmat.GetVector("_Area");

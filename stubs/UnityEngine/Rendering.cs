@@ -228,7 +228,7 @@ namespace UnityEngine
         Material[] mats = new Material[0]; bool instanced;
         public bool enabled { get; set; } = true;
         public Material sharedMaterial { get { return mats.Length > 0 ? mats[0] : null; } set { sharedMaterials = new[] { value }; } }
-        public Material[] sharedMaterials { get { return (Material[])mats.Clone(); } set { mats = (Material[])(value ?? new Material[0]).Clone(); instanced = false; } }
+        public Material[] sharedMaterials { get { return (Material[])mats.Clone(); } set { var m = (Material[])(value ?? new Material[0]).Clone(); instanced &= m.Length == mats.Length && Array.TrueForAll(m, x => Array.IndexOf(mats, x) >= 0); mats = m; } }
         public Material material { get { var m = materials; return m.Length > 0 ? m[0] : null; } set { materials = new[] { value }; } }
         public Material[] materials
         {

@@ -31,13 +31,24 @@ namespace Soldevio.Core
         // Use this for initialization
         public void Start()
         {
-            oOpppanel.onClipMove += FFeeOnPanelClipMove;
+            if (null != oOpppanel)
+            {
+                oOpppanel.onClipMove += FFeeOnPanelClipMove;
+            }
             FFeeAdjust();
         }
 
         public void OnEnable()
         {
             UIPanelStatic = false;
+        }
+
+        void OnDestroy()
+        {
+            if (null != oOppm_panel)
+            {
+                oOppm_panel.onClipMove -= FFeeOnPanelClipMove;
+            }
         }
 
         // Update is called once per frame
@@ -91,7 +102,7 @@ namespace Soldevio.Core
             for(int i = 0, len = renderers.Length; i < len; i++)
             {
                 render = renderers[i];
-                mat = render.sharedMaterial;
+                mat = render.material;
 
                 rq = mat.renderQueue;
                 t = mat.GetTexture("_MainTex");
