@@ -112,7 +112,7 @@ namespace Soldevio.Core
 
         /// <summary>
         /// File.Create overwrites any existing file of the same name. Any exception is logged here
-        /// and not rethrown to the caller.
+        /// and rethrown to the caller.
         /// </summary>
         private void CreatFile(byte[] bytes, string fileName)
         {
@@ -127,6 +127,7 @@ namespace Soldevio.Core
             catch (System.Exception e)
             {
                 Debug.LogError("CreatFile error:" + e);
+                throw;
             }
         }
 
