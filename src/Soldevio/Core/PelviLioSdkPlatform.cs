@@ -61,7 +61,8 @@ namespace Soldevio.Core
             var freeSize = FFeeSDKCallWithReturn("GetFreeDiskSpace", Application.persistentDataPath);
 
             long num = long.MaxValue;
-            long.TryParse(freeSize, out num);
+            if (!long.TryParse(freeSize, out num))
+                num = long.MaxValue;
             return num;
         }
 
