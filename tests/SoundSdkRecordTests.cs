@@ -155,7 +155,7 @@ public class SoundSdkRecordTests : IDisposable
 
     // Rules the jobs rest on, through the manager directly.
     [Fact]
-    public void EffectLimitMusicReplacesMusicEnableSoundRestoresAndStopSoundNeedsTheFirstPathPart()
+    public void EffectLimitMusicReplacesMusicEnableSoundRestoresAndStopSoundTakesThePrefix()
     {
         Boot("LinuxPlayer", "none");
         var s = PelviLioSoundManager.Instance;
@@ -172,6 +172,7 @@ public class SoundSdkRecordTests : IDisposable
 
         s.fltSoundVolume = 0.5f;
         s.EnableSound(false);
+        s.EnableSound(false);                                       // a second disable keeps the saved volumes
         Assert.Equal(0f, Source("EffectCoin").volume);
         s.EnableSound(true);
         Assert.Equal(0.5f, Source("EffectCoin").volume);
@@ -179,7 +180,7 @@ public class SoundSdkRecordTests : IDisposable
 
         s.StopSound("EffectCoin");
         s.StopSound("MusicTwo");
-        Assert.True(s.IsActiving("EffectCoin") && s.IsActiving("MusicTwo"));
+        Assert.False(s.IsActiving("EffectCoin") || s.IsActiving("MusicTwo"));
         s.PlaySound("Effect/Coin", true);
         Assert.True(TestEnv.RunUntil(() => Playing("Effect/Coin")));
         s.StopSound("Effect/Coin");

@@ -45,6 +45,7 @@ namespace Soldevio.Core
         private float oOppmoldMusicVolume2;
 		
 		private bool m_hasMusicAdd;
+		private bool m_isSoundDisabled;
 
 		private PelviLioSoundSerialConfig oOppmm_soundConfig;
         private PelviLioSoundSerialConfig oOppmm_soundConfig1;
@@ -146,8 +147,7 @@ namespace Soldevio.Core
         {
 			if (!string.IsNullOrEmpty(strSoundName))
             {
-				string[] array = strSoundName.Split('/');				
-				switch(array[0]) {
+				switch(strSoundName.StartsWith(oOppmEFFECT) ? oOppmEFFECT : oOppmMUSIC) {
 					case oOppmEFFECT:
 	   					StopEffect(strSoundName);
 						break;
@@ -270,13 +270,18 @@ namespace Soldevio.Core
         {
 			if (enable)
             {
+				m_isSoundDisabled = false;
 				fltSoundVolume = oOppmoldSoundVolume;
 				fltMusicVolume = oOppmoldMusicVolume;
 			}
             else
             {
-				oOppmoldSoundVolume = fltSoundVolume;
-				oOppmoldMusicVolume = fltMusicVolume;
+				if (!m_isSoundDisabled)
+				{
+					oOppmoldSoundVolume = fltSoundVolume;
+					oOppmoldMusicVolume = fltMusicVolume;
+				}
+				m_isSoundDisabled = true;
 				fltSoundVolume = 0;
 				fltMusicVolume = 0;
 			}                        
