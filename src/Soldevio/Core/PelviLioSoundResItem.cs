@@ -97,6 +97,7 @@ namespace Soldevio.Core
 				m_fltVolumeTemp = fltVolume;
 				m_playTemp = true;
 				m_loopTemp = bLoop;
+				m_fltPitchTemp = fltPitch;
 			}
 		}
 		
