@@ -104,8 +104,15 @@ namespace Soldevio.Core
         void Start()
         {
             UIPanel p = panel;
-            p.onClipMove += OnPanelClipMove;               //如果只判断panel的位置改变，排除panel连带的transform属性改变情况产生的bug。由于panel改变regin时，cpu耗时消费严重但不频繁，用此机制影响性能很小但节省了用counter判断对象依赖关系的繁杂操作，对于maintainence很有益处
+            if (null != p)
+                p.onClipMove += OnPanelClipMove;               //如果只判断panel的位置改变，排除panel连带的transform属性改变情况产生的bug。由于panel改变regin时，cpu耗时消费严重但不频繁，用此机制影响性能很小但节省了用counter判断对象依赖关系的繁杂操作，对于maintainence很有益处
             Adjust();
+        }
+
+        void OnDestroy()
+        {
+            if (null != oOppm_panel)
+                oOppm_panel.onClipMove -= OnPanelClipMove;
         }
 
         void OnEnable()
