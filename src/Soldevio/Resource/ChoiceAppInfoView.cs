@@ -132,6 +132,7 @@ namespace Soldevio.Resource
             m_uiLoader.Unload(true);
             m_uiLoader = null;
             m_instance = null;
+            m_intStep = 0;
             m_mono = null;
             UpdateParmsData.isUpdate = m_isUpdate;
             UpdateParmsData.isUseSDK = m_isSdk;
