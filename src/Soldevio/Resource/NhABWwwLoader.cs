@@ -131,6 +131,15 @@ namespace Soldevio.Resource
                 while (!www.isDone)
                 {
                 }
+                if (www.error != null)
+                {
+                    UnityEngine.Debug.Log("E:" + path);
+                    UnityEngine.Debug.Log("E:" + www.error);
+                }
+                else
+                {
+                    FFeeOnLoadEnd(www.assetBundle);
+                }
 
                 oOppm_loadState = PelviLioLoadState.Loaded;
                 if (onCall != null)
