@@ -36,6 +36,7 @@ namespace Soldevio.Resource
 
         public void DownLoad()
         {
+            if (thread != null && thread.IsAlive && !isStop) { return; }//正在下载中
             isStop = false;
             isDone = false;//设置正在下载中  
             if (File.Exists(savePath + "/" + fileName))//文件已经存在  
@@ -57,7 +58,8 @@ namespace Soldevio.Resource
             {
                         Thread.Sleep(500);
                         OnDispose();//关闭文件/请求流  
-                DownFile();//再次尝试下载文件  
+                        try { DownFile(); }//再次尝试下载文件  
+                        catch (Exception e) { if (!(e is ThreadAbortException)) UnityEngine.Debug.LogError(e.Message); }
             }
                 }
             });
@@ -116,11 +118,11 @@ namespace Soldevio.Resource
         }
 
             long fileTotalLen = GetLength(url);//获取文件的总长度  
-            if (fileTotalLen == -1)
+            while (fileTotalLen == -1)
             {
+                if (isStop) { return; }
                 Thread.Sleep(1000);
-                DownFile();//再次尝试下载文件  
-            return;
+                fileTotalLen = GetLength(url);//再次尝试获取文件长度
             }
             totalLength = fileTotalLen;//记录总长度（字节）  
 
@@ -151,6 +153,10 @@ namespace Soldevio.Resource
                         fileLength += nReadSize;//计算当前文件大小  
                     progress = (float)fileLength / (float)totalLength;
                 }
+                else
+                {
+                    throw new IOException("Connection closed before download completed");
+                }
             }
                 ns.Close();
                 ns.Dispose();
@@ -175,8 +181,7 @@ namespace Soldevio.Resource
         {
             if (request != null)
             {
-                request.GetResponse().GetResponseStream().Close();
-                request.GetResponse().GetResponseStream().Dispose();
+                request.Abort();
 
                 request = null;
             }
