@@ -119,6 +119,8 @@ namespace Soldevio.Resource
                 {
                     UnityEngine.Debug.Log("E:" + path);
                     UnityEngine.Debug.Log("E:" + www.error);
+                    www.Dispose();
+                    www = null;
                 }
                 else
                 {
