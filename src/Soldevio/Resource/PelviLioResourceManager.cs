@@ -281,7 +281,7 @@ namespace Soldevio.Resource
 
             if (PelviLioAssetBundleLoader.PelviLioLoadState.None == loader.oOpploadState)   //未加载
             {
-                if (m_intCurLoadCount > intLoaderLimit)     //超出请求上限
+                if (m_intCurLoadCount >= intLoaderLimit)     //超出请求上限
                 {
                     if (!m_listRequestLoader.Contains(loader))
                     {
@@ -367,7 +367,7 @@ namespace Soldevio.Resource
                 loaderHelper.AppendLoader(loaderDep);
                 if(PelviLioAssetBundleLoader.PelviLioLoadState.None == loaderDep.oOpploadState)
                 {
-                    StartCoroutine(loaderDep.FFeeLoadAsync());
+                    StartCoroutine(loaderDep.FFeeLoadAsync(new PelviLioAssetBundleLoader.OnLoaderLoaded(OnLoaderLoaded)));
                 }
             }
 
