@@ -64,7 +64,8 @@ public class StartTests : IClassFixture<StartServer>, IDisposable
         var camera = new GameObject("Main Camera");
         camera.tag = "MainCamera";
         camera.AddComponent<Camera>();
-        camera.AddComponent<AppDefConfig>().strRequestHttpWan = server.Url + "/list.php";
+        var config = camera.AddComponent<AppDefConfig>();
+        config.strRequestHttpWan = config.strRequestHttpLan = server.Url + "/list.php";
         new GameObject("LuaManager");
     }
 
@@ -105,6 +106,7 @@ public class StartTests : IClassFixture<StartServer>, IDisposable
         string persistent = Fresh("LinuxPlayer");
         Directory.CreateDirectory(Path.Combine(persistent, "luabytes")); // the README's desktop step (host CopyLua)
         File.Copy(Repo("Assets/Bundles/lua/lua/Main.lua"), Path.Combine(persistent, "luabytes", "Main"));
+        GameObject.Find("Main Camera").GetComponent<AppDefConfig>().strRequestHttpWan = "http://127.0.0.1:9/list.php"; // the desktop start is LAN
         Begin();
         Assert.True(TestEnv.RunUntil(() => Has("MainStart called with request info: "), 20), "no MainStart");
 

@@ -34,7 +34,6 @@ namespace Soldevio.Resource
 					{
 						strRequestInfoUrl = AppDefConfig.Instance.strRequestHttpWan;
 					}
-					strRequestInfoUrl = AppDefConfig.Instance.strRequestHttpWan;
 				}
 				return strRequestInfoUrl;
             }
