@@ -14,7 +14,7 @@ namespace Soldevio.Resource
 {
 	public class LockWaitforFileWrite : CustomYieldInstruction
 	{
-		private static bool notComplete = true;
+		private bool notComplete = true;
 		public string error;
 
 		public LockWaitforFileWrite(string path,IExtensible extensible)
@@ -180,8 +180,9 @@ namespace Soldevio.Resource
 	                    }
 	                }
 	            }
-	            catch (Exception)
+	            catch (Exception e)
 	            {
+	                error = e.ToString();
 	            }
 
 	            notComplete = false;            
@@ -208,8 +209,9 @@ namespace Soldevio.Resource
 
 	                }
 	            }
-	            catch (Exception)
+	            catch (Exception e)
 	            {
+	                error = e.ToString();
 	            }
 	            
 	            notComplete = false;
