@@ -234,7 +234,11 @@ namespace Soldevio.Resource
             }
             catch
             {
+                UpdateParmsData.isUpdate = false;
+
                 Debug.LogError("back cdn parms error:" + w.text);
+
+                w.Dispose();
 
                 yield break;
             }
