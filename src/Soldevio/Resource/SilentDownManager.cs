@@ -229,10 +229,12 @@ namespace Soldevio.Resource
             TextAsset objTxtServer = serverMd5Loder.FFeeMainAsset<TextAsset>();
             if (null == objTxtServer)
             {
+                serverMd5Loder.FFeeUnload(true);
                 yield break;
             }
             if (0 == objTxtServer.bytes.Length)
             {
+                serverMd5Loder.FFeeUnload(true);
                 yield break;
             }
             byte[] byteMd5Server = objTxtServer.bytes;
