@@ -25,6 +25,7 @@ namespace Soldevio.Resource
 			        }
 					else if (fltTimeout <= TimeUtils.realtimeSinceStartup - fltLastTime)
 			        {
+			            error = "Timed out waiting for file: " + fileName;
 			            notComplete = false;
 			        }
 					else
