@@ -35,11 +35,17 @@ namespace Soldevio.Resource
 					}
 
 					FileStream fs = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
-					fs.Write(dstBytes, 0, dstBytes.Length);
-					fs.Flush();
-					fs.Close();
-					fs.Dispose();
-					fs = null;				
+					try
+					{
+						fs.Write(dstBytes, 0, dstBytes.Length);
+						fs.Flush();
+					}
+					finally
+					{
+						fs.Close();
+						fs.Dispose();
+						fs = null;
+					}
 				}
 				catch (Exception e)
 				{
