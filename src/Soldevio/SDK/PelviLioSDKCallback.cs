@@ -14,7 +14,11 @@ namespace Soldevio.SDK
                 if (null == _instance)
                 {
                     GameObject go = GameObject.Find("SoltedorSDK") ?? new GameObject("SoltedorSDK");
-                    _instance = go.GetComponent<PelviLioSDKCallback>() ?? go.AddComponent<PelviLioSDKCallback>();
+                    _instance = go.GetComponent<PelviLioSDKCallback>();
+                    if (null == _instance)
+                    {
+                        _instance = go.AddComponent<PelviLioSDKCallback>();
+                    }
                     DontDestroyOnLoad(go);
                 }
                 return PelviLioSDKCallback._instance;
