@@ -30,6 +30,7 @@ public class SynchroEffect : MonoBehaviour
 	void Update ()
 	{
 		float time = RealTime.time;
+		if(spriteName.Length == 0) return;
 		mSp.spriteName = spriteName[(int)(time*v % spriteName.Length)];
 	}
 }
