@@ -31,7 +31,7 @@ public class TweenFillAmount : UITweener
 	/// Tween's current value.
 	/// </summary>
 
-	public float fillAmount { get { return this.value; } set { this.value = value; } }
+	public float fillAmount { get { return this.value; } set { this.value = value * intPrecision; } }
    
 	public float value
     {
@@ -67,8 +67,8 @@ public class TweenFillAmount : UITweener
 		return comp;
 	}
 
-	public override void SetStartToCurrentValue () { from = this.value; }
-	public override void SetEndToCurrentValue () { to = this.value; }
+	public override void SetStartToCurrentValue () { from = this.value * intPrecision; }
+	public override void SetEndToCurrentValue () { to = this.value * intPrecision; }
 	
 	void SetCurrentValueToStart () { this.value = from; }
 	void SetCurrentValueToEnd () { this.value = to; }

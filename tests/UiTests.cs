@@ -134,6 +134,8 @@ public class UiTests
         Near(0.75f, h.fillAmount);
         Assert.True(TestEnv.RunUntil(() => !fa.enabled && !th.enabled && !tf.enabled, 2));
         Near(0.8f, fill.fillAmount);
+        fa.fillAmount = 0.5f;
+        Near(0.5f, fill.fillAmount);
         Assert.Equal(300, h.height);
         Near(0.5f, h.fillAmount);
         EngineLoop.Reset();
