@@ -91,7 +91,7 @@ public class UIArgumentManager
 			float fltWidth = ( float ) ( UIArgumentManager.STANDARD_WIDTH )/ UIArgumentManager.STANDARD_HEIGHT;
 			if( fltWidth > ( float ) Screen.width / Screen.height )
 			{
-				return  fltWidth / ( ( float ) Screen.currentResolution.width / Screen.currentResolution.height );
+				return  fltWidth / ( ( float ) Screen.width / Screen.height );
 			}else{
 				return  1 ;
 			}
