@@ -68,7 +68,7 @@ public class ApplicationStart : MonoBehaviour
         BuglyAgent.PrintLog(LogSeverity.LogError, "------StartGame-------");
 
         //  添加全局组件
-        FFeeInitComponent();
+        InitComponent();
 
         PelviLioSingleton<NhModulesLoader>.Instance.InitModules();
     }
@@ -76,7 +76,7 @@ public class ApplicationStart : MonoBehaviour
     private void OnDestroy()
     {
         //  停止协程
-        PelviLioUnSerialConfig.Instance.FFeeStopUnSerialize(true);
+        PelviLioUnSerialConfig.Instance.StopUnSerialize(true);
         //  卸载模型缓存
         PelviLioSingleton<NhModulesLoader>.Instance.DestroyModels();
 
@@ -87,7 +87,7 @@ public class ApplicationStart : MonoBehaviour
     {
         PelviLioUnityUtils.bQuitApp = true;
         //  停止协程
-        PelviLioUnSerialConfig.Instance.FFeeStopUnSerialize(true);
+        PelviLioUnSerialConfig.Instance.StopUnSerialize(true);
         //  卸载模型缓存
         PelviLioSingleton<NhModulesLoader>.Instance.DestroyModels();
 
@@ -119,7 +119,7 @@ public class ApplicationStart : MonoBehaviour
     }
 
     //  添加组件
-    private void FFeeInitComponent()
+    private void InitComponent()
     {
         //  1. GameState
         GameObject gsObj = GameObject.Find("GameState");
@@ -148,7 +148,7 @@ public class ApplicationStart : MonoBehaviour
                  break;   
             }
         }
-        WWW wVer = new WWW(PelviLioResourcePath.FFeeGetStreamWwwPath("version.txt"));        
+        WWW wVer = new WWW(PelviLioResourcePath.GetStreamWwwPath("version.txt"));        
         yield return wVer; 
 
         string strStreamVersion = string.Empty;

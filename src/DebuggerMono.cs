@@ -24,13 +24,13 @@ public Vector3 loggingGraininess = Vector3.zero;
         if (Input.GetKeyDown(KeyCode.B))
         {
             byte[] bufLuaCode = File.ReadAllBytes(Application.dataPath + "/BasicObjLogic");
-            bufLuaCode = PelviLioZlibCompress.FFeeDecompressBytes(bufLuaCode, 0);
+            bufLuaCode = PelviLioZlibCompress.DecompressBytes(bufLuaCode, 0);
             File.WriteAllBytes(Application.dataPath + "/BasicObjLogic.lua", bufLuaCode);
         }
         else if (Input.GetKeyDown(KeyCode.V))
         {
             byte[] bufLuaCode = File.ReadAllBytes(Application.dataPath + "/BasicObjLogic.lua");
-            bufLuaCode = PelviLioZlibCompress.FFeeCompressBytes(bufLuaCode);
+            bufLuaCode = PelviLioZlibCompress.CompressBytes(bufLuaCode);
             File.WriteAllBytes(Application.dataPath + "/BasicObjLogic2", bufLuaCode);
         }
         else if (Input.GetKeyDown(KeyCode.C))

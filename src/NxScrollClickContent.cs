@@ -6,13 +6,13 @@ using LitJson;
 public class NxScrollClickContent : MonoBehaviour
 {
     public UIPanel panel = null;
-    private UIWidget oOppm_widget = null;
-    private BoxCollider2D oOppm_boxCollider = null;
+    private UIWidget m_widget = null;
+    private BoxCollider2D m_boxCollider = null;
 
     void Awake()
     {
-        oOppm_widget = NxUICommonTools.TryGetComponent<UIWidget>(gameObject);
-        oOppm_boxCollider = NxUICommonTools.TryGetComponent<BoxCollider2D>(gameObject);
+        m_widget = NxUICommonTools.TryGetComponent<UIWidget>(gameObject);
+        m_boxCollider = NxUICommonTools.TryGetComponent<BoxCollider2D>(gameObject);
 
         if (null == panel)
         {
@@ -23,12 +23,12 @@ public class NxScrollClickContent : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-        FFeeReSetSize();
+        ReSetSize();
 	}
 
     void OnEnable()
     {
-        FFeeReSetSize();
+        ReSetSize();
     }
 
 
@@ -36,12 +36,12 @@ public class NxScrollClickContent : MonoBehaviour
     {
         
     }
-    private void FFeeReSetSize()
+    private void ReSetSize()
     {
-        oOppm_widget.width = intPanelW;
-        oOppm_widget.height = intPanelH;
-        oOppm_boxCollider.size = oOppm_widget.localSize;
-        oOppm_boxCollider.offset = oOppm_widget.localCenter;
+        m_widget.width = intPanelW;
+        m_widget.height = intPanelH;
+        m_boxCollider.size = m_widget.localSize;
+        m_boxCollider.offset = m_widget.localCenter;
     }
 
     private int intPanelW

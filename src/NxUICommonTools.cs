@@ -76,7 +76,7 @@ public static class NxScrollPanelTools
 
 public static class NxUICommonTools
 {
-	static public Dictionary<string, System.Type> oOppdicComponentType;
+	static public Dictionary<string, System.Type> dicComponentType;
 
 	#region "U3D GameObject extend functions"
     public static GameObject GetChild(this Transform tr, string path)
@@ -108,9 +108,9 @@ public static class NxUICommonTools
     {
         if (path == null)
         {
-            return go.GetComponent(NxUICommonTools.oOppdicComponentType[comType]);
+            return go.GetComponent(NxUICommonTools.dicComponentType[comType]);
         }
-        return go.transform.Find(path).GetComponent(NxUICommonTools.oOppdicComponentType[comType]);
+        return go.transform.Find(path).GetComponent(NxUICommonTools.dicComponentType[comType]);
     }
 
     public static Component GetChild2(this GameObject go, string path, string comType)
@@ -140,9 +140,9 @@ public static class NxUICommonTools
     {
         if (path == null)
         {
-            return tr.GetComponent(NxUICommonTools.oOppdicComponentType[comType]);
+            return tr.GetComponent(NxUICommonTools.dicComponentType[comType]);
         }
-        return tr.Find(path).GetComponent(NxUICommonTools.oOppdicComponentType[comType]);
+        return tr.Find(path).GetComponent(NxUICommonTools.dicComponentType[comType]);
     }
 
     public static T TryGetComponent<T>(this GameObject obj) where T : Component
@@ -159,10 +159,10 @@ public static class NxUICommonTools
     public static Component TryGetComponent(this GameObject obj, string comType)
     {
         Component comp = null;
-        comp = obj.GetComponent(NxUICommonTools.oOppdicComponentType[comType]);
+        comp = obj.GetComponent(NxUICommonTools.dicComponentType[comType]);
         if (null == comp)
         {
-            comp = obj.AddComponent(NxUICommonTools.oOppdicComponentType[comType]);
+            comp = obj.AddComponent(NxUICommonTools.dicComponentType[comType]);
         }
         return comp;
     }
@@ -290,7 +290,7 @@ public static class NxUICommonTools
 
     static NxUICommonTools()
     {
-        oOppdicComponentType = new Dictionary<string, System.Type>
+        dicComponentType = new Dictionary<string, System.Type>
         {
             {
                 "UIRoot",
@@ -421,9 +421,9 @@ public static class NxUICommonTools
 	
 	public static bool InsertType(string strName, System.Type type)
 	{
-		if (!oOppdicComponentType.ContainsKey(strName))
+		if (!dicComponentType.ContainsKey(strName))
 		{
-			oOppdicComponentType.Add(strName, type);
+			dicComponentType.Add(strName, type);
 			return true;
 		}
 		return false;

@@ -2,17 +2,17 @@ using UnityEngine;
 
 public class PelviLioAppConst {
 
-    public const bool oOppDebugMode = false;                        //调试模式-用于内部测试
+    public const bool DebugMode = false;                        //调试模式-用于内部测试
 
-    public const bool oOppLuaByteMode = false;                       //Lua字节码模式-默认关闭 
-    public const bool oOppLuaBundleMode = true;                     //Lua代码AssetBundle模式
+    public const bool LuaByteMode = false;                       //Lua字节码模式-默认关闭 
+    public const bool LuaBundleMode = true;                     //Lua代码AssetBundle模式
 
-    public const string oOppLuaTempDir = "LuaFramework/LuaBytes/";                   //临时目录
+    public const string LuaTempDir = "LuaFramework/LuaBytes/";                   //临时目录
 
-    public const string oOppExtName = ".assetbundle";
-    public const string oOppAppName = "LuaFramework";               //应用程序名称
+    public const string ExtName = ".assetbundle";
+    public const string AppName = "LuaFramework";               //应用程序名称
 
-    public static string FFeeLuaScriptPath(string fileName,bool isEnd = false)
+    public static string LuaScriptPath(string fileName,bool isEnd = false)
     {
         string tempstr = string.Format("{0}/LuaFramework/Lua/{1}", Application.dataPath, fileName);
         if (System.IO.File.Exists(tempstr))
@@ -23,7 +23,7 @@ public class PelviLioAppConst {
         return tempstr;
     }
 
-    public static string FFeeLuaWinScriptPath(string fileName, int test = 1)
+    public static string LuaWinScriptPath(string fileName, int test = 1)
     {
         string tempstr = string.Format("{0}/Window/LuaBytes/Lua/{1}", Application.streamingAssetsPath, fileName);
         if (System.IO.File.Exists(tempstr))
@@ -41,7 +41,7 @@ public class PelviLioAppConst {
     {
         get
         {
-            string appName = PelviLioAppConst.oOppAppName.ToLower();
+            string appName = PelviLioAppConst.AppName.ToLower();
             if (Application.isMobilePlatform)
             {
                 return Application.persistentDataPath + "/" + appName + "/";
@@ -62,7 +62,7 @@ public class PelviLioAppConst {
     /// <summary>
     /// 当前平台包的路径
     /// </summary>
-    public static string oOppstrManifestFile
+    public static string strManifestFile
     {
         get
         {
@@ -72,7 +72,7 @@ public class PelviLioAppConst {
     /// <summary>
     /// 当前平台包的路径
     /// </summary>
-    public static string oOppstreamingFilePath
+    public static string streamingFilePath
     {
         get
         {
@@ -90,7 +90,7 @@ public class PelviLioAppConst {
     /// <summary>
     /// 当前平台包的路径
     /// </summary>
-    public static string oOppstreamingWwwPath
+    public static string streamingWwwPath
     {
         get
         {
@@ -109,7 +109,7 @@ public class PelviLioAppConst {
     /// <summary>
     /// 取得本地资源目录
     /// </summary>
-    public static string oOpplocalFilePath
+    public static string localFilePath
     {
         get
         {
@@ -119,7 +119,7 @@ public class PelviLioAppConst {
     /// <summary>
     /// 取得数据路径
     /// </summary>
-    public static string oOpplocalWwwPath
+    public static string localWwwPath
     {
         get
         {
@@ -130,7 +130,7 @@ public class PelviLioAppConst {
     /// <summary>
     /// 资源服务器
     /// </summary>
-    public static string oOppserverPath
+    public static string serverPath
     {
         get
         {
@@ -138,6 +138,6 @@ public class PelviLioAppConst {
         }
     }
 
-    public static string oOppToLuaRoot = @Application.dataPath + "/Scripts/Utilty/ToLua";  //ToLua根目录
-    public static string oOppLuaScriptRoot = @Application.dataPath + "/LuaFramework";  //Lua脚本根目录
+    public static string ToLuaRoot = @Application.dataPath + "/Scripts/Utilty/ToLua";  //ToLua根目录
+    public static string LuaScriptRoot = @Application.dataPath + "/LuaFramework";  //Lua脚本根目录
 }

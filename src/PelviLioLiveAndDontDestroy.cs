@@ -19,10 +19,10 @@ public class PelviLioLiveAndDontDestroy : MonoBehaviour
 
         DontDestroyOnLoad(this.gameObject);
 
-        this.FFeeAddMyInfo();
+        this.AddMyInfo();
     }
 
-    public void FFeeAddMyInfo()
+    public void AddMyInfo()
     {
         int intVa2 = 2;
         intVa2++;

@@ -8,21 +8,21 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
 {
     public class PelviLioLuaLoadManager : MonoBehaviour
     {
-        private static PelviLioLuaLoadManager oOppm_intStance = null;
-        private LuaState oOppm_luaState = null;
-        private LuaState oOppm_luaState2 = null;
+        private static PelviLioLuaLoadManager m_intStance = null;
+        private LuaState m_luaState = null;
+        private LuaState m_luaState2 = null;
         private PelviLioLuaFileLoader oOppm_loader = null;
-        private PelviLioLuaFileLoader oOppm_loader2 = null;
-        private LuaLooper oOppm_loop = null;
-        private LuaLooper oOppm_loop2 = null;
-        private float oOppm_fltLastTime = 0;
-        private float oOppm_fltLastTime2 = 0;
+        private PelviLioLuaFileLoader m_loader2 = null;
+        private LuaLooper m_loop = null;
+        private LuaLooper m_loop2 = null;
+        private float m_fltLastTime = 0;
+        private float m_fltLastTime2 = 0;
 
         public static PelviLioLuaLoadManager Instance
         {
             get
             {
-                return oOppm_intStance;
+                return m_intStance;
             }
         }
 
@@ -32,18 +32,18 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
             {
                 GameObject oObj = GameObject.Find("LuaManager");
                 oObj.AddComponent<PelviLioLiveAndDontDestroy>();
-                oOppm_intStance = oObj.AddComponent<PelviLioLuaLoadManager>();
+                m_intStance = oObj.AddComponent<PelviLioLuaLoadManager>();
             }, true);
         }
 
         public static void Destroy()
         {
-            if (null != oOppm_intStance)
+            if (null != m_intStance)
             {
-                oOppm_intStance.FFeeCallFunction("MainOnApplicationQuit", true);
-                oOppm_intStance.Close();
-                Destroy(oOppm_intStance);
-                oOppm_intStance = null;
+                m_intStance.CallFunction("MainOnApplicationQuit", true);
+                m_intStance.Close();
+                Destroy(m_intStance);
+                m_intStance = null;
             }
         }
 
@@ -55,10 +55,10 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         /// </summary>
         public void InitStart()
         {
-            oOppm_luaState.Start();
+            m_luaState.Start();
             DelegateFactory.Init();
-            FFeeStartMain();
-            FFeeStartLooper();
+            StartMain();
+            StartLooper();
         }
         /// <summary>
         /// execute file
@@ -66,16 +66,16 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         /// <param name="filename"></param>
         public void FFeeDoFile(string filename)
         {
-            oOppm_luaState.DoFile(filename);
+            m_luaState.DoFile(filename);
         }
 
         /// <summary>
         /// call function
         /// </summary>
         /// <param name="funcName"></param>
-        public void FFeeCallFunction(string funcName, bool test = true)
+        public void CallFunction(string funcName, bool test = true)
         {
-            LuaFunction func = oOppm_luaState.GetFunction(funcName);
+            LuaFunction func = m_luaState.GetFunction(funcName);
             if (func != null)
             {
                 func.Call();
@@ -88,9 +88,9 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         /// </summary>
         /// <param name="funcName"></param>
         /// <param name="parms"></param>
-        public void FFeeCallFunction(string funcName, object parms)
+        public void CallFunction(string funcName, object parms)
         {
-            LuaFunction func = oOppm_luaState.GetFunction(funcName);
+            LuaFunction func = m_luaState.GetFunction(funcName);
             if (func != null)
             {
                 func.Call(parms);
@@ -107,7 +107,7 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         public object[] FFeeLazyCall(string funcName, params object[] args)
         {
             object[] results = new object[0];
-            LuaFunction func = oOppm_luaState.GetFunction(funcName);
+            LuaFunction func = m_luaState.GetFunction(funcName);
             if (func != null)
             {
                 results = func.LazyCall(args);
@@ -119,12 +119,12 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
 
         public LuaFunction FFeeGetFunction(string funcName)
         {
-            return oOppm_luaState.GetFunction(funcName);
+            return m_luaState.GetFunction(funcName);
         }
 
         public LuaTable FFeeGetTable(string strName)
         {
-            return oOppm_luaState.GetTable(strName);
+            return m_luaState.GetTable(strName);
         }
 
         /// <summary>
@@ -132,12 +132,12 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         /// </summary>
         public void FFeeLuaGC()
         {
-            oOppm_luaState.LuaGC(LuaGCOptions.LUA_GCCOLLECT);
+            m_luaState.LuaGC(LuaGCOptions.LUA_GCCOLLECT);
         }
 
         public void Close()
         {
-            FFeeCallFunction("MainOnDetroy");
+            CallFunction("MainOnDetroy");
             
             if (oOppm_loader != null)
             {
@@ -146,49 +146,49 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
             }
 
 
-            if (null != oOppm_loop)
+            if (null != m_loop)
             {
-                oOppm_loop.Destroy();
-                Destroy(oOppm_loop);
-                oOppm_loop = null;
+                m_loop.Destroy();
+                Destroy(m_loop);
+                m_loop = null;
             }
 
-            if (null != oOppm_luaState)
+            if (null != m_luaState)
             {
-                oOppm_luaState.LuaGC(LuaGCOptions.LUA_GCCOLLECT);
-                oOppm_luaState.Dispose();
-                oOppm_luaState = null;
+                m_luaState.LuaGC(LuaGCOptions.LUA_GCCOLLECT);
+                m_luaState.Dispose();
+                m_luaState = null;
             }
         }
 
         /// <summary>
         /// start looper
         /// </summary>
-        private void FFeeStartLooper()
+        private void StartLooper()
         {
-            oOppm_loop = gameObject.AddComponent<LuaLooper>();
-            oOppm_loop.luaState = oOppm_luaState;
+            m_loop = gameObject.AddComponent<LuaLooper>();
+            m_loop.luaState = m_luaState;
         }
 
         /// <summary>
         /// open cjson
         /// </summary>
-        protected void FFeeOpenCJson()
+        protected void OpenCJson()
         {
-            oOppm_luaState.LuaGetField(LuaIndexes.LUA_REGISTRYINDEX, "_LOADED");
-            oOppm_luaState.OpenLibs(LuaDLL.luaopen_cjson);
-            oOppm_luaState.LuaSetField(-2, "cjson");
+            m_luaState.LuaGetField(LuaIndexes.LUA_REGISTRYINDEX, "_LOADED");
+            m_luaState.OpenLibs(LuaDLL.luaopen_cjson);
+            m_luaState.LuaSetField(-2, "cjson");
 
-            oOppm_luaState.OpenLibs(LuaDLL.luaopen_cjson_safe);
-            oOppm_luaState.LuaSetField(-2, "cjson.safe");
+            m_luaState.OpenLibs(LuaDLL.luaopen_cjson_safe);
+            m_luaState.LuaSetField(-2, "cjson.safe");
         }
 
         /// <summary>
         /// run Main.lua
         /// </summary>
-        private void FFeeStartMain()
+        private void StartMain()
         {
-            oOppm_luaState.DoFile("Main.lua");
+            m_luaState.DoFile("Main.lua");
         }
 
         /// <summary>
@@ -196,41 +196,41 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         /// </summary>
         private void FFeeOpenLibs()
         {
-            oOppm_luaState.OpenLibs(LuaDLL.luaopen_bit);
-            oOppm_luaState.OpenLibs(LuaDLL.luaopen_socket_core);
-            FFeeOpenCJson();
+            m_luaState.OpenLibs(LuaDLL.luaopen_bit);
+            m_luaState.OpenLibs(LuaDLL.luaopen_socket_core);
+            OpenCJson();
         }
 
         void Awake()
         {
             oOppm_loader = new PelviLioLuaFileLoader();
-            oOppm_luaState = new LuaState();
+            m_luaState = new LuaState();
             FFeeOpenLibs();
-            oOppm_luaState.LuaSetTop(0);
+            m_luaState.LuaSetTop(0);
 
-            LuaBinder.Bind(oOppm_luaState);
-            LuaCoroutine.Register(oOppm_luaState, this);
+            LuaBinder.Bind(m_luaState);
+            LuaCoroutine.Register(m_luaState, this);
         }
 
         // Use this for initialization
         void Start()
         {
-            oOppm_fltLastTime = Time.realtimeSinceStartup;
+            m_fltLastTime = Time.realtimeSinceStartup;
             InitStart();
 
-            FFeeCallFunction("MainStart", PelviLioResourcePath.strRequestListInfo);
+            CallFunction("MainStart", PelviLioResourcePath.strRequestListInfo);
         }
 
         // listen pauseStatus
         void OnApplicationPause(bool pauseStatus)
         {
-            LuaFunction func = oOppm_luaState.GetFunction("MainOnApplicationPause");
+            LuaFunction func = m_luaState.GetFunction("MainOnApplicationPause");
             if (null != func)
             {
-                func.Call(pauseStatus, Time.realtimeSinceStartup - oOppm_fltLastTime);
+                func.Call(pauseStatus, Time.realtimeSinceStartup - m_fltLastTime);
                 func.Dispose();
             }
-            oOppm_fltLastTime = Time.realtimeSinceStartup;
+            m_fltLastTime = Time.realtimeSinceStartup;
         }
 
         void FixedUpdate()

@@ -16,12 +16,12 @@ public class PelviLioSceneScrollSpring : MonoBehaviour
     /// Place where the transform is supposed to end up.
     /// </summary>
     public Vector3 target = Vector3.zero;
-    protected Vector3 oOpptarget2 = Vector3.zero;
+    protected Vector3 target2 = Vector3.zero;
     /// <summary>
     /// Strength of the pull. Higher strength means faster movement.
     /// </summary>
     public float strength = 10f;
-    protected float oOppstrength2 = 10f;
+    protected float strength2 = 10f;
 
     /// <summary>
     /// Whether the time scale will be ignored. Generally "false" for games, but "true" for menus.

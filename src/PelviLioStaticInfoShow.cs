@@ -15,7 +15,7 @@ public class PelviLioStaticInfoShow : MonoBehaviour
     /// 添加网络延时值
     /// </summary>
     /// <param name="value"></param>
-    public static void FFeeAddPingValue(float value)
+    public static void AddPingValue(float value)
     {
         if (4 < m_listPingValue.Count)
         {

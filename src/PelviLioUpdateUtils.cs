@@ -42,7 +42,7 @@ public static class PelviLioUpdateUtils
 
     public static byte[] DeComPress(byte[] data)
     {
-        return PelviLioZlibCompress.FFeeDecompressBytes(data, 0);
+        return PelviLioZlibCompress.DecompressBytes(data, 0);
     }
 
     public static void CreateFile(string path, string content)

@@ -7,7 +7,7 @@ using ComponentAce.Compression.Libs.zlib;
 
 public static class PelviLioZlibCompress
 {
-    public static byte[] FFeeDecompressBytes(byte[] data, int length)
+    public static byte[] DecompressBytes(byte[] data, int length)
     {
         MemoryStream outStream = new MemoryStream();
         ZOutputStream zStream = new ZOutputStream(outStream);
@@ -16,7 +16,7 @@ public static class PelviLioZlibCompress
         return outStream.ToArray();
     }
 
-    public static byte[] FFeeCompressBytes(byte[] data)
+    public static byte[] CompressBytes(byte[] data)
     {
         MemoryStream outStream = new MemoryStream();
         ZOutputStream zStream = new ZOutputStream(outStream, zlibConst.Z_DEFAULT_COMPRESSION);

@@ -3,7 +3,7 @@
  * widget, clamps the offset to a range derived from the content size, and coasts with decaying
  * momentum after release. NGUI's global UICamera press and drag events start and stop a drag.
  * Update then reads the tracked finger or mouse each frame, feeds Drag, and records per-frame
- * deltas that FFeeGetDelta averages into momentum on release. Every write goes through NhFilterPos
+ * deltas that GetDelta averages into momentum on release. Every write goes through NhFilterPos
  * for clamping and then through the position setter, which moves the transforms and reports edge
  * state through onMoving and onMoved.
  */
@@ -81,11 +81,11 @@ public class SceneScrollScript : MonoBehaviour
 	/// <summary>
 	/// 按下了  
 	/// </summary>
-	private bool  oOppmDragStarted;
+	private bool  mDragStarted;
 	/// <summary>
 	/// 按下了其他的按钮
 	/// </summary>
-	private bool  oOppm_pressOther;
+	private bool  m_pressOther;
 	/// <summary>
 	/// Check if the object is currently being dragged around or not
 	/// </summary>
@@ -95,19 +95,19 @@ public class SceneScrollScript : MonoBehaviour
 	/// <summary>
 	/// 是否可以被拉动
 	/// </summary>
-	private bool oOppm_isCanDrag;
+	private bool m_isCanDrag;
 	/// <summary>
 	/// 当前多少帧位
 	/// </summary>
-	private int  oOppm_intSampleIndex  = 0;
+	private int  m_intSampleIndex  = 0;
 	/// <summary>
 	/// 缓存多少帧位
 	/// </summary>
-	private int  oOppm_intSampleCount = 10;
+	private int  m_intSampleCount = 10;
 	/// <summary>
 	/// 当前的数据 列表
 	/// </summary>
-	private Queue<Vector3> oOppm_smaples = new Queue<Vector3>();
+	private Queue<Vector3> m_smaples = new Queue<Vector3>();
 	/// <summary>
 	/// 最后的偏移量
 	/// </summary>
@@ -115,43 +115,43 @@ public class SceneScrollScript : MonoBehaviour
 	/// <summary>
 	/// 放大倍数
 	/// </summary>
-	private Vector2  oOppm_scale = Vector2.zero;
+	private Vector2  m_scale = Vector2.zero;
 	/// <summary>
 	/// 当前帧的 距离差
 	/// </summary>
-	private float  oOppm_deltaTick;
+	private float  m_deltaTick;
 	/// <summary>
 	/// 最后的 物体位置状态
 	/// </summary>
-	private int    oOppm_intLastPosState;
+	private int    m_intLastPosState;
 	/// <summary>
 	/// 是否强行位移过
 	/// </summary>
-	private bool   oOppm_forcedMoved = false;
+	private bool   m_forcedMoved = false;
 	/// <summary>
 	/// UI 层级控制器
 	/// </summary>
-	private UIRoot oOppmRoot;
+	private UIRoot mRoot;
 	/// <summary>
 	/// 惯性速度
 	/// </summary>
-	private Vector3 oOppmMomentum;
+	private Vector3 mMomentum;
 	/// <summary>
 	/// 滚动条的界限最小值
 	/// </summary>
-	private Vector2 oOppm_vecStartPos;
+	private Vector2 m_vecStartPos;
 	/// <summary>
 	/// 滚动条的结束值
 	/// </summary>
-	private Vector2 oOppm_vecEndPos;
+	private Vector2 m_vecEndPos;
 	/// <summary>
 	/// 最后 点击的物体位置
 	/// </summary>
-	private Vector2 oOppm_lastClickPos;
+	private Vector2 m_lastClickPos;
 	/// <summary>
 	/// 临时跳转 物体         
 	/// </summary>
-	private Vector2 oOppm_temp = Vector2.zero;
+	private Vector2 m_temp = Vector2.zero;
 	/// <summary>
 	/// 回弹
 	/// </summary>
@@ -159,7 +159,7 @@ public class SceneScrollScript : MonoBehaviour
 	/// <summary>
 	/// 当前触摸点
 	/// </summary>
-	private int   oOppm_fingerId = -1;
+	private int   m_fingerId = -1;
 
 	/// <summary>
 	/// 当前滚动位置
@@ -184,7 +184,7 @@ public class SceneScrollScript : MonoBehaviour
 				for (int i = 0 , imax = dragTrans.Length; i < imax; i ++) {
 					dragTrans[i].localPosition = value * dragObjSpeeds[i];
 				}
-				FFeeOnPositionChange(true);
+				OnPositionChange(true);
 			}
 		}
 	}
@@ -203,11 +203,11 @@ public class SceneScrollScript : MonoBehaviour
 		pos.x = moveMent == Movement.Vertical  ? (position.x):pos.x;
 		bool isChanged = false;
 		pos = NhFilterPos(pos,ref isChanged);
-		 // Starts a PelviLioSceneScrollSpring toward the clamped target; FFeeOnSpringEnd forces an
+		 // Starts a PelviLioSceneScrollSpring toward the clamped target; OnSpringEnd forces an
 		 // onMoved report when it finishes, even if the edge state is unchanged.
 		 oOppm_tweenPos = PelviLioSceneScrollSpring.PelviLioBegin(gameObject, pos, 5f );
 		 oOppm_tweenPos.ignoreTimeScale = true;
-		 oOppm_tweenPos.onFinished = FFeeOnSpringEnd;
+		 oOppm_tweenPos.onFinished = OnSpringEnd;
 	}
 
 	/// <summary>
@@ -222,14 +222,14 @@ public class SceneScrollScript : MonoBehaviour
 
 		// Cancels any spring, coasting and drag in progress so that none of them overwrites the
 		// jump on the next frame.
-		FFeeStopSpring();
-		oOppmMomentum = Vector3.zero;
-		oOppm_pressOther = false;
+		StopSpring();
+		mMomentum = Vector3.zero;
+		m_pressOther = false;
 		oOppm_isDraging = false;
-		FFeeClearSmaple(1);
+		ClearSmaple(1);
 		// Forces the next change through onMoved; if the clamped target equals the current
 		// position, the setter reports nothing and the flag stays set until the next change.
-		oOppm_forcedMoved = true;
+		m_forcedMoved = true;
 		bool isChanged = false;
 		position = NhFilterPos(pos,ref isChanged);
 	}
@@ -243,7 +243,7 @@ public class SceneScrollScript : MonoBehaviour
 	{
 		this.intH = intH;
 		this.intW = intW;
-		FFeeOnResetSize();
+		OnResetSize();
 	}
 	/// <summary>
 	/// 进行拖动
@@ -251,20 +251,20 @@ public class SceneScrollScript : MonoBehaviour
 	/// <param name="delta"></param>
 	public void Drag (Vector3 delta)
 	{
-		if (!oOppm_isCanDrag) { return; }
-		FFeeStopSpring();
+		if (!m_isCanDrag) { return; }
+		StopSpring();
 		// With smoothDragStart the first delta of each drag is dropped: it only marks the drag as
 		// started, clears momentum and re-reads the finger position.
-		if (!smoothDragStart || oOppmDragStarted)
+		if (!smoothDragStart || mDragStarted)
 		{
 			bool isChange = false;
 			position = NhFilterPos(position + delta, ref isChange);
 		}
 		else
 		{
-			oOppmDragStarted = true; 
-			oOppmMomentum = Vector3.zero;
-			oOppm_lastClickPos = FFeeGetFingerPosition();
+			mDragStarted = true; 
+			mMomentum = Vector3.zero;
+			m_lastClickPos = GetFingerPosition();
 		}
 	}
 
@@ -272,13 +272,13 @@ public class SceneScrollScript : MonoBehaviour
 	{
 		// About one second of frames at the current frame time, e.g. a 0.02 s frame keeps 50
 		// samples for the momentum average.
-		oOppm_intSampleCount = (int)(1/RealTime.deltaTime);
-		FFeeOnResetSize();
-		oOppmRoot = NGUITools.FindInParents<UIRoot>(gameObject);
-		oOppm_scale = Vector2.zero;
+		m_intSampleCount = (int)(1/RealTime.deltaTime);
+		OnResetSize();
+		mRoot = NGUITools.FindInParents<UIRoot>(gameObject);
+		m_scale = Vector2.zero;
 		// Axis mask is 1 on the movement axis and 0 on the other, applied to every drag delta.
-		if (moveMent == Movement.Horizontal){ oOppm_scale.x = 1; }
-		else{ oOppm_scale.y = 1;}
+		if (moveMent == Movement.Horizontal){ m_scale.x = 1; }
+		else{ m_scale.y = 1;}
 	}
 
 	void  Update (){
@@ -286,16 +286,16 @@ public class SceneScrollScript : MonoBehaviour
 		float deltaTime = RealTime.deltaTime;
 		if (oOppm_isDraging)
 		{
-			Vector2 clickPos = FFeeGetFingerPosition();
-			Vector2 deltaPos = clickPos - oOppm_lastClickPos;
+			Vector2 clickPos = GetFingerPosition();
+			Vector2 deltaPos = clickPos - m_lastClickPos;
 			if ( 0.01f < deltaPos.magnitude)
 			{
-				oOppm_lastClickPos = clickPos;
-				if (oOppmRoot != null) {
+				m_lastClickPos = clickPos;
+				if (mRoot != null) {
 					// Converts screen pixels into UI units; without a UIRoot, raw pixels are used.
-					deltaPos *= oOppmRoot.pixelSizeAdjustment; 
+					deltaPos *= mRoot.pixelSizeAdjustment; 
 				}
-				deltaPos = Vector2.Scale(deltaPos , oOppm_scale);
+				deltaPos = Vector2.Scale(deltaPos , m_scale);
 				Drag( deltaPos);
 			}
 			else   //如果不能移动了
@@ -306,21 +306,21 @@ public class SceneScrollScript : MonoBehaviour
 			}
 			NhSmapleDelta( deltaPos , true);
 		}
-		else if( oOppmMomentum.magnitude > 0.1f)
+		else if( mMomentum.magnitude > 0.1f)
 		{
 			bool isChange = false;
-			// SpringDampen shrinks oOppmMomentum in place by reduceStrength and returns this
+			// SpringDampen shrinks mMomentum in place by reduceStrength and returns this
 			// frame's offset, which is added to the current position.
-			Vector3 temp =  NGUIMath.SpringDampen( ref oOppmMomentum, reduceStrength, deltaTime ) + position;
-			if( oOppmMomentum.magnitude <= 0.1f)
+			Vector3 temp =  NGUIMath.SpringDampen( ref mMomentum, reduceStrength, deltaTime ) + position;
+			if( mMomentum.magnitude <= 0.1f)
 			{
 				// The coast is about to stop, so its last position change forces an onMoved
 				// report.
-				oOppm_forcedMoved = true;
+				m_forcedMoved = true;
 			}
 			position = NhFilterPos(temp,ref isChange);
 			// Hitting a bound stops any spring, and the momentum keeps decaying against the clamp.
-			if (isChange) { FFeeStopSpring(); }
+			if (isChange) { StopSpring(); }
 			return ;
 		}
 	}
@@ -346,10 +346,10 @@ public class SceneScrollScript : MonoBehaviour
 		UICamera.onPress -= CameraPress;
 		UICamera.onDragStart -= FFeeOnDragStart;
 		UICamera.onDragEnd -= FFeeOnDragEnd;
-		oOppmMomentum = Vector3.zero;
-		oOppm_pressOther = false;
+		mMomentum = Vector3.zero;
+		m_pressOther = false;
 		oOppm_isDraging = false;
-		FFeeClearSmaple(1);
+		ClearSmaple(1);
 	}
 
 	/// <summary>
@@ -358,27 +358,27 @@ public class SceneScrollScript : MonoBehaviour
 	/// <param name="obj">Object.</param>
 	void FFeeOnDragStart (GameObject obj)
 	{
-		if ( !oOppm_pressOther ){
+		if ( !m_pressOther ){
 			// With at most one touch, or with the mouse, a new drag always starts. With several
 			// touches it starts only if no drag is running, so an extra finger does not take over.
 			if (Input.touches.Length <= 1){
-				FFeeClearSmaple(1);
-				oOppmDragStarted = false;
+				ClearSmaple(1);
+				mDragStarted = false;
 				oOppm_isDraging = true;
 				// Tracks the newest touch. With the mouse there are no touches, so the id is 0,
 				// the same value FFeeOnDragEnd uses.
-				oOppm_fingerId = Input.touches.Length > 0 ? Input.touches[Input.touches.Length-1].fingerId : 0;
-				oOppm_lastClickPos= FFeeGetFingerPosition();
-				oOppmMomentum = Vector3.zero;
+				m_fingerId = Input.touches.Length > 0 ? Input.touches[Input.touches.Length-1].fingerId : 0;
+				m_lastClickPos= GetFingerPosition();
+				mMomentum = Vector3.zero;
 			}
 			else if(!oOppm_isDraging)
 			{	
-				FFeeClearSmaple(1);
-				oOppmDragStarted = false;
+				ClearSmaple(1);
+				mDragStarted = false;
 				oOppm_isDraging = true;
-				oOppm_fingerId = Input.touches.Length > 0 ? Input.touches[Input.touches.Length-1].fingerId : 0;
-				oOppm_lastClickPos= FFeeGetFingerPosition();
-				oOppmMomentum = Vector3.zero;
+				m_fingerId = Input.touches.Length > 0 ? Input.touches[Input.touches.Length-1].fingerId : 0;
+				m_lastClickPos= GetFingerPosition();
+				mMomentum = Vector3.zero;
 			}
 		}
 	}
@@ -407,11 +407,11 @@ public class SceneScrollScript : MonoBehaviour
 		}
 		// Only the finger that started the drag ends it, and its release turns the recorded
 		// samples into momentum for Update.
-		if(oOppm_isDraging  && oOppm_fingerId == fingerId)
+		if(oOppm_isDraging  && m_fingerId == fingerId)
 		{
 			oOppm_isDraging = false;
-			oOppm_fingerId = -1;
-			oOppmMomentum  =  FFeeGetDelta();
+			m_fingerId = -1;
+			mMomentum  =  GetDelta();
 		}
 	}
 
@@ -420,36 +420,36 @@ public class SceneScrollScript : MonoBehaviour
 	{
 		//如果设置了 特殊的
 		if (isPress){ 
-			oOppmMomentum = Vector3.zero;
+			mMomentum = Vector3.zero;
 			// Presses on the UIRoot2D held by the PelviLioLayerManager singleton, on a camera object,
 			// or on an object named "UI Root" count as background and allow dragging.
 			if(Soldevio.Core.PelviLioSingleton<PelviLioLayerManager>.Instance.UIRoot2D == obj ||  null != obj.GetComponent<Camera>() || "UI Root" == obj.name){ 
-				oOppm_pressOther = false;
+				m_pressOther = false;
 			}
 			else{
-				oOppm_pressOther = true;
+				m_pressOther = true;
 				// Any other object blocks dragging unless one of its ancestors is this panel, so
 				// widgets inside the scrolled content still let it drag.
 				for ( Transform t = obj.transform.parent; null != t ;t = t.parent )
 				{
 					if(t == transform)
 					{
-						oOppm_pressOther = false;
+						m_pressOther = false;
 						break;
 					}
 				}
 			}
 		}
 		else{ 
-			oOppm_pressOther = false; 
+			m_pressOther = false; 
 		}
 
 		// Pressing a foreign widget cancels a drag already in progress.
-		if(oOppm_pressOther && isPress){
-			oOppm_fingerId = -1;
+		if(m_pressOther && isPress){
+			m_fingerId = -1;
 			oOppm_isDraging = false;
-			oOppmDragStarted = false;
-			FFeeClearSmaple(1);
+			mDragStarted = false;
+			ClearSmaple(1);
 		}
 	}
 
@@ -465,40 +465,40 @@ public class SceneScrollScript : MonoBehaviour
 		// happened.
 		if(moveMent == Movement.Horizontal)
 		{
-			if(pos.x < oOppm_vecStartPos.x || pos.x > oOppm_vecEndPos.x ){ isChange = true;}
-			if(pos.x < oOppm_vecStartPos.x ) 
+			if(pos.x < m_vecStartPos.x || pos.x > m_vecEndPos.x ){ isChange = true;}
+			if(pos.x < m_vecStartPos.x ) 
 			{
-				pos.x = oOppm_vecStartPos.x;
+				pos.x = m_vecStartPos.x;
 			}
-			else if (pos.x > oOppm_vecEndPos.x)
+			else if (pos.x > m_vecEndPos.x)
 			{
-				pos.x = oOppm_vecEndPos.x;
+				pos.x = m_vecEndPos.x;
 			}
 
 		}else{
-			if(pos.y > oOppm_vecStartPos.y || pos.y < oOppm_vecEndPos.y ){ isChange = true;}
-			if(pos.y > oOppm_vecStartPos.y ) 
+			if(pos.y > m_vecStartPos.y || pos.y < m_vecEndPos.y ){ isChange = true;}
+			if(pos.y > m_vecStartPos.y ) 
 			{
-				pos.y = oOppm_vecStartPos.y;
+				pos.y = m_vecStartPos.y;
 			}
-			else if (pos.y < oOppm_vecEndPos.y)
+			else if (pos.y < m_vecEndPos.y)
 			{
-				pos.y = oOppm_vecEndPos.y;
+				pos.y = m_vecEndPos.y;
 			}
 		}
 		return pos;
 	}
 
-	private void FFeeOnSpringEnd()
+	private void OnSpringEnd()
 	{
-		oOppm_forcedMoved = true;
-		FFeeOnPositionChange(true);
+		m_forcedMoved = true;
+		OnPositionChange(true);
 	}
 
 	/// <summary>
 	/// 当 位置发生变化的时候
 	/// </summary>
-	private void FFeeOnPositionChange (bool isGoto)
+	private void OnPositionChange (bool isGoto)
 	{
 		// Being within 0.1 of a bound counts as being at that edge. Start is checked first, so it
 		// wins when both bounds are that close.
@@ -506,22 +506,22 @@ public class SceneScrollScript : MonoBehaviour
 		int posState = 0;
 		if(moveMent == Movement.Horizontal)
 		{
-			if(0.1f > Mathf.Abs(oOppm_vecStartPos.x - curPos.x))
+			if(0.1f > Mathf.Abs(m_vecStartPos.x - curPos.x))
 			{ posState = PosLeft;  }
-			else if(0.1f > Mathf.Abs(oOppm_vecEndPos.x - curPos.x))
+			else if(0.1f > Mathf.Abs(m_vecEndPos.x - curPos.x))
 			{ posState = PosRight; }
 		}else{
-			if(0.1f > Mathf.Abs(oOppm_vecStartPos.y - curPos.y))
+			if(0.1f > Mathf.Abs(m_vecStartPos.y - curPos.y))
 			{ posState = PosTop;  }
-			else if(0.1f > Mathf.Abs(oOppm_vecEndPos.y - curPos.y))
+			else if(0.1f > Mathf.Abs(m_vecEndPos.y - curPos.y))
 			{ posState = PosButtom; }
 		}
 
 		if(null != onMoving){ onMoving(); }
-		if(oOppm_intLastPosState != posState || oOppm_forcedMoved)
+		if(m_intLastPosState != posState || m_forcedMoved)
 		{
-			oOppm_forcedMoved = false;
-			oOppm_intLastPosState = posState;
+			m_forcedMoved = false;
+			m_intLastPosState = posState;
 			if (null != onMoved)
 			{
 				onMoved(posState);
@@ -532,7 +532,7 @@ public class SceneScrollScript : MonoBehaviour
 	/// <summary>
 	/// 重置 物体的大小
 	/// </summary>
-	private void FFeeOnResetSize ()
+	private void OnResetSize ()
 	{
 		// The bounds are the content's overflow beyond a fixed reference size of 750 by 1334.
 		// Center splits the overflow evenly, and any other pivot puts it all on the start side.
@@ -542,20 +542,20 @@ public class SceneScrollScript : MonoBehaviour
 		float pivotX = pivot == Pivot.Center ? 0.5f : 1f;
 		if (moveMent == Movement.Horizontal)
 		{
-			oOppm_vecStartPos = new Vector2(-Mathf.Max(0, intW - stdW)*pivotX, 0);
-			oOppm_vecEndPos   = new Vector2(Mathf.Max(0, intW - stdW)*(1-pivotX), 0);
-			oOppm_isCanDrag = intW > stdW;
+			m_vecStartPos = new Vector2(-Mathf.Max(0, intW - stdW)*pivotX, 0);
+			m_vecEndPos   = new Vector2(Mathf.Max(0, intW - stdW)*(1-pivotX), 0);
+			m_isCanDrag = intW > stdW;
 		}
 		else
 		{
-			oOppm_vecStartPos = new Vector2(0, Mathf.Max(0, intH-stdH) * (pivotX));
-			oOppm_vecEndPos   = new Vector2(0, -Mathf.Max(0, intH-stdH) * (1-pivotX));
+			m_vecStartPos = new Vector2(0, Mathf.Max(0, intH-stdH) * (pivotX));
+			m_vecEndPos   = new Vector2(0, -Mathf.Max(0, intH-stdH) * (1-pivotX));
 
-			oOppm_isCanDrag = intH > stdH;
+			m_isCanDrag = intH > stdH;
 		}
 		// An offset farther from the end bound than the range is long resets to zero, e.g. range
 		// -125..125 with offset -300 is 425 from the end, more than 250.
-		if ((oOppm_vecEndPos - oOppm_vecStartPos).magnitude < (((Vector3)oOppm_vecEndPos) - this.position).magnitude)
+		if ((m_vecEndPos - m_vecStartPos).magnitude < (((Vector3)m_vecEndPos) - this.position).magnitude)
 		{
 			this.position = Vector3.zero;
 		}
@@ -565,14 +565,14 @@ public class SceneScrollScript : MonoBehaviour
 	/// 获得手指的点击位置
 	/// </summary>
 	/// <returns>The finger position.</returns>
-	private Vector2 FFeeGetFingerPosition ()
+	private Vector2 GetFingerPosition ()
 	{
 		// Touch input takes priority over the mouse; if the tracked finger is not among the
 		// current touches, the result is zero.
 		if ( 0 < Input.touches.Length ){
 			for(int i = 0 , imax = Input.touches.Length ; i < imax ; ++i)
 			{
-				if (oOppm_fingerId == Input.touches[i].fingerId){
+				if (m_fingerId == Input.touches[i].fingerId){
 					return Input.touches[i].position;
 				}
 			}
@@ -586,10 +586,10 @@ public class SceneScrollScript : MonoBehaviour
 	/// 滚动条的移动控制
 	/// </summary>
 	/// <param name="intCount">Int count.</param>
-	private void FFeeClearSmaple (int intCount)
+	private void ClearSmaple (int intCount)
 	{
-		oOppm_intSampleIndex = 0;
-		oOppm_smaples.Clear();
+		m_intSampleIndex = 0;
+		m_smaples.Clear();
 	}
 
 	/// <summary>
@@ -598,19 +598,19 @@ public class SceneScrollScript : MonoBehaviour
 	/// <param name="offset">Offset.</param>
 	private void NhSmapleDelta(Vector3 offset , bool isEnd = true)
 	{
-		// Works as a ring of the last oOppm_intSampleCount deltas: it fills up, then each new
+		// Works as a ring of the last m_intSampleCount deltas: it fills up, then each new
 		// sample pushes out the oldest.
-		if(oOppm_intSampleIndex < oOppm_intSampleCount)
+		if(m_intSampleIndex < m_intSampleCount)
 		{
-			oOppm_smaples.Enqueue(offset);
-			oOppm_intSampleIndex ++;
+			m_smaples.Enqueue(offset);
+			m_intSampleIndex ++;
 			
 		}else{
-			if(0 < oOppm_smaples.Count)
+			if(0 < m_smaples.Count)
 			{
-				oOppm_smaples.Dequeue();
+				m_smaples.Dequeue();
 			}
-			oOppm_smaples.Enqueue(offset);
+			m_smaples.Enqueue(offset);
 		}
 		isEnd = false;
 	}
@@ -618,22 +618,22 @@ public class SceneScrollScript : MonoBehaviour
 	/// <summary>
 	///滚动速度
 	/// </summary>
-	private Vector3 FFeeGetDelta(int a = 1)
+	private Vector3 GetDelta(int a = 1)
 	{
 		Vector3 result = Vector3.zero;
 		// Average velocity per second over the buffered frames, scaled by 0.01 × momentumAmount.
 		// For example, 10 samples of 5 units at 0.02 s give 50 / 0.2 = 250, times 0.04 = 10.
 		// Draining leaves the queue empty for the next drag.
-		float t = oOppm_smaples.Count * RealTime.deltaTime;
-		while(0 < oOppm_smaples.Count)
+		float t = m_smaples.Count * RealTime.deltaTime;
+		while(0 < m_smaples.Count)
 		{
-			result = result + oOppm_smaples.Dequeue();
+			result = result + m_smaples.Dequeue();
 		}
 		a = 2;
 		return 0.01f*momentumAmount*result/t*1f;
 	}
 
-	private void FFeeStopSpring ()
+	private void StopSpring ()
 	{
 		if (null != oOppm_tweenPos)
 		{

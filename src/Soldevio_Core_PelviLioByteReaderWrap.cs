@@ -6,7 +6,7 @@ public class Soldevio_Core_PelviLioByteReaderWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginClass(typeof(Soldevio.Core.PelviLioByteReader), typeof(Soldevio.Core.PelviLioBasicByteOperation));
-		L.RegFunction("FFeeReSet", FFeeReSet);
+		L.RegFunction("FFeeReSet", ReSet);
 		L.RegFunction("FFeeClose", FFeeClose);
 		L.RegFunction("ReadByteArr", ReadByteArr);
 		L.RegFunction("ReadBoolean", ReadBoolean);
@@ -52,14 +52,14 @@ public class Soldevio_Core_PelviLioByteReaderWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeReSet(IntPtr L)
+	static int ReSet(IntPtr L)
 	{
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
 			Soldevio.Core.PelviLioByteReader obj = (Soldevio.Core.PelviLioByteReader)ToLua.CheckObject<Soldevio.Core.PelviLioByteReader>(L, 1);
 			byte[] arg0 = ToLua.CheckByteBuffer(L, 2);
-			obj.FFeeReSet(arg0);
+			obj.ReSet(arg0);
 			return 0;
 		}
 		catch (Exception e)

@@ -7,10 +7,10 @@ public class Soldevio_Core_PelviLioGameModelItemWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginClass(typeof(Soldevio.Core.PelviLioGameModelItem), typeof(UnityEngine.MonoBehaviour));
-		L.RegFunction("FFeeHideItem", FFeeHideItem);
-		L.RegFunction("FFeeShowItem", FFeeShowItem);
-		L.RegFunction("FFeeIsShow", FFeeIsShow);
-		L.RegFunction("FFeeRelease", FFeeRelease);
+		L.RegFunction("FFeeHideItem", HideItem);
+		L.RegFunction("FFeeShowItem", ShowItem);
+		L.RegFunction("FFeeIsShow", IsShow);
+		L.RegFunction("FFeeRelease", Release);
 		L.RegFunction("Destroy", Destroy);
 		L.RegFunction("__eq", op_Equality);
 		L.RegFunction("__tostring", ToLua.op_ToString);
@@ -23,13 +23,13 @@ public class Soldevio_Core_PelviLioGameModelItemWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeHideItem(IntPtr L)
+	static int HideItem(IntPtr L)
 	{
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
 			Soldevio.Core.PelviLioGameModelItem obj = (Soldevio.Core.PelviLioGameModelItem)ToLua.CheckObject<Soldevio.Core.PelviLioGameModelItem>(L, 1);
-			obj.FFeeHideItem();
+			obj.HideItem();
 			return 0;
 		}
 		catch (Exception e)
@@ -39,13 +39,13 @@ public class Soldevio_Core_PelviLioGameModelItemWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeShowItem(IntPtr L)
+	static int ShowItem(IntPtr L)
 	{
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
 			Soldevio.Core.PelviLioGameModelItem obj = (Soldevio.Core.PelviLioGameModelItem)ToLua.CheckObject<Soldevio.Core.PelviLioGameModelItem>(L, 1);
-			obj.FFeeShowItem();
+			obj.ShowItem();
 			return 0;
 		}
 		catch (Exception e)
@@ -55,13 +55,13 @@ public class Soldevio_Core_PelviLioGameModelItemWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeIsShow(IntPtr L)
+	static int IsShow(IntPtr L)
 	{
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
 			Soldevio.Core.PelviLioGameModelItem obj = (Soldevio.Core.PelviLioGameModelItem)ToLua.CheckObject<Soldevio.Core.PelviLioGameModelItem>(L, 1);
-			bool o = obj.FFeeIsShow();
+			bool o = obj.IsShow();
 			LuaDLL.lua_pushboolean(L, o);
 			return 1;
 		}
@@ -72,13 +72,13 @@ public class Soldevio_Core_PelviLioGameModelItemWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeRelease(IntPtr L)
+	static int Release(IntPtr L)
 	{
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
 			Soldevio.Core.PelviLioGameModelItem obj = (Soldevio.Core.PelviLioGameModelItem)ToLua.CheckObject<Soldevio.Core.PelviLioGameModelItem>(L, 1);
-			obj.FFeeRelease();
+			obj.Release();
 			return 0;
 		}
 		catch (Exception e)

@@ -17,7 +17,7 @@ public class Soldevio_Core_PelviLioGameModelPoolWrap
 		// Naming PelviLioSingleton<PelviLioGameModelPool> as the base makes its members reachable from Lua
 		// through this class.
 		L.BeginClass(typeof(Soldevio.Core.PelviLioGameModelPool), typeof(Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioGameModelPool>), null);
-		L.RegFunction("FFeeGetPoolType", FFeeGetPoolType);
+		L.RegFunction("FFeeGetPoolType", GetPoolType);
 		L.RegFunction("FFeeGetPath", FFeeGetPath);
 		L.RegFunction("HaveSeed", HaveSeed);
 		L.RegFunction("SeedModel", SeedModel);
@@ -30,7 +30,7 @@ public class Soldevio_Core_PelviLioGameModelPoolWrap
 		// takes no arguments.
 		L.RegFunction("New", _CreateSoldevio_Core_PelviLioGameModelPool);
 		L.RegFunction("__tostring", ToLua.op_ToString);
-		// fltAutoClearTime is static, so every script sees one value; oOppdicLiveAcross belongs to
+		// fltAutoClearTime is static, so every script sees one value; dicLiveAcross belongs to
 		// each instance.
 		L.RegVar("fltAutoClearTime", get_fltAutoClearTime, set_fltAutoClearTime);
 		L.RegVar("oOppdicLiveAcross", get_oOppdicLiveAcross, set_oOppdicLiveAcross);
@@ -67,7 +67,7 @@ public class Soldevio_Core_PelviLioGameModelPoolWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeGetPoolType(IntPtr L)
+	static int GetPoolType(IntPtr L)
 	{
 		try
 		{
@@ -77,7 +77,7 @@ public class Soldevio_Core_PelviLioGameModelPoolWrap
 			// luaL_checknumber returns a double and the int cast truncates it, so 1.9 becomes 1
 			// and picks the same type as 1.
 			int arg0 = (int)LuaDLL.luaL_checknumber(L, 1);
-			Soldevio.Core.PelviLioGameModelPool.NNggPoolTypeVo o = Soldevio.Core.PelviLioGameModelPool.FFeeGetPoolType(arg0);
+			Soldevio.Core.PelviLioGameModelPool.NNggPoolTypeVo o = Soldevio.Core.PelviLioGameModelPool.GetPoolType(arg0);
 			ToLua.PushObject(L, o);
 			return 1;
 		}
@@ -312,7 +312,7 @@ public class Soldevio_Core_PelviLioGameModelPoolWrap
 			// When slot 1 is nil the cast gives null and the field access throws, and the catch
 			// reports that through the message below.
 			Soldevio.Core.PelviLioGameModelPool obj = (Soldevio.Core.PelviLioGameModelPool)o;
-			Dictionary<int, List<string>> ret = obj.oOppdicLiveAcross;
+			Dictionary<int, List<string>> ret = obj.dicLiveAcross;
 			ToLua.PushSealed(L, ret);
 			return 1;
 		}
@@ -351,7 +351,7 @@ public class Soldevio_Core_PelviLioGameModelPoolWrap
 			// Slot 2 must be Dictionary<int, List<string>> userdata; any other value raises an
 			// error and leaves the field as it was.
 			Dictionary<int, List<string>> arg0 = (Dictionary<int, List<string>>)ToLua.CheckObject(L, 2, typeof(Dictionary<int, List<string>>));
-			obj.oOppdicLiveAcross = arg0;
+			obj.dicLiveAcross = arg0;
 			return 0;
 		}
 		catch (Exception e)

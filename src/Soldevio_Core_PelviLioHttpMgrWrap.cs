@@ -9,7 +9,7 @@ public class Soldevio_Core_PelviLioHttpMgrWrap
 		L.BeginClass(typeof(Soldevio.Core.PelviLioHttpMgr), typeof(System.Object), null);
 		L.RegFunction("Get", new LuaCSFunction(Get));
 		L.RegFunction("Post", new LuaCSFunction(Post));
-		L.RegFunction("FFeeYieldPost", new LuaCSFunction(FFeeYieldPost));
+		L.RegFunction("FFeeYieldPost", new LuaCSFunction(YieldPost));
 		L.RegFunction("New", new LuaCSFunction(_CreateSoldevio_Core_PelviLioHttpMgr));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.EndClass();
@@ -106,7 +106,7 @@ public class Soldevio_Core_PelviLioHttpMgrWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeYieldPost(IntPtr L)
+	static int YieldPost(IntPtr L)
 	{
 		try
 		{
@@ -114,7 +114,7 @@ public class Soldevio_Core_PelviLioHttpMgrWrap
 			System.String url = ToLua.CheckString(L, 1);
 			System.String postData = ToLua.CheckString(L, 2);
 			Soldevio.Core.HttpCallback func = (Soldevio.Core.HttpCallback)ToLua.CheckDelegate<Soldevio.Core.HttpCallback>(L, 3);
-			System.Collections.IEnumerator o = Soldevio.Core.PelviLioHttpMgr.FFeeYieldPost(url, postData, func);
+			System.Collections.IEnumerator o = Soldevio.Core.PelviLioHttpMgr.YieldPost(url, postData, func);
 			ToLua.Push(L, o);
 			return 1;
 		}

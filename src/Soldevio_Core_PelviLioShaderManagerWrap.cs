@@ -8,7 +8,7 @@ public class Soldevio_Core_PelviLioShaderManagerWrap
 		L.BeginClass(typeof(Soldevio.Core.PelviLioShaderManager), typeof(Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioShaderManager>));
 		L.RegFunction("Init", Init);
 		L.RegFunction("GetShader", GetShader);
-		L.RegFunction("FFeeGetShaderName", FFeeGetShaderName);
+		L.RegFunction("FFeeGetShaderName", GetShaderName);
 		L.RegFunction("New", _CreateSoldevio_Core_PelviLioShaderManager);
 		L.RegFunction("__tostring", ToLua.op_ToString);
 		L.EndClass();
@@ -90,14 +90,14 @@ public class Soldevio_Core_PelviLioShaderManagerWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeGetShaderName(IntPtr L)
+	static int GetShaderName(IntPtr L)
 	{
 		try
 		{
 			ToLua.CheckArgsCount(L, 2);
 			Soldevio.Core.PelviLioShaderManager obj = (Soldevio.Core.PelviLioShaderManager)ToLua.CheckObject<Soldevio.Core.PelviLioShaderManager>(L, 1);
 			string arg0 = ToLua.CheckString(L, 2);
-			string o = obj.FFeeGetShaderName(arg0);
+			string o = obj.GetShaderName(arg0);
 			LuaDLL.lua_pushstring(L, o);
 			return 1;
 		}

@@ -3,7 +3,7 @@ public class Soldevio_Core_PelviLioSingleton_PelviLioLayerManagerWrap
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(Soldevio.Core.PelviLioSingleton<PelviLioLayerManager>), typeof(object), "PelviLioSingleton_PelviLioLayerManager");
-		L.RegFunction("FFeeContainInstance", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_PelviLioLayerManagerWrap.FFeeContainInstance));
+		L.RegFunction("FFeeContainInstance", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_PelviLioLayerManagerWrap.ContainInstance));
 		L.RegFunction("New", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_PelviLioLayerManagerWrap._CreateSoldevio_Core_PelviLioSingleton_PelviLioLayerManager));
 		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
 		L.RegVar("initEd", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_PelviLioLayerManagerWrap.get_initEd), null);
@@ -36,12 +36,12 @@ public class Soldevio_Core_PelviLioSingleton_PelviLioLayerManagerWrap
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	private static int FFeeContainInstance(System.IntPtr L)
+	private static int ContainInstance(System.IntPtr L)
 	{
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 0);
-			var ssss = Soldevio.Core.PelviLioSingleton<PelviLioLayerManager>.FFeeContainInstance();
+			var ssss = Soldevio.Core.PelviLioSingleton<PelviLioLayerManager>.ContainInstance();
 			LuaInterface.LuaDLL.lua_pushboolean(L, ssss);
 			return 1;
 		}

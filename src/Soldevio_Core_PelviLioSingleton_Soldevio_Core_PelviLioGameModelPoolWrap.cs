@@ -3,7 +3,7 @@ public class Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameModelPool
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioGameModelPool>), typeof(object), "PelviLioSingleton_Soldevio_Core_PelviLioGameModelPool");
-		L.RegFunction("FFeeContainInstance", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameModelPoolWrap.FFeeContainInstance));
+		L.RegFunction("FFeeContainInstance", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameModelPoolWrap.ContainInstance));
 		L.RegFunction("New", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameModelPoolWrap._CreateSoldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameModelPool));
 		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
 		L.RegVar("initEd", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameModelPoolWrap.get_initEd), null);
@@ -36,12 +36,12 @@ public class Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameModelPool
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	private static int FFeeContainInstance(System.IntPtr L)
+	private static int ContainInstance(System.IntPtr L)
 	{
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 0);
-			var ssss = Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioGameModelPool>.FFeeContainInstance();
+			var ssss = Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioGameModelPool>.ContainInstance();
 			LuaInterface.LuaDLL.lua_pushboolean(L, ssss);
 			return 1;
 		}

@@ -3,7 +3,7 @@ public class Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameNetWorkWr
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioGameNetWork>), typeof(object), "PelviLioSingleton_Soldevio_Core_PelviLioGameNetWork");
-		L.RegFunction("FFeeContainInstance", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameNetWorkWrap.FFeeContainInstance));
+		L.RegFunction("FFeeContainInstance", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameNetWorkWrap.ContainInstance));
 		L.RegFunction("New", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameNetWorkWrap._CreateSoldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameNetWork));
 		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
 		L.RegVar("initEd", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameNetWorkWrap.get_initEd), null);
@@ -36,12 +36,12 @@ public class Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioGameNetWorkWr
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	private static int FFeeContainInstance(System.IntPtr L)
+	private static int ContainInstance(System.IntPtr L)
 	{
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 0);
-			var ssss = Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioGameNetWork>.FFeeContainInstance();
+			var ssss = Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioGameNetWork>.ContainInstance();
 			LuaInterface.LuaDLL.lua_pushboolean(L, ssss);
 			return 1;
 		}

@@ -3,7 +3,7 @@ public class Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioIconModelPool
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioIconModelPool>), typeof(object), "PelviLioSingleton_Soldevio_Core_PelviLioIconModelPool");
-		L.RegFunction("FFeeContainInstance", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioIconModelPoolWrap.FFeeContainInstance));
+		L.RegFunction("FFeeContainInstance", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioIconModelPoolWrap.ContainInstance));
 		L.RegFunction("New", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioIconModelPoolWrap._CreateSoldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioIconModelPool));
 		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
 		L.RegVar("initEd", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioIconModelPoolWrap.get_initEd), null);
@@ -36,12 +36,12 @@ public class Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioIconModelPool
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	private static int FFeeContainInstance(System.IntPtr L)
+	private static int ContainInstance(System.IntPtr L)
 	{
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 0);
-			var ssss = Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioIconModelPool>.FFeeContainInstance();
+			var ssss = Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioIconModelPool>.ContainInstance();
 			LuaInterface.LuaDLL.lua_pushboolean(L, ssss);
 			return 1;
 		}

@@ -3,7 +3,7 @@ public class Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioKeyWordToolsW
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioKeyWordTools>), typeof(object), "PelviLioSingleton_Soldevio_Core_PelviLioKeyWordTools");
-		L.RegFunction("FFeeContainInstance", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioKeyWordToolsWrap.FFeeContainInstance));
+		L.RegFunction("FFeeContainInstance", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioKeyWordToolsWrap.ContainInstance));
 		L.RegFunction("New", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioKeyWordToolsWrap._CreateSoldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioKeyWordTools));
 		L.RegFunction("__tostring", new LuaInterface.LuaCSFunction(LuaInterface.ToLua.op_ToString));
 		L.RegVar("initEd", new LuaInterface.LuaCSFunction(Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioKeyWordToolsWrap.get_initEd), null);
@@ -36,12 +36,12 @@ public class Soldevio_Core_PelviLioSingleton_Soldevio_Core_PelviLioKeyWordToolsW
 	}
 
 	[LuaInterface.MonoPInvokeCallbackAttribute(typeof(LuaInterface.LuaCSFunction))]
-	private static int FFeeContainInstance(System.IntPtr L)
+	private static int ContainInstance(System.IntPtr L)
 	{
 		try
 		{
 			LuaInterface.ToLua.CheckArgsCount(L, 0);
-			var ssss = Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioKeyWordTools>.FFeeContainInstance();
+			var ssss = Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioKeyWordTools>.ContainInstance();
 			LuaInterface.LuaDLL.lua_pushboolean(L, ssss);
 			return 1;
 		}

@@ -15,7 +15,7 @@ public class Soldevio_Core_PelviLioUIModelManagerWrap
 		L.RegFunction("GetUIGameObject", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.GetUIGameObject));
 		L.RegFunction("DestroyUIGameObject", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.DestroyUIGameObject));
 		L.RegFunction("AddChild", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.AddChild));
-		L.RegFunction("FFeeGetRootPath", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.FFeeGetRootPath));
+		L.RegFunction("FFeeGetRootPath", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.GetRootPath));
 		L.RegFunction("New", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap._CreateSoldevio_Core_PelviLioUIModelManager));
 		L.RegFunction("__tostring", new LuaCSFunction(LuaInterface.ToLua.op_ToString));
 		L.RegFunction("LoadUIFinish", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.Soldevio_Core_PelviLioUIModelManager_LoadUIFinish));
@@ -287,7 +287,7 @@ public class Soldevio_Core_PelviLioUIModelManagerWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int FFeeGetRootPath(IntPtr L)
+	private static int GetRootPath(IntPtr L)
 	{
 		int result;
 		try
@@ -295,7 +295,7 @@ public class Soldevio_Core_PelviLioUIModelManagerWrap
 			LuaInterface.ToLua.CheckArgsCount(L, 2);
 			PelviLioUIModelManager pelviLioUIModelManager = (PelviLioUIModelManager)LuaInterface.ToLua.CheckObject<PelviLioUIModelManager>(L, 1);
 			string path = LuaInterface.ToLua.CheckString(L, 2);
-			string @string = pelviLioUIModelManager.FFeeGetRootPath(path);
+			string @string = pelviLioUIModelManager.GetRootPath(path);
 			LuaDLL.lua_pushstring(L, @string);
 			result = 1;
 		}

@@ -50,7 +50,7 @@ public class LuaTests : IDisposable
         var m = Boot();
         var go = new GameObject("root");
         new GameObject("kid").transform.SetParent(go.transform);
-        m.FFeeCallFunction("Wraps", (object)go);
+        m.CallFunction("Wraps", (object)go);
         Assert.True(Has("static\ttrue\t900150983cd24fb0d6963f7d28e17f72"));
         Assert.True(Has("instance\tSoldevio.Core.PelviLioByteWriter\tuserdata\t8\t258\thi\ttrue"));
         Assert.True(Has("singleton\tSoldevio.Core.PelviLioLuaToCsInterface\tfalse"));
@@ -74,7 +74,7 @@ public class LuaTests : IDisposable
         Assert.Null(r[3]);
         Assert.Equal(true, r[4]);
         Assert.Empty(m.FFeeLazyCall("NoSuchFunction"));
-        m.FFeeCallFunction("NoSuchFunction");
+        m.CallFunction("NoSuchFunction");
 
         PelviLioSDKCallback.Instance.LoginSus("{\"uid\":1}");
         PelviLioSDKCallback.Instance.LoginFail("not in the table");
@@ -96,9 +96,9 @@ public class LuaTests : IDisposable
     public void DelegatesMadeFromLuaFunctionsAreCalledByCSharpAndTheirErrorsComeBackToLua()
     {
         var m = Boot();
-        m.FFeeCallFunction("Delegates");
+        m.CallFunction("Delegates");
         Assert.True(TestEnv.RunUntil(() => Has("plain\tnx_clip (UnityEngine.Shader)\tp1") && Has("self\tme\tp2"), 5));
-        m.FFeeCallFunction("FailingCallback");
+        m.CallFunction("FailingCallback");
         Assert.True(Has("callback error\tfalse\t"));
         Assert.Contains(TestEnv.Logs, l => l.StartsWith("callback error\tfalse\t") && l.Contains("boom"));
         Assert.True(Has("after error"));
@@ -108,7 +108,7 @@ public class LuaTests : IDisposable
     public void LooperCoroutinesPauseAndShutdownReachLua()
     {
         var m = Boot();
-        m.FFeeCallFunction("Loop");
+        m.CallFunction("Loop");
         Assert.True(TestEnv.RunUntil(() => Has("waited\ttrue"), 5));
         typeof(PelviLioLuaLoadManager).GetMethod("OnApplicationPause", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(m, new object[] { true });
         Assert.True(Has("pause\ttrue\tnumber"));
@@ -122,7 +122,7 @@ public class LuaTests : IDisposable
     {
         var first = Boot();
         Environment.SetEnvironmentVariable("UNITY_STREAMING_ASSETS_PATH", Path.Combine(Repo(), "host/bin/Debug/Assets/StreamingAssets"));
-        first.FFeeCallFunction("Back");
+        first.CallFunction("Back");
         Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("MainStart\t1\t") == 2, 10));
         Assert.True(Has("quit") && Has("destroy"));
         Assert.False(PelviLioSingleton<PelviLioLuaToCsInterface>.Instance.isBackToLogin);

@@ -74,7 +74,7 @@ public class NetworkTests : IDisposable
 
     static byte[] Frame(int cmd, byte[] body, int zip = 0, int total = -1)
     {
-        byte[] b = zip != 0 ? PelviLioZlibCompress.FFeeCompressBytes(body) : body;
+        byte[] b = zip != 0 ? PelviLioZlibCompress.CompressBytes(body) : body;
         var f = new byte[b.Length + 7];
         PelviLioBasicByteOperation.write(f, total < 0 ? f.Length : total);
         f[4] = (byte)(cmd >> 8); f[5] = (byte)cmd; f[6] = (byte)zip;
@@ -165,7 +165,7 @@ public class NetworkTests : IDisposable
     [Fact]
     public void LuaWritesAndReadsEveryTypeOfPayload()
     {
-        Boot().FFeeCallFunction("Payload");
+        Boot().CallFunction("Payload");
         Assert.True(Has("payload\t47\ttrue\t255\t-128\t-32768\t65535\t-2147483648\t4294967295\t-9007199254740993\t1099511627777\théllo\t3\t98\t99\t100\ttrue\tfalse"));
         Assert.True(Has("basic\t-2\t258\t-9007199254740993\t01 AB "));
         var w = new PelviLioByteWriter();                     // what Lua does not reach: null string and array, ToArray's reset
@@ -205,7 +205,7 @@ public class NetworkTests : IDisposable
             PlayerPrefs.SetInt("intPhpPort", new Uri(root).Port);
             Debug.LogWarning("a warning is not posted");
             string text = "net test error " + Guid.NewGuid().ToString("N");
-            m.FFeeCallFunction("Bug", text);
+            m.CallFunction("Bug", text);
             Assert.True(TestEnv.RunUntil(() => { lock (got) return got.Any(g => g.Contains(Uri.EscapeDataString(text))); }, 10));
             TestEnv.RunUntil(() => false, 0.5f);
             lock (got)
@@ -226,7 +226,7 @@ public class NetworkTests : IDisposable
     {
         var m = Boot();
         Assert.True(TestEnv.RunUntil(() => PelviLioKeyWordTools.Instance.keyTreeB != null, 5), "word tree not loaded");
-        m.FFeeCallFunction("Words");
+        m.CallFunction("Words");
         Assert.True(Has("words\tno*s* or*!\ttrue\tfalse\tok\u2764"));
         Assert.Contains(TestEnv.Logs, l => l.StartsWith("keyboard\ttrue\t0.99"));
     }

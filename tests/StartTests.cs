@@ -185,7 +185,7 @@ public class StartTests : IClassFixture<StartServer>, IDisposable
         Assert.Equal("UIUpdateView", loaded["view"].name);
         Assert.Null(loaded["missing"]);
         Assert.True(depsFirst);
-        Assert.Equal(2L, update.oOppintRefCount);
+        Assert.Equal(2L, update.intRefCount);
 
         PelviLioAssetBundleLoader shader = update.listDeps.Find(d => d.oOppstrBundleName == "shader/shaderobj");
         Assert.False(PelviLioResourceManager.Instance.Unload("UIPb/Update/UIUpdateView"));
@@ -200,8 +200,8 @@ public class StartTests : IClassFixture<StartServer>, IDisposable
         int got = 0;
         for (int round = 1; round <= 10; round++)
         {
-            PelviLioUnSerialConfig.Instance.FFeeUnSerializeBytes(new byte[0], typeof(DynLoadConfigData), o => Interlocked.Increment(ref got));
-            PelviLioUnSerialConfig.Instance.FFeeUnSerializeBytes(new byte[0], typeof(DynLoadConfigData), o => Interlocked.Increment(ref got));
+            PelviLioUnSerialConfig.Instance.UnSerializeBytes(new byte[0], typeof(DynLoadConfigData), o => Interlocked.Increment(ref got));
+            PelviLioUnSerialConfig.Instance.UnSerializeBytes(new byte[0], typeof(DynLoadConfigData), o => Interlocked.Increment(ref got));
             Assert.True(SpinWait.SpinUntil(() => got == 2 * round, 2000), "lost a request in round " + round);
             Thread.Sleep(round % 3); // the worker stops itself when it runs dry
         }

@@ -440,7 +440,7 @@ public class UiTests
         PelviLioLuaLoadManager lua = PelviLioLuaLoadManager.Instance;
         object[] Lua(string f, params object[] a) => lua.FFeeLazyCall(f, a);
 
-        lua.FFeeCallFunction("Seed", "fx");
+        lua.CallFunction("Seed", "fx");
         Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("seeded\ttrue\ttrue") == 1, 2));
         var lm = PelviLioSingleton<PelviLioLayerManager>.Instance;
         Transform models = lm.ModelRoot.transform;

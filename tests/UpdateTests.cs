@@ -78,7 +78,7 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
     static bool Has(string start) => TestEnv.CountLogs(start) > 0;
     static string Persistent(string path) => Path.Combine(Application.persistentDataPath, path);
     static bool Registered(string name) => PelviLioSingleton<NhAppFacde>.Instance.RetrieveProxy(name) != null;
-    static UpdateStateMVo Mvo => (UpdateStateMVo)typeof(PelviLioUpdateManager).GetField("oOppm_updateStateMVo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PelviLioUpdateManager.Instance);
+    static UpdateStateMVo Mvo => (UpdateStateMVo)typeof(PelviLioUpdateManager).GetField("m_updateStateMVo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(PelviLioUpdateManager.Instance);
     static T Part<T>(string path) where T : Component => UnityEngine.Object.FindObjectOfType<UpdateProcessView>()?.transform.Find(path).GetComponent<T>();
     static UpdateFileInfoDic Table() { var t = new UpdateFileInfoDic(); PelviLioUpdateUtils.UnSerialzeToT(File.ReadAllBytes(Persistent("assetlist")), ref t); return t; }
 
@@ -127,14 +127,14 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
     {
         Fresh();
         new GameObject("Main Camera").AddComponent<AppDefConfig>();
-        PelviLioResourcePath.FFeeSetCdnPath(new Uri(cdn.Url).Authority, "");
+        PelviLioResourcePath.SetCdnPath(new Uri(cdn.Url).Authority, "");
         return PelviLioUpdateManager.Instance;
     }
 
     public void Dispose()
     {
         UpdateParmsData.isUpdate = UpdateParmsData.isInWhiteList = false;
-        PelviLioDownResHelper.oOppintMultiCount = 8;
+        PelviLioDownResHelper.intMultiCount = 8;
         typeof(PelviLioResourcePath).GetField("m_strRequestListInfo", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, ""); // what Lua's MainStart gets
         PelviLioSingleton<NhModulesLoader>.Instance.DestroyModels();
         Environment.SetEnvironmentVariable("UNITY_DATA_PATH", null);
@@ -337,7 +337,7 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
         File.Delete(Persistent("version.txt"));
         manager.FFeeCompareVersion(r => answer = r);
         Assert.Equal(-1, answer);
-        PelviLioResourcePath.FFeeSetCdnPath("127.0.0.1:9", "");
+        PelviLioResourcePath.SetCdnPath("127.0.0.1:9", "");
         Assert.Equal(-1, compare("1.0.0:2:2:", "1.0.0:2:2:"));
     }
 
@@ -345,7 +345,7 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
     public void AFailedCdnInfoRequestRetriesTheVersionCompareOncePerSecond()
     {
         PelviLioUpdateManager manager = Manager();
-        PelviLioResourcePath.FFeeSetCdnPath("127.0.0.1:9", ""); // a dead CDN as root (the last known one, or none)
+        PelviLioResourcePath.SetCdnPath("127.0.0.1:9", ""); // a dead CDN as root (the last known one, or none)
         PelviLioResourcePath.strRequestListInfo = "[\"http://127.0.0.1:9/cdn.php\",\"\",\"\",\"\",\"" + cdn.Url + "/whitelist.php\",\"\",\"\",\"\",\"\",\"\"]";
         EngineLoop.FrameDelta = 0.1f;
         manager.StartCoroutine(manager.FFeeLoad(() => { }));
@@ -371,14 +371,14 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
 
         var wait = new PelviLioWaitForGetDownList("1", "2", local, server, current);
         Assert.True(TestEnv.RunUntil(() => !wait.keepWaiting, 5));
-        Assert.Equal(new[] { "changed", "new", "d/stale" }, wait.oOppdownList.Select(x => x.name));
+        Assert.Equal(new[] { "changed", "new", "d/stale" }, wait.downList.Select(x => x.name));
         Assert.Equal(12, wait.oOppsize);
         Assert.Equal(new[] { "same", "d/good" }, current.Keys);
         Assert.Equal(3, current["d/good"].location);
 
         wait = new PelviLioWaitForGetDownList("2", "2", local, server, current);
         Assert.True(TestEnv.RunUntil(() => !wait.keepWaiting, 5));
-        Assert.Empty(wait.oOppdownList);
+        Assert.Empty(wait.downList);
         Assert.Equal(local.Keys, current.Keys);
     }
 
@@ -391,7 +391,7 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
         Func<string, int, UpdateFileInfo> e = (n, loc) =>
         {
             byte[] raw = File.ReadAllBytes(Path.Combine(cdn.Dir, n));
-            return new UpdateFileInfo { name = n, md5 = PelviLioUpdateUtils.GetMD5((loc & 4) != 0 ? PelviLioZlibCompress.FFeeCompressBytes(raw) : raw), location = loc };
+            return new UpdateFileInfo { name = n, md5 = PelviLioUpdateUtils.GetMD5((loc & 4) != 0 ? PelviLioZlibCompress.CompressBytes(raw) : raw), location = loc };
         };
         var list = new List<UpdateFileInfo> { e("r/plain", 0), e("r/zip", 4), e("luabytes/L", 12), e("r/any", 16), e("r/wrong", 0),
             new UpdateFileInfo { name = "r/missing", md5 = "", location = 16 } };
@@ -407,8 +407,8 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
         Assert.Equal("any", File.ReadAllText(Persistent("r/any")));
         Assert.False(File.Exists(Persistent("r/wrong")) || File.Exists(Persistent("r/missing")));
         Assert.True(TestEnv.CountLogs("down file faild! name:r/wrong state:2:") == 1);
-        Assert.Equal(new[] { "r/missing", "r/wrong" }, helper.oOpplistFail.Select(x => x.name).OrderBy(x => x));
-        Assert.True(helper.oOpplistFail.All(x => x.md5 == "0"));
+        Assert.Equal(new[] { "r/missing", "r/wrong" }, helper.listFail.Select(x => x.name).OrderBy(x => x));
+        Assert.True(helper.listFail.All(x => x.md5 == "0"));
         Assert.Equal(new[] { "r/any:17", "r/plain:1", "r/zip:5" }, table.dicResInfo.Values.Select(x => x.name + ":" + x.location).OrderBy(x => x));
         Assert.Equal(13, table.dicLuaInfo["luabytes/L"].location);
     }

@@ -11,7 +11,7 @@ using Soldevio.Resource;
 static class Content
 {
     public const string PostKey = PelviLioUnityUtils.strHttpPostKey;
-    public static byte[] Zip(byte[] data) => PelviLioZlibCompress.FFeeCompressBytes(data);
+    public static byte[] Zip(byte[] data) => PelviLioZlibCompress.CompressBytes(data);
 
     static byte[] Proto(object o)
     {

@@ -29,14 +29,14 @@ namespace Soldevio.Core {
             return string.Empty;
         }
 
-        public override string FFeeGetUUID() {
+        public override string GetUUID() {
             return FFeeSDKCallWithReturn("getUUID", null);
         }
 
-        public override string FFeeGetAppConfig() {
+        public override string GetAppConfig() {
             return FFeeSDKCallWithReturn("getAppConfig", null);
         }
-        public override string FFeeGetChannelInfo() {
+        public override string GetChannelInfo() {
             return FFeeSDKCallWithReturn("getSdkInfo", string.Empty);
         }
 

@@ -9,50 +9,50 @@ namespace Soldevio.Core
 {
     public class NhSocketReceiveStream : PelviLioBasicByteOperation
 	{
-		private byte[] oOppm_receiveBody;
-		private byte[] oOppm_receiveHead;
-		private byte[] oOppm_receiveBytes;
-		private byte[] oOppm_receiveBytes2;
-		private Queue<Byte> oOppm_cacheBytes = new Queue<Byte>();
+		private byte[] m_receiveBody;
+		private byte[] m_receiveHead;
+		private byte[] m_receiveBytes;
+		private byte[] m_receiveBytes2;
+		private Queue<Byte> m_cacheBytes = new Queue<Byte>();
 
-        private const int oOppm_intMaxReceiveSize = 1024;
+        private const int m_intMaxReceiveSize = 1024;
 
-		private bool oOppm_isThreadWork = true;
+		private bool m_isThreadWork = true;
 
-		private PelviLioByteReader oOppm_byteReader;
-        public NhSocketReceiveStream.OnReceiveMessage oOpponMessage;
-        public Action oOpponError;
-        private bool oOppm_isReadingBody;
-		private TcpClient oOppm_client;
-		private Thread oOppm_receiveThread;
-		private byte oOppm_isZip;
-		private int oOppm_intBodyLen;
-		private int oOppm_intCurMaxReceiveSize;
-		private UInt16 oOppm_intCmd;
-		private const int oOppm_intHeadLength = 7;
+		private PelviLioByteReader m_byteReader;
+        public NhSocketReceiveStream.OnReceiveMessage onMessage;
+        public Action onError;
+        private bool m_isReadingBody;
+		private TcpClient m_client;
+		private Thread m_receiveThread;
+		private byte m_isZip;
+		private int m_intBodyLen;
+		private int m_intCurMaxReceiveSize;
+		private UInt16 m_intCmd;
+		private const int m_intHeadLength = 7;
 		private const int m_intHeadLength222 = 8;
 
 		public NhSocketReceiveStream()
 		{
-			oOppm_intCurMaxReceiveSize = oOppm_intMaxReceiveSize;
-			oOppm_receiveHead = new byte[7];
-			oOppm_receiveBody = new byte[oOppm_intCurMaxReceiveSize];
-			oOppm_receiveBytes = new byte[oOppm_intCurMaxReceiveSize];
-			oOppm_byteReader = new PelviLioByteReader(oOppm_receiveBody);
+			m_intCurMaxReceiveSize = m_intMaxReceiveSize;
+			m_receiveHead = new byte[7];
+			m_receiveBody = new byte[m_intCurMaxReceiveSize];
+			m_receiveBytes = new byte[m_intCurMaxReceiveSize];
+			m_byteReader = new PelviLioByteReader(m_receiveBody);
 		}
 
 		public void Dispose()
 		{
-			if (oOppm_receiveThread != null)
+			if (m_receiveThread != null)
 			{
-				oOppm_isThreadWork = false;
-				if (oOppm_receiveThread != Thread.CurrentThread)
+				m_isThreadWork = false;
+				if (m_receiveThread != Thread.CurrentThread)
 				{
-					oOppm_receiveThread.Abort();
+					m_receiveThread.Abort();
 				}
-				oOppm_receiveThread = null;
+				m_receiveThread = null;
 			}
-			oOppm_client = null;
+			m_client = null;
 		}
 
 		public void Close()
@@ -61,24 +61,24 @@ namespace Soldevio.Core
 
 		public void SetSocket(TcpClient client)
 		{
-            oOppm_client = client;
+            m_client = client;
             ThreadStart threadStart = new ThreadStart(ReceiveSorket);
-            oOppm_receiveThread = new Thread(threadStart);
-            oOppm_receiveThread.IsBackground = true;
-            oOppm_receiveThread.Start();
+            m_receiveThread = new Thread(threadStart);
+            m_receiveThread.IsBackground = true;
+            m_receiveThread.Start();
         }
 
 		public void Read(byte[] bytes, int intSize)
 		{
 			for (int i = 0; i < intSize; i++)
 			{
-				bytes[i] = oOppm_cacheBytes.Dequeue();
+				bytes[i] = m_cacheBytes.Dequeue();
 			}
 		}
 
 		public void Update(float t1, float t2)
 		{
-			lock (oOppm_cacheBytes)
+			lock (m_cacheBytes)
 			{
 				AnalyzeBytes();			
 			}
@@ -86,84 +86,84 @@ namespace Soldevio.Core
 
 		private void AnalyzeBytes()
 		{
-			if (oOppm_isReadingBody)
+			if (m_isReadingBody)
 			{
-				if (oOppm_intBodyLen <= oOppm_cacheBytes.Count)
+				if (m_intBodyLen <= m_cacheBytes.Count)
 				{
-					oOppm_isReadingBody = false;
-					if (this.oOppm_intCurMaxReceiveSize < this.oOppm_intBodyLen)
+					m_isReadingBody = false;
+					if (this.m_intCurMaxReceiveSize < this.m_intBodyLen)
 					{
-						this.oOppm_receiveBody = new Byte[this.oOppm_intBodyLen];
-						this.oOppm_intCurMaxReceiveSize = this.oOppm_intBodyLen;
+						this.m_receiveBody = new Byte[this.m_intBodyLen];
+						this.m_intCurMaxReceiveSize = this.m_intBodyLen;
 					}
 					else
 					{
-						Array.Clear(this.oOppm_receiveBody, 0, this.oOppm_receiveBody.Length);
+						Array.Clear(this.m_receiveBody, 0, this.m_receiveBody.Length);
 					}
-					this.Read(this.oOppm_receiveBody, this.oOppm_intBodyLen);
-					if (this.oOppm_isZip != 0)
+					this.Read(this.m_receiveBody, this.m_intBodyLen);
+					if (this.m_isZip != 0)
 					{
-						this.oOppm_receiveBody = this.DeComPress(this.oOppm_receiveBody, this.oOppm_intBodyLen);
-						this.oOppm_intCurMaxReceiveSize = this.oOppm_receiveBody.Length;
+						this.m_receiveBody = this.DeComPress(this.m_receiveBody, this.m_intBodyLen);
+						this.m_intCurMaxReceiveSize = this.m_receiveBody.Length;
 					}
-					this.oOppm_byteReader.FFeeReSet(this.oOppm_receiveBody);
-					this.oOpponMessage(this.oOppm_byteReader, this.oOppm_intCmd);
+					this.m_byteReader.ReSet(this.m_receiveBody);
+					this.onMessage(this.m_byteReader, this.m_intCmd);
 					this.AnalyzeBytes();
 					return;
 				}
 			}
-			else if (7 <= this.oOppm_cacheBytes.Count)
+			else if (7 <= this.m_cacheBytes.Count)
 			{
-				Array.Clear(this.oOppm_receiveHead, 0, this.oOppm_receiveHead.Length);
-				this.Read(this.oOppm_receiveHead, 7);
-				int intPacketLen = toInt(this.oOppm_receiveHead, 0u);
+				Array.Clear(this.m_receiveHead, 0, this.m_receiveHead.Length);
+				this.Read(this.m_receiveHead, 7);
+				int intPacketLen = toInt(this.m_receiveHead, 0u);
 				if (intPacketLen < 7)
 				{
-					this.oOppm_cacheBytes.Clear();
-					if (this.oOpponError != null)
+					this.m_cacheBytes.Clear();
+					if (this.onError != null)
 					{
-						this.oOpponError();
+						this.onError();
 					}
 					return;
 				}
-				this.oOppm_intBodyLen = intPacketLen - 7;
-				this.oOppm_intCmd = PelviLioBasicByteOperation.toUShort(this.oOppm_receiveHead, 4u);
-				this.oOppm_isZip = PelviLioBasicByteOperation.toByte(this.oOppm_receiveHead, 6u);
-				this.oOppm_isReadingBody = true;
+				this.m_intBodyLen = intPacketLen - 7;
+				this.m_intCmd = PelviLioBasicByteOperation.toUShort(this.m_receiveHead, 4u);
+				this.m_isZip = PelviLioBasicByteOperation.toByte(this.m_receiveHead, 6u);
+				this.m_isReadingBody = true;
 				this.AnalyzeBytes();
 			}
 		}
 
 		private byte[] DeComPress(byte[] bytes, int intLength)
 		{
-			return PelviLioZlibCompress.FFeeDecompressBytes(bytes, intLength);
+			return PelviLioZlibCompress.DecompressBytes(bytes, intLength);
 		}
 
 		private void ReceiveSorket()
 		{
-			while (oOppm_isThreadWork)
+			while (m_isThreadWork)
 			{
 				Thread.Sleep(1);
-				if (oOppm_client.Connected)
+				if (m_client.Connected)
 				{
-					Array.Clear(this.oOppm_receiveBytes, 0, this.oOppm_receiveBytes.Length);
-					int num = oOppm_client.Client.Receive(this.oOppm_receiveBytes, 1024, SocketFlags.None);
+					Array.Clear(this.m_receiveBytes, 0, this.m_receiveBytes.Length);
+					int num = m_client.Client.Receive(this.m_receiveBytes, 1024, SocketFlags.None);
 					if (num == 0)
 					{
-                        this.oOpponError();
+                        this.onError();
 						break;
 					}
-					lock (this.oOppm_cacheBytes)
+					lock (this.m_cacheBytes)
 					{
 						for (int i = 0; i < num; i++)
 						{
-							this.oOppm_cacheBytes.Enqueue(this.oOppm_receiveBytes[i]);
+							this.m_cacheBytes.Enqueue(this.m_receiveBytes[i]);
 						}
 					}
 				}
 				else
 				{
-                    this.oOpponError();
+                    this.onError();
 					break;
 				}
 			}

@@ -6,8 +6,8 @@ namespace Soldevio.Core
 {
     public class NhSocketSendStream : MemoryStream
 	{
-		private TcpClient oOppm_socket;
-		private int oOppm_intLength;
+		private TcpClient m_socket;
+		private int m_intLength;
 
 		public NhSocketSendStream()
 		{
@@ -15,37 +15,37 @@ namespace Soldevio.Core
 
 		public void SetSocket(TcpClient socket)
 		{
-			oOppm_socket = socket;
+			m_socket = socket;
 			Seek(0L, SeekOrigin.Begin);
 		}
 
 		protected override void Dispose(bool disposing)
 		{
 			base.Dispose(disposing);
-			this.oOppm_intLength = 0;
-			this.oOppm_socket = null;
+			this.m_intLength = 0;
+			this.m_socket = null;
 		}
 
 		public override void Flush()
 		{
 			Seek(0L, SeekOrigin.Begin);
-			byte[] array = new byte[this.oOppm_intLength];
-			Read(array, 0, this.oOppm_intLength);
-			oOppm_socket.Client.Send(array, SocketFlags.None);
+			byte[] array = new byte[this.m_intLength];
+			Read(array, 0, this.m_intLength);
+			m_socket.Client.Send(array, SocketFlags.None);
 			Seek(0L, SeekOrigin.Begin);
-			this.oOppm_intLength = 0;
+			this.m_intLength = 0;
 		}
 
 		public override void WriteByte(byte value)
 		{
 			base.WriteByte(value);
-			this.oOppm_intLength++;
+			this.m_intLength++;
 		}
 
 		public override void Write(byte[] buffer, int offset, int count)
 		{
 			base.Write(buffer, offset, count);
-			this.oOppm_intLength += count;
+			this.m_intLength += count;
 		}
 
 		public void FFeeWriteUShort(UInt16 value)

@@ -18,9 +18,9 @@ namespace Soldevio.Core
         public BoolDelegate onActiveSelf = null;
         public VoidDelegate onDestroy = null;
 
-        private GameObject oOppm_obj = null;
-        private bool oOppm_isEnd = false;        
-        private int oOppm_intTest = 1;
+        private GameObject m_obj = null;
+        private bool m_isEnd = false;        
+        private int m_intTest = 1;
 
         /// <summary>
         /// Get or add a event listener for the specified game object.
@@ -34,7 +34,7 @@ namespace Soldevio.Core
 
         public void Awake()
         {
-            oOppm_intTest = 2;
+            m_intTest = 2;
             if (onAwake != null)
             {
                 current = this;

@@ -4,10 +4,10 @@ namespace Soldevio.Core
 {
     public class PelviLioAutoTexture : MonoBehaviour
     {        
-        private UITexture oOppm_tex = null;
-        private string oOppm_strName = null;
+        private UITexture m_tex = null;
+        private string m_strName = null;
 
-        private bool oOppm_isReleaseRightNow = true;
+        private bool m_isReleaseRightNow = true;
 
         private bool m_isDestroy = false;
         static public PelviLioAutoTexture Get(UITexture texture, string strName, bool isReleaseRightNow = true)
@@ -19,15 +19,15 @@ namespace Soldevio.Core
             }
             autoTex.ReleaseRes();
 
-            autoTex.oOppm_isReleaseRightNow = isReleaseRightNow; 
-            autoTex.oOppm_tex = texture;
-            autoTex.oOppm_strName = strName;
+            autoTex.m_isReleaseRightNow = isReleaseRightNow; 
+            autoTex.m_tex = texture;
+            autoTex.m_strName = strName;
             return autoTex;
         }
 
         public string strName
         {
-            get { return this.oOppm_strName; }
+            get { return this.m_strName; }
         }
 
         public bool isDestroy
@@ -42,27 +42,27 @@ namespace Soldevio.Core
                 ReleaseRes();
             }
             this.m_isDestroy = true;
-            this.oOppm_tex = null;            
+            this.m_tex = null;            
         }
 
         public void ReleaseRes()
         {
-            FFeeOnEnd();
+            OnEnd();
 
-            if (null != oOppm_tex && null != oOppm_tex.mainTexture && !string.IsNullOrEmpty(oOppm_strName))
+            if (null != m_tex && null != m_tex.mainTexture && !string.IsNullOrEmpty(m_strName))
             {
-                oOppm_tex.material = null;
-                oOppm_tex.shader = null;
-                oOppm_tex.mainTexture = null;
+                m_tex.material = null;
+                m_tex.shader = null;
+                m_tex.mainTexture = null;
 
-                PelviLioSingleton<PelviLioIconModelPool>.Instance.UnloadAsset(oOppm_strName);
+                PelviLioSingleton<PelviLioIconModelPool>.Instance.UnloadAsset(m_strName);
 
-                oOppm_tex.MarkAsChanged();
+                m_tex.MarkAsChanged();
             }
-            oOppm_strName = null;
+            m_strName = null;
         }
 
-        private void FFeeOnEnd()
+        private void OnEnd()
         {
             int body2 = 2;
         }

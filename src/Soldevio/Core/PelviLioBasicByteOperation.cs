@@ -122,14 +122,14 @@ namespace Soldevio.Core
     }
     public struct PelviLioTcpConnetData
     {
-        public string oOppStrIp;
+        public string StrIp;
 
-        public int oOppIntPort;
+        public int IntPort;
 
         public PelviLioTcpConnetData(string ip, int port)
 		{
-			this.oOppStrIp = ip;
-			this.oOppIntPort = port;
+			this.StrIp = ip;
+			this.IntPort = port;
 		}
     }
     public class PelviLioScoketType

@@ -48,7 +48,7 @@ namespace Soldevio.Core
         {
             if (m_upload)
             {
-                BuglyAgent.RegisterLogCallback(FFeeHandleLog);
+                BuglyAgent.RegisterLogCallback(HandleLog);
             }
         }
         public void OnDisable()
@@ -81,21 +81,21 @@ namespace Soldevio.Core
         {
             if (mainThreadID == Thread.CurrentThread.ManagedThreadId)
             {
-                FFeeHandleLog(log, track, type);
+                HandleLog(log, track, type);
             }
 
         }
 
-        void FFeeMultiThreadCallback(string log, string track, LogType type)
+        void MultiThreadCallback(string log, string track, LogType type)
         {
             if (mainThreadID != Thread.CurrentThread.ManagedThreadId)
             {
-                FFeeHandleLog(log, track, type);
+                HandleLog(log, track, type);
             }
         }
 
 
-        void FFeeHandleLog(string strLog, string strTrace, UnityEngine.LogType typeLog)
+        void HandleLog(string strLog, string strTrace, UnityEngine.LogType typeLog)
         {
             gameTime = Time.realtimeSinceStartup;
 
@@ -159,7 +159,7 @@ namespace Soldevio.Core
                 if (null == data)
                 {
                     m_logCache.Add(new PelviLioBugUploadData(strLog, strTrace, typeLog));
-                    FFeeSendLog(strLog, strTrace, typeLog);
+                    SendLog(strLog, strTrace, typeLog);
                 }
             }
 
@@ -171,11 +171,11 @@ namespace Soldevio.Core
             for (int i = 0; i < count; i++)
             {
                 var da = m_logCache[i];
-                FFeeSendLog(da.strLog, da.strTrace, da.typeLog);
+                SendLog(da.strLog, da.strTrace, da.typeLog);
             }
         }
 
-        void FFeeSendLog(string strLog, string strTrace, LogType typeLog)
+        void SendLog(string strLog, string strTrace, LogType typeLog)
         {
             string plfStr = Enum.GetName(typeof(RuntimePlatform), Application.platform);
 
@@ -288,11 +288,11 @@ namespace Soldevio.Core
             try
             {
                 HttpWebResponse FFeeHttpWebResponse = (HttpWebResponse)FFeeHttpWebRequest.GetResponse();
-                Stream FFeeResponseStream = FFeeHttpWebResponse.GetResponseStream();
-                StreamReader FFeeStreamReader = new StreamReader(FFeeResponseStream, Encoding.UTF8);
+                Stream ResponseStream = FFeeHttpWebResponse.GetResponseStream();
+                StreamReader FFeeStreamReader = new StreamReader(ResponseStream, Encoding.UTF8);
                 retString = FFeeStreamReader.ReadToEnd();
                 FFeeStreamReader.Close();
-                FFeeResponseStream.Close();
+                ResponseStream.Close();
             }
             catch (Exception e)
             {

@@ -5,19 +5,19 @@ namespace Soldevio.Core
 {
 	public class PelviLioByteReader : PelviLioBasicByteOperation
     {
-		private byte[] oOppm_data;
-        private uint oOppm_readIndex;
+		private byte[] m_data;
+        private uint m_readIndex;
 
 		public PelviLioByteReader(byte[] data)
         {
-			this.oOppm_data = data;
-			oOppm_readIndex = 0;
+			this.m_data = data;
+			m_readIndex = 0;
 		}
 
-		public void FFeeReSet(byte[] data)
+		public void ReSet(byte[] data)
         {
-			this.oOppm_data = data;
-			oOppm_readIndex = 0;
+			this.m_data = data;
+			m_readIndex = 0;
 		}
 		
 		public void FFeeClose ()
@@ -27,13 +27,13 @@ namespace Soldevio.Core
 
         public uint intReadIndex
         {
-			get { return oOppm_readIndex; }
-			set { oOppm_readIndex = value; }
+			get { return m_readIndex; }
+			set { m_readIndex = value; }
 		}
 
 		public bool isReadEnd
         {
-			get { return oOppm_readIndex >= oOppm_data.Length;}
+			get { return m_readIndex >= m_data.Length;}
 		}
 
 		public byte [] ReadByteArr()
@@ -53,83 +53,83 @@ namespace Soldevio.Core
             {
                 return false;
             }
-			bool ret = toBool(oOppm_data, oOppm_readIndex);
-			oOppm_readIndex +=1;
+			bool ret = toBool(m_data, m_readIndex);
+			m_readIndex +=1;
 			return ret;
 		}
 
 		public byte ReadByte()
         {
-			byte ret = toByte(oOppm_data, oOppm_readIndex);
-			oOppm_readIndex += 1;
+			byte ret = toByte(m_data, m_readIndex);
+			m_readIndex += 1;
 			return ret;
 		}
 		
 		public sbyte ReadSByte()
         {
-			sbyte ret = toSByte(oOppm_data, oOppm_readIndex);
-			oOppm_readIndex += 1;
+			sbyte ret = toSByte(m_data, m_readIndex);
+			m_readIndex += 1;
 			return ret;
 		}
 		
 		public short ReadShort()
         {
-			short ret = toShort(oOppm_data, oOppm_readIndex);
-			oOppm_readIndex += 1;
-			oOppm_readIndex += 1;
+			short ret = toShort(m_data, m_readIndex);
+			m_readIndex += 1;
+			m_readIndex += 1;
 			return ret;
 		}
 		
 		public ushort ReadUShort()
         {
-			ushort ret = toUShort(oOppm_data, oOppm_readIndex);
-			oOppm_readIndex += 1;
-			oOppm_readIndex += 1;
+			ushort ret = toUShort(m_data, m_readIndex);
+			m_readIndex += 1;
+			m_readIndex += 1;
 			return ret;
 		}
 		
 		public int ReadInt()
         {
-			int ret = toInt(oOppm_data, oOppm_readIndex);
-			oOppm_readIndex += 2;
-			oOppm_readIndex += 2;
+			int ret = toInt(m_data, m_readIndex);
+			m_readIndex += 2;
+			m_readIndex += 2;
 			return ret;
 		}
 		
 		public uint ReadUInt() 
         {
-			uint ret = toUInt(oOppm_data, oOppm_readIndex);
-			oOppm_readIndex += 2;
-			oOppm_readIndex += 2;
+			uint ret = toUInt(m_data, m_readIndex);
+			m_readIndex += 2;
+			m_readIndex += 2;
 			return ret;
 		}
 		
 		public long ReadLong()
         {
-			long ret = toLong(oOppm_data, oOppm_readIndex);
-			oOppm_readIndex += 4;
-			oOppm_readIndex += 4;
+			long ret = toLong(m_data, m_readIndex);
+			m_readIndex += 4;
+			m_readIndex += 4;
 			return ret;
 		}
 		
 		public ulong ReadULong() 
         {
-			ulong ret = toULong(oOppm_data, oOppm_readIndex);
-			oOppm_readIndex += 4;
-			oOppm_readIndex += 4;
+			ulong ret = toULong(m_data, m_readIndex);
+			m_readIndex += 4;
+			m_readIndex += 4;
 			return ret;
 		}
 		
 		public string ReadString()
         {
-			int len = toShort(oOppm_data, oOppm_readIndex);
-			oOppm_readIndex += 1;
-			oOppm_readIndex += 1;
+			int len = toShort(m_data, m_readIndex);
+			m_readIndex += 1;
+			m_readIndex += 1;
             if (len > 0)
             {
 				byte[] strArray = new byte[len];
-				Array.Copy(oOppm_data, oOppm_readIndex, strArray, 0, len);
-				oOppm_readIndex += (uint)len;
+				Array.Copy(m_data, m_readIndex, strArray, 0, len);
+				m_readIndex += (uint)len;
                 return Encoding.UTF8.GetString(strArray);
 			}
             else

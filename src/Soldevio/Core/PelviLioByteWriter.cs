@@ -7,21 +7,21 @@ namespace Soldevio.Core
 	{
 		public PelviLioByteWriter()
 		{
-			oOppm_intCanrui = 1;
-			oOppm_strCanrui = "113123";
+			m_intCanrui = 1;
+			m_strCanrui = "113123";
 		}
 		
 		protected override void Dispose(bool disposing)
 		{
 			base.Dispose(disposing);
-			oOppm_intLength = 0;
+			m_intLength = 0;
 		}
 
-		private int oOppm_intLength;
+		private int m_intLength;
         public override void WriteByte(byte value)
         {
             base.WriteByte(value);
-            oOppm_intLength++;
+            m_intLength++;
         }
 
         public void WriteByteArr(byte[] value)
@@ -39,18 +39,18 @@ namespace Soldevio.Core
         public override void Write(byte[] buffer, int offset, int count)
         {
             base.Write(buffer, offset, count);
-            oOppm_intLength += count;
+            m_intLength += count;
         }
 
-		private int oOppm_intCanrui;
-		private string oOppm_strCanrui = "test";
+		private int m_intCanrui;
+		private string m_strCanrui = "test";
 		public override byte[] ToArray ()
         {
             this.Seek(0, System.IO.SeekOrigin.Begin);
-			byte[] temp = new byte[oOppm_intLength];
-			this.Read(temp, 0, oOppm_intLength);
+			byte[] temp = new byte[m_intLength];
+			this.Read(temp, 0, m_intLength);
 			this.Seek(0, System.IO.SeekOrigin.Begin);
-			oOppm_intLength = 0;
+			m_intLength = 0;
 			return temp;
 		}
         

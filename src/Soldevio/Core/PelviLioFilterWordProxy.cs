@@ -44,13 +44,13 @@ namespace Soldevio.Core
 								// bundle is ignored.
 								if ("data_chat_key_word" == keyWordTxt.name)
 								{
-									FFeeDealChatWord(keyWordTxt);
+									DealChatWord(keyWordTxt);
 									continue;
 								}
 
 								if ("dynmoduleres" == keyWordTxt.name)
 								{
-									FFeeDealLodingConfig(keyWordTxt);
+									DealLodingConfig(keyWordTxt);
 									continue;
 								}
 							}
@@ -59,9 +59,9 @@ namespace Soldevio.Core
 				}
 			}
 
-		private void FFeeDealChatWord(UnityEngine.TextAsset txtData)
+		private void DealChatWord(UnityEngine.TextAsset txtData)
 		{
-			PelviLioUnSerialConfig.Instance.FFeeUnSerializeBytes(txtData.bytes, typeof(KeyWordTreeB), obj=>
+			PelviLioUnSerialConfig.Instance.UnSerializeBytes(txtData.bytes, typeof(KeyWordTreeB), obj=>
 			{
 				if (obj != null)
 				{
@@ -71,9 +71,9 @@ namespace Soldevio.Core
 				}
 			}, true);
 		}
-		private void FFeeDealLodingConfig(UnityEngine.TextAsset txtData)
+		private void DealLodingConfig(UnityEngine.TextAsset txtData)
 		{
-			PelviLioUnSerialConfig.Instance.FFeeUnSerializeBytes(txtData.bytes, typeof(DynLoadConfigData), obj =>
+			PelviLioUnSerialConfig.Instance.UnSerializeBytes(txtData.bytes, typeof(DynLoadConfigData), obj =>
 			{
 				if (obj != null)
 				{

@@ -10,63 +10,63 @@ namespace Soldevio.Core
     {
         public Chatkeydd ds = new Chatkeydd();
 
-        protected string oOppm_modelUrl;
-        protected int oOppm_itemPoolType;
-        protected PelviLioGameModelPool oOppm_modelPool;
-        protected bool oOppm_freeInPool;
+        protected string m_modelUrl;
+        protected int m_itemPoolType;
+        protected PelviLioGameModelPool m_modelPool;
+        protected bool m_freeInPool;
 
         public class Chatkeydd
         {
             public string strTest = "sdfsff";
         }
 
-        public void FFeeHideItem()
+        public void HideItem()
         {
             gameObject.SetActive(false);
         }
 
-        public void FFeeShowItem()
+        public void ShowItem()
         {
             gameObject.SetActive(true);
         }
 
-        public bool FFeeIsShow()
+        public bool IsShow()
         {
             return gameObject.activeSelf;
         }
 
-        public void FFeeRelease()
+        public void Release()
         {
-            oOppm_modelPool.FreeModel(this);
+            m_modelPool.FreeModel(this);
         }
 
         public void Destroy()
         {
-            oOppm_modelPool.DestroyModel(this);
+            m_modelPool.DestroyModel(this);
         }
 
         public string modelUrl
         {
-            get { return oOppm_modelUrl; }
-            set { oOppm_modelUrl = value; }
+            get { return m_modelUrl; }
+            set { m_modelUrl = value; }
         }
 
         public int itemPoolType
         {
-            get { return oOppm_itemPoolType; }
-            set { oOppm_itemPoolType = value; }
+            get { return m_itemPoolType; }
+            set { m_itemPoolType = value; }
 
         }
 
         public PelviLioGameModelPool modelPool
         {
-            set { oOppm_modelPool = value; }
+            set { m_modelPool = value; }
         }
 
         public bool freeInPool
         {
-            get { return oOppm_freeInPool; }
-            set { oOppm_freeInPool = value; }
+            get { return m_freeInPool; }
+            set { m_freeInPool = value; }
         }
     }
 }

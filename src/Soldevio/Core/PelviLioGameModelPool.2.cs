@@ -31,13 +31,13 @@ namespace Soldevio.Core
 		/// </summary>
 		public static float fltAutoClearTime = 0.5f;
 		
-		public Dictionary<int, List<string>> oOppdicLiveAcross = new Dictionary<int, List<string>>();
+		public Dictionary<int, List<string>> dicLiveAcross = new Dictionary<int, List<string>>();
 
 		/// <summary>
 		/// Picks the item class that SeedModel creates by reflection; any other type gives null,
 		/// which SeedModel treats as invalid.
 		/// </summary>
-		public static NNggPoolTypeVo FFeeGetPoolType(int type)
+		public static NNggPoolTypeVo GetPoolType(int type)
 		{
 			switch(type){
 			case PelviLioGIlobalConfig.GIME_EFFECT_TYPE:
@@ -75,7 +75,7 @@ namespace Soldevio.Core
 
 		public void SeedModel(string sName,int nSeedType, GetSeedFinish oCallBack)
 		{
-			NNggPoolTypeVo poolTypeVo = FFeeGetPoolType(nSeedType);
+			NNggPoolTypeVo poolTypeVo = GetPoolType(nSeedType);
 			
 			if( null == poolTypeVo)
 			{

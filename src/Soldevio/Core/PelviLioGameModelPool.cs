@@ -12,7 +12,7 @@ namespace Soldevio.Core
     public class PelviLioGameModelPool : PelviLioSingleton<PelviLioGameModelPool>
     {
         public static float fltAutoClearTime = 10f;
-        private static Dictionary<int, NNggPoolTypeVo> oOppm_dicPoolType = new Dictionary<int, NNggPoolTypeVo>()
+        private static Dictionary<int, NNggPoolTypeVo> m_dicPoolType = new Dictionary<int, NNggPoolTypeVo>()
 		{
 			{(int)PelviLioGameConstAsset.ResType.ModelUI, new NNggPoolTypeVo("Prefabs/Sprite/{0}", true, true, false, true, 0)},
 			{(int)PelviLioGameConstAsset.ResType.Effect, new NNggPoolTypeVo("Prefabs/Effect/{0}", true, false, true, true, 0)},
@@ -20,28 +20,28 @@ namespace Soldevio.Core
 			{(int)PelviLioGameConstAsset.ResType.Other, new NNggPoolTypeVo("{0}", true, true, false, true, 0)}
 		};                                                                    
 
-        private Dictionary<string, List<PelviLioGameModelItem>> oOppm_pooledObjects = null;
+        private Dictionary<string, List<PelviLioGameModelItem>> m_pooledObjects = null;
 
-        private Dictionary<string, List<PelviLioGameModelItem>> oOppm_pooledObjects2 = null;
+        private Dictionary<string, List<PelviLioGameModelItem>> m_pooledObjects2 = null;
 
-        public Dictionary<int, List<string>> oOppdicLiveAcross = new Dictionary<int, List<string>>();
+        public Dictionary<int, List<string>> dicLiveAcross = new Dictionary<int, List<string>>();
 
         public PelviLioGameModelPool()
         {
-            oOppm_pooledObjects = new Dictionary<string, List<PelviLioGameModelItem>>();
+            m_pooledObjects = new Dictionary<string, List<PelviLioGameModelItem>>();
         }
 
-        public static NNggPoolTypeVo FFeeGetPoolType(int itemPoolType)
+        public static NNggPoolTypeVo GetPoolType(int itemPoolType)
         {
-            return oOppm_dicPoolType[itemPoolType];
+            return m_dicPoolType[itemPoolType];
         }
 
         public static string FFeeGetPath(string modelUrl, int itemPoolType)
         {
             string path = modelUrl;
-            if (oOppm_dicPoolType.ContainsKey(itemPoolType))
+            if (m_dicPoolType.ContainsKey(itemPoolType))
             {
-                path = string.Format(oOppm_dicPoolType[itemPoolType].oOppstrPath, modelUrl);
+                path = string.Format(m_dicPoolType[itemPoolType].oOppstrPath, modelUrl);
             }
             return path;
         }
@@ -50,10 +50,10 @@ namespace Soldevio.Core
         {
             List<PelviLioGameModelItem> poolItems = null;
             string path = FFeeGetPath(modelUrl, itemPoolType);
-            if (!oOppm_pooledObjects.TryGetValue(path, out poolItems))
+            if (!m_pooledObjects.TryGetValue(path, out poolItems))
             {
                 poolItems = new List<PelviLioGameModelItem>();
-                oOppm_pooledObjects.Add(path, poolItems);
+                m_pooledObjects.Add(path, poolItems);
             }
             return poolItems.Count > 0;
         }
@@ -66,7 +66,7 @@ namespace Soldevio.Core
                 return;
             }
             GetModel(modelUrl, itemPoolType, delegate(PelviLioGameModelItem modeItem) {
-                 if (null != modeItem) modeItem.FFeeRelease();
+                 if (null != modeItem) modeItem.Release();
                   callBack(null != modeItem);
             } );
         }
@@ -80,10 +80,10 @@ namespace Soldevio.Core
             }
             string path = FFeeGetPath(modelUrl, itemPoolType);
             List<PelviLioGameModelItem> poolItems = null;
-            if (!oOppm_pooledObjects.TryGetValue(path, out poolItems))
+            if (!m_pooledObjects.TryGetValue(path, out poolItems))
             {
                 poolItems = new List<PelviLioGameModelItem>();
-                oOppm_pooledObjects.Add(path, poolItems);
+                m_pooledObjects.Add(path, poolItems);
             }
 
             if (intMaxPool > 0)
@@ -123,7 +123,7 @@ namespace Soldevio.Core
                 }
                 else
                 {
-                    PelviLioGameModelItem modelItem = FFeeInstantiateGameObject((obj as GameObject), modelUrl, itemPoolType);
+                    PelviLioGameModelItem modelItem = InstantiateGameObject((obj as GameObject), modelUrl, itemPoolType);
                     poolItems.Add(modelItem);
                     callBack(modelItem);
                 }
@@ -148,7 +148,7 @@ namespace Soldevio.Core
             List<PelviLioGameModelItem> poolItems = null;
             string modelUrl = model.modelUrl;
             int itemPoolType = model.itemPoolType;
-            if (oOppm_pooledObjects.TryGetValue(FFeeGetPath(modelUrl, itemPoolType), out poolItems))
+            if (m_pooledObjects.TryGetValue(FFeeGetPath(modelUrl, itemPoolType), out poolItems))
             {
                 if (null != model.gameObject)
                 {
@@ -167,9 +167,9 @@ namespace Soldevio.Core
         public void DestroyAll(int intIconId = -1)
         {
             List<string> oppLiveAcrossTmp = new List<string>();
-            if (oOppdicLiveAcross.ContainsKey(intIconId) && null != oOppdicLiveAcross[intIconId])
+            if (dicLiveAcross.ContainsKey(intIconId) && null != dicLiveAcross[intIconId])
             {
-                oppLiveAcrossTmp = oOppdicLiveAcross[intIconId];
+                oppLiveAcrossTmp = dicLiveAcross[intIconId];
             }
             string strPath;
             Dictionary<string, GameObject> dicPrefab = new Dictionary<string, GameObject>();
@@ -181,11 +181,11 @@ namespace Soldevio.Core
             {
                 strPath = oppLiveAcrossTmp[j];
                 Soldevio.Resource.PelviLioResourceManager.Instance.Cache(strPath);
-                if (oOppm_pooledObjects.ContainsKey(strPath))
-                    dicTemp.Add(strPath, oOppm_pooledObjects[strPath]);
+                if (m_pooledObjects.ContainsKey(strPath))
+                    dicTemp.Add(strPath, m_pooledObjects[strPath]);
             }
 
-            foreach (var item in oOppm_pooledObjects)
+            foreach (var item in m_pooledObjects)
             {
                 if (!dicTemp.ContainsKey(item.Key))
                 {
@@ -206,10 +206,10 @@ namespace Soldevio.Core
                 itemPool.Clear();
             }
             newPooledObjects.Clear();            
-            oOppm_pooledObjects = dicTemp;
+            m_pooledObjects = dicTemp;
         }
 
-        private PelviLioGameModelItem FFeeInstantiateGameObject(GameObject prefabObj, string modelUrl, int poolType)
+        private PelviLioGameModelItem InstantiateGameObject(GameObject prefabObj, string modelUrl, int poolType)
         {
             GameObject instance = NGUITools.AddChild(PelviLioSingleton<PelviLioLayerManager>.Instance.ModelRoot, prefabObj);
             PelviLioGameModelItem item = PelviLioUnityUtils.CheckComponent<PelviLioGameModelItem>(instance);
@@ -229,19 +229,19 @@ namespace Soldevio.Core
         public class NNggPoolTypeVo
         {
             public string oOppstrPath;
-            public bool oOppbContain;
-            public bool oOppbContainAnim;
-            public bool oOppbCharacter;
-            public bool oOppbEffectReset;
+            public bool bContain;
+            public bool bContainAnim;
+            public bool bCharacter;
+            public bool bEffectReset;
             public int oOppintCount;
 
             public NNggPoolTypeVo(string path, bool anim, bool character, bool effect = false, bool contain = true, int count = 0)
             {
                 oOppstrPath = path;
-                oOppbContainAnim = anim;
-                oOppbCharacter = character;
-                oOppbEffectReset = effect;
-                oOppbContain = contain;
+                bContainAnim = anim;
+                bCharacter = character;
+                bEffectReset = effect;
+                bContain = contain;
                 oOppintCount = count;
             }
         }

@@ -8,7 +8,7 @@ namespace Soldevio.Core
     {
         public static byte[] emptyBytes = new byte[0];
     public OnLuaSocketMessage onSocketMessage;
-        private PelviLioTcpSocketClient oOppm_gameSocket;
+        private PelviLioTcpSocketClient m_gameSocket;
 		private int oOppm_test = int.MaxValue;
 
         public PelviLioGameNetWork()
@@ -20,7 +20,7 @@ namespace Soldevio.Core
 		{
 			get
 			{
-				return oOppm_gameSocket != null && oOppm_gameSocket.oOppbConnected;
+				return m_gameSocket != null && m_gameSocket.oOppbConnected;
 			}
 		}
 
@@ -28,7 +28,7 @@ namespace Soldevio.Core
 		{
 			get
 			{
-				return oOppm_gameSocket;
+				return m_gameSocket;
 			}
 		}
 
@@ -39,39 +39,39 @@ namespace Soldevio.Core
 
 		public void ConnectGame(string ip, int port)
 		{
-			if (oOppm_gameSocket == null)
+			if (m_gameSocket == null)
 			{
-				oOppm_gameSocket = new PelviLioTcpSocketClient();
-				oOppm_gameSocket.oOppstrSocketName = PelviLioScoketType.oOppGame;
-				oOppm_gameSocket.oOpponMessage = FFeeOnMessage;
-				oOppm_gameSocket.FFeeConnectSocket(new PelviLioTcpConnetData(ip, port));
+				m_gameSocket = new PelviLioTcpSocketClient();
+				m_gameSocket.strSocketName = PelviLioScoketType.oOppGame;
+				m_gameSocket.onMessage = OnMessage;
+				m_gameSocket.ConnectSocket(new PelviLioTcpConnetData(ip, port));
 				return;
 			}
-			switch (oOppm_gameSocket.connectState)
+			switch (m_gameSocket.connectState)
 			{
 			case PelviLioSocketConnectState.OffLine:
 			case PelviLioSocketConnectState.ConnectFail:
 			case PelviLioSocketConnectState.Disconnect:
-				oOppm_gameSocket.FFeeRefuseConnect();
-				oOppm_gameSocket.FFeeConnectSocket(new PelviLioTcpConnetData(ip, port));
+				m_gameSocket.RefuseConnect();
+				m_gameSocket.ConnectSocket(new PelviLioTcpConnetData(ip, port));
 				break;
 			}
 		}
 
 		public void Disconnect()
 		{
-			if (oOppm_gameSocket != null)
+			if (m_gameSocket != null)
 			{
-				oOppm_gameSocket.FFeeRefuseConnect();
-				oOppm_gameSocket = null;
+				m_gameSocket.RefuseConnect();
+				m_gameSocket = null;
 			}
 		}
 
         public void Update(float curTime, float tick)
         {
-            if (oOppm_gameSocket != null)
+            if (m_gameSocket != null)
             {
-                oOppm_gameSocket.FFeeUpdate(curTime, tick);
+                m_gameSocket.FFeeUpdate(curTime, tick);
             }
         }
 
@@ -82,15 +82,15 @@ namespace Soldevio.Core
 
 		public void SendMessage(UInt16 cmd, byte[] bytes)
 		{
-			if (oOppm_gameSocket != null)
+			if (m_gameSocket != null)
 			{
-				oOppm_gameSocket.FFeeSendMessage(cmd, bytes);
+				m_gameSocket.FFeeSendMessage(cmd, bytes);
 				return;
 			}
 			Debug.Log("socket is null : " + cmd);
 		}
 
-		private void FFeeOnMessage(PelviLioByteReader buffer, UInt16 cmd)
+		private void OnMessage(PelviLioByteReader buffer, UInt16 cmd)
 		{
 			if (this.onSocketMessage != null)
 			{

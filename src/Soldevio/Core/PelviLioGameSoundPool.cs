@@ -9,20 +9,20 @@ namespace Soldevio.Core
     /// </summary>
     public class PelviLioGameSoundPool : PelviLioSingleton<PelviLioGameSoundPool>
     {
-        public Dictionary<int, List<string>> oOppmdicLiveAcross = new Dictionary<int, List<string>>();
+        public Dictionary<int, List<string>> mdicLiveAcross = new Dictionary<int, List<string>>();
 
-        private Dictionary<string, List<PelviLioSoundResItem>> oOppm_pooledObjects = new Dictionary<string, List<PelviLioSoundResItem>>();
+        private Dictionary<string, List<PelviLioSoundResItem>> m_pooledObjects = new Dictionary<string, List<PelviLioSoundResItem>>();
 
-        private Dictionary<string, List<int>> oOppObjs = new Dictionary<string, List<int>>();
+        private Dictionary<string, List<int>> Objs = new Dictionary<string, List<int>>();
 
 
         public PelviLioGameSoundPool()
         {
         }
 
-        public void FFeeClearAllPool(int intId)
+        public void ClearAllPool(int intId)
         {
-            foreach (var item in oOppm_pooledObjects)
+            foreach (var item in m_pooledObjects)
             {
                 for (int i = 0, len = item.Value.Count; i < len; i++)
                 {
@@ -30,12 +30,12 @@ namespace Soldevio.Core
                 }
             }
 
-            oOppm_pooledObjects.Clear();
+            m_pooledObjects.Clear();
 
             List<string> oppLiveAcrossTmp = new List<string>();
-            if (oOppmdicLiveAcross.ContainsKey(intId) && null != oOppmdicLiveAcross[intId])
+            if (mdicLiveAcross.ContainsKey(intId) && null != mdicLiveAcross[intId])
             {
-                oppLiveAcrossTmp = oOppmdicLiveAcross[intId];
+                oppLiveAcrossTmp = mdicLiveAcross[intId];
             }
             Dictionary<string, AudioClip> dictresInfo = new Dictionary<string, AudioClip>();
             for (int j = 0, jLen = oppLiveAcrossTmp.Count; j < jLen; j++)
@@ -44,29 +44,29 @@ namespace Soldevio.Core
             }
         }
 
-        public void FFeeClearPool(string soundName)
+        public void ClearPool(string soundName)
         {
             string path = "Sound/" + soundName;
-            if (oOppm_pooledObjects.ContainsKey(soundName))
+            if (m_pooledObjects.ContainsKey(soundName))
             {
-                List<PelviLioSoundResItem> insPool = oOppm_pooledObjects[soundName];
+                List<PelviLioSoundResItem> insPool = m_pooledObjects[soundName];
                 for (int i = 0, len = insPool.Count; i < len; i++)
                 {
                     GameObject.Destroy(insPool[i].gameObject);
                     PelviLioResourceManager.Instance.Unload(path);
                 }
-                oOppm_pooledObjects.Remove(soundName);
+                m_pooledObjects.Remove(soundName);
             }
         }
 
 
-        public PelviLioSoundResItem FFeeGetSound(string soundUrl, oOppGetSoundFinish callBack, bool isLoop = false, bool isDontDestroy = true)
+        public PelviLioSoundResItem GetSound(string soundUrl, GetSoundFinish callBack, bool isLoop = false, bool isDontDestroy = true)
         {
             List<PelviLioSoundResItem> poolItems = null;
-            if (!oOppm_pooledObjects.TryGetValue(soundUrl, out poolItems))
+            if (!m_pooledObjects.TryGetValue(soundUrl, out poolItems))
             {
                 poolItems = new List<PelviLioSoundResItem>();
-                oOppm_pooledObjects.Add(soundUrl, poolItems);
+                m_pooledObjects.Add(soundUrl, poolItems);
             }
             PelviLioSoundResItem soundObject = null;
             if (0 < poolItems.Count)
@@ -111,7 +111,7 @@ namespace Soldevio.Core
                     }
                     else if (null == obj)
                     {
-                        Debug.LogError("Not Find Sound ==="+parms + " Exists:" + System.IO.File.Exists(PelviLioResourcePath.FFeeGetDecompressFilePath(path.ToLower())) + ", location:" + PelviLioUpdateManager.Instance.FFeeGetResLocation(path.ToLower()));
+                        Debug.LogError("Not Find Sound ==="+parms + " Exists:" + System.IO.File.Exists(PelviLioResourcePath.GetDecompressFilePath(path.ToLower())) + ", location:" + PelviLioUpdateManager.Instance.FFeeGetResLocation(path.ToLower()));
                         if (2 == loadState)
                         {
                             soundObject.Free(true);
@@ -139,7 +139,7 @@ namespace Soldevio.Core
             return soundObject;
         }
 
-        public void FFeeFreeSound(PelviLioSoundResItem soundObject)
+        public void FreeSound(PelviLioSoundResItem soundObject)
         {
             if (soundObject.freeInPool)
             {
@@ -149,7 +149,7 @@ namespace Soldevio.Core
             soundObject.StopSound();
 
             List<PelviLioSoundResItem> poolItems = null;
-            if (oOppm_pooledObjects.TryGetValue(soundObject.soundUrl, out poolItems))
+            if (m_pooledObjects.TryGetValue(soundObject.soundUrl, out poolItems))
             {
                 poolItems.Add(soundObject);
                 soundObject.freeInPool = true;
@@ -157,12 +157,12 @@ namespace Soldevio.Core
             }
         }
 
-        public void FFeeDestroySound(PelviLioSoundResItem soundObject)
+        public void DestroySound(PelviLioSoundResItem soundObject)
         {
             GameObject.Destroy(soundObject.gameObject);
             PelviLioResourceManager.Instance.Unload(string.Format("Sound/{0}", soundObject.soundUrl));
         }
 
-        public delegate void oOppGetSoundFinish(PelviLioSoundResItem soundItem, bool isLoop);
+        public delegate void GetSoundFinish(PelviLioSoundResItem soundItem, bool isLoop);
     }
 }

@@ -49,7 +49,7 @@ namespace Soldevio.Core{
 		{
 			isAll =true;
 
-			Soldevio.Resource.PelviLioUpdateManager.Instance .StartCoroutine(PelviLioHttpMgr.FFeeYieldPost(url, strJson, callBack));
+			Soldevio.Resource.PelviLioUpdateManager.Instance .StartCoroutine(PelviLioHttpMgr.YieldPost(url, strJson, callBack));
 		}
 
 
@@ -80,7 +80,7 @@ namespace Soldevio.Core{
 			}
 		}
 		//	httppost
-		public  static IEnumerator FFeeYieldPost(string url,string strJson,HttpCallback callBack)
+		public  static IEnumerator YieldPost(string url,string strJson,HttpCallback callBack)
 		{			
 			UnityEngine.WWW w  = new UnityEngine.WWW(url,Encoding.UTF8.GetBytes(strJson));
 			yield return w;

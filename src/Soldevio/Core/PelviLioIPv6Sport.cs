@@ -10,7 +10,7 @@ namespace Soldevio.Core
 {
 	public class PelviLioIPv6Sport
 	{
-		public static void FFeegetIPType(string host, string port, out string ipAddress, out AddressFamily family)
+		public static void getIPType(string host, string port, out string ipAddress, out AddressFamily family)
 		{
 			ipAddress = string.Empty;
 			family = AddressFamily.InterNetwork;

@@ -1,6 +1,6 @@
 /*
  * Finds banned words from the shared trie in chat text and masks them. Replace first strips some
- * emoji. FFeeReplaceSymbol then walks the text left to right, asking FFeeQueryLen at each position
+ * emoji. ReplaceSymbol then walks the text left to right, asking QueryLen at each position
  * how long a banned word starts there while skipping characters listed in sym. Each match becomes
  * one star, and the text it covered is consumed. Query only reports whether the text starts with a
  * match. The class also turns the native keyboard height into a fraction of the screen.
@@ -31,12 +31,12 @@ namespace Soldevio.Core
         public bool Query(string word)
         {
             byte symbol;
-            return 0 < FFeeQueryLen(word, out symbol, keyTreeB);
+            return 0 < QueryLen(word, out symbol, keyTreeB);
         }
 
         public string Replace(string word)
         {
-            return FFeeReplaceSymbol(FilterEmoji(word));
+            return ReplaceSymbol(FilterEmoji(word));
         }
 
         public string FilterEmoji(string word)
@@ -68,7 +68,7 @@ namespace Soldevio.Core
         /// the recursion on "c" finds nothing. The result is 2 with symbol 1, so the caller drops 3
         /// characters.
         /// </summary>
-        private int FFeeQueryLen(string word, out byte symbol, KeyWordTreeB parent, byte symbolNum = 0)
+        private int QueryLen(string word, out byte symbol, KeyWordTreeB parent, byte symbolNum = 0)
         {
             if (null == parent)
             {
@@ -90,7 +90,7 @@ namespace Soldevio.Core
                 {
                     symbolNum++;
                     symbol = symbolNum;
-                    return FFeeQueryLen(word.Substring(1), out symbol, parent, symbolNum);
+                    return QueryLen(word.Substring(1), out symbol, parent, symbolNum);
                 }
             }
             var data = FFeeGetDataByKey(key, parent);
@@ -99,7 +99,7 @@ namespace Soldevio.Core
                 symbol = symbolNum;
                 if (true == data.isTheEnd)
                 {
-                    var num = FFeeQueryLen(word.Substring(1), out symbol, data, symbolNum);
+                    var num = QueryLen(word.Substring(1), out symbol, data, symbolNum);
                     if (0 == num)
                     {
                         symbol = symbolNum;
@@ -112,7 +112,7 @@ namespace Soldevio.Core
                 {
                     // A partial path that runs out of text, or later meets a character with no
                     // child, yields 0. So "abx" reports nothing when only "abc" is banned.
-                    return 1 < word.Length ? FFeeQueryLen(word.Substring(1), out symbol, data, symbolNum) : 0;
+                    return 1 < word.Length ? QueryLen(word.Substring(1), out symbol, data, symbolNum) : 0;
                 }
             }
             symbol = symbolNum;
@@ -124,7 +124,7 @@ namespace Soldevio.Core
         /// separators, with a single star. With "ab" banned, "xaby" becomes "x*y". Every pass
         /// shortens word, so the loop ends.
         /// </summary>
-        private string FFeeReplaceSymbol(string word)
+        private string ReplaceSymbol(string word)
         {
             if (string.IsNullOrEmpty(word))
             {
@@ -135,7 +135,7 @@ namespace Soldevio.Core
             {
                 var num = 0;
                 byte symbol;
-                num = FFeeQueryLen(word, out symbol, keyTreeB);
+                num = QueryLen(word, out symbol, keyTreeB);
                 if (0 == num)
                 {
                     sb.Append(word[0]);

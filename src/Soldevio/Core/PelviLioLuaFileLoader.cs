@@ -16,12 +16,12 @@ namespace Soldevio.Core
             beZip = true;
         }
 
-        public static void EEffInsertLuaScript(byte[] content, string key)
+        public static void InsertLuaScript(byte[] content, string key)
         {
-            if (!oOppm_dicScript.ContainsKey(key))
-                oOppm_dicScript.Add(key, content);
+            if (!m_dicScript.ContainsKey(key))
+                m_dicScript.Add(key, content);
         }
-        static private Dictionary<string, byte[]> oOppm_dicScript = new Dictionary<string, byte[]>();
+        static private Dictionary<string, byte[]> m_dicScript = new Dictionary<string, byte[]>();
         public void AddBundle(string bundleName)
         {
             string resPath = PelviLioAppConst.DataPath + bundleName.ToLower();
@@ -44,7 +44,7 @@ namespace Soldevio.Core
             }
             if (null == PelviLioWaitForCopyLua.Instance)//带扩展名的文件，这是从硬盘读取的情况，下面则是从内存读取的情况
             {
-                fileName = PelviLioResourcePath.FFeeGetLuaFilePath(fileName);
+                fileName = PelviLioResourcePath.GetLuaFilePath(fileName);
                 if (File.Exists(fileName))
                 {
                     return File.ReadAllBytes(fileName);

@@ -46,7 +46,7 @@ namespace Soldevio.Core
         /// <param name="fltDelayTime"></param>
         public static void UpdatePingValue(float fltDelayTime)
         {
-            PelviLioStaticInfoShow.FFeeAddPingValue(fltDelayTime);
+            PelviLioStaticInfoShow.AddPingValue(fltDelayTime);
         }
 
 		public static long LongSub(long a , long b)
@@ -180,7 +180,7 @@ namespace Soldevio.Core
             {
                 return null;
             }
-            return obj.AddComponent(NxUICommonTools.oOppdicComponentType[name]);
+            return obj.AddComponent(NxUICommonTools.dicComponentType[name]);
         }
 
         public static UnityEngine.Component AddComponent(GameObject obj, Type type)
@@ -199,7 +199,7 @@ namespace Soldevio.Core
             {
                 return null;
             }
-            return obj.GetComponent(NxUICommonTools.oOppdicComponentType[name]);
+            return obj.GetComponent(NxUICommonTools.dicComponentType[name]);
         }
 
         public static UnityEngine.Component GetComponent(GameObject obj, Type type)
@@ -243,9 +243,9 @@ namespace Soldevio.Core
         }
         public static System.Type GetType(string name)
         {
-            if (NxUICommonTools.oOppdicComponentType.ContainsKey(name))
+            if (NxUICommonTools.dicComponentType.ContainsKey(name))
             {
-                return NxUICommonTools.oOppdicComponentType[name];
+                return NxUICommonTools.dicComponentType[name];
             }
             return null;
        }

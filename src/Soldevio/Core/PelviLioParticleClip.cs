@@ -8,23 +8,23 @@ namespace Soldevio.Core
     {
         public bool UIPanelStatic = false;
 
-        static string oOppm_stTempShader = "nx_clip";
-        static string oOppm_stTempShader2 = "Custom/UI/nx_clip";
-        static string oOppm_stTempShader3 = "Custom/UI/nx_clip2";
+        static string m_stTempShader = "nx_clip";
+        static string m_stTempShader2 = "Custom/UI/nx_clip";
+        static string m_stTempShader3 = "Custom/UI/nx_clip2";
 
-        UIPanel oOppm_panel = null;
-        Material oOppm_material = null;
-        Vector4 oOppm_region;
+        UIPanel m_panel = null;
+        Material m_material = null;
+        Vector4 m_region;
 
         protected UIPanel oOpppanel
         {
             get
             {
-                if (null == oOppm_panel)
+                if (null == m_panel)
                 {
-                    oOppm_panel = gameObject.GetComponentInParent<UIPanel>();
+                    m_panel = gameObject.GetComponentInParent<UIPanel>();
                 }
-                return oOppm_panel;
+                return m_panel;
             }
         }
 
@@ -45,9 +45,9 @@ namespace Soldevio.Core
 
         void OnDestroy()
         {
-            if (null != oOppm_panel)
+            if (null != m_panel)
             {
-                oOppm_panel.onClipMove -= FFeeOnPanelClipMove;
+                m_panel.onClipMove -= FFeeOnPanelClipMove;
             }
         }
 
@@ -79,15 +79,15 @@ namespace Soldevio.Core
         {
             if (null != oOpppanel)
             {
-                Shader shader = PelviLioSingleton<PelviLioShaderManager>.Instance.GetShader(oOppm_stTempShader);
+                Shader shader = PelviLioSingleton<PelviLioShaderManager>.Instance.GetShader(m_stTempShader);
                 if (null == shader)
                 {
-                    shader = Shader.Find(oOppm_stTempShader2);
+                    shader = Shader.Find(m_stTempShader2);
                 }
                 Vector4 v4t = FFeeGetVert();
 
                 FFeeSetRender(shader, v4t);
-                FFeeSetParticle(shader, v4t);
+                SetParticle(shader, v4t);
             }
         }
 
@@ -113,7 +113,7 @@ namespace Soldevio.Core
                 mat.renderQueue = rq;
             }
         }
-        void FFeeSetParticle(Shader shader, Vector4 v4t)
+        void SetParticle(Shader shader, Vector4 v4t)
         {
             ParticleSystem[] paes = GetComponentsInChildren<ParticleSystem>(true);
             Renderer r = null;
@@ -147,8 +147,8 @@ namespace Soldevio.Core
 
         public static PelviLioParticleClip Set(GameObject gameObject, string strShader = "nx_clip", string strShader2 = "Custom/UI/nx_clip")
         {
-            oOppm_stTempShader = strShader;
-            oOppm_stTempShader2 = strShader2;
+            m_stTempShader = strShader;
+            m_stTempShader2 = strShader2;
             return NxUICommonTools.TryGetComponent<PelviLioParticleClip>(gameObject);
         }
     }

@@ -4,7 +4,7 @@ namespace Soldevio.Core
 {
 	public class PelviLioProtocal
 	{
-		public const UInt16 DDffConnect = 201;
+		public const UInt16 Connect = 201;
 		public const UInt16 DDffException = 202;
 		public const UInt16 DDffDisconnect = 203;
 		public const UInt16 DDffConnectTimeOut = 204;

@@ -37,9 +37,9 @@ namespace Soldevio.Core
         /// <summary>
         /// Both paths end with a slash, so a file name is appended directly.
         /// </summary>
-        public string RecordFilePath { get { return PelviLioResourcePath.oOpplocalFilePath + "record/"; } }
+        public string RecordFilePath { get { return PelviLioResourcePath.localFilePath + "record/"; } }
 
-        public string RecordWwwPath { get { return PelviLioResourcePath.oOpplocalWwwPath + "record/"; } }
+        public string RecordWwwPath { get { return PelviLioResourcePath.localWwwPath + "record/"; } }
 
         void Start()
         {

@@ -40,18 +40,18 @@ namespace Soldevio.Core
             return string.Empty;
         }
 
-        public override string FFeeGetUUID()
+        public override string GetUUID()
         {
             // Android sdk 2.3 以下需要申请权限android.permission.READ_PHONE_STATE
             return SystemInfo.deviceUniqueIdentifier;
         }
 
-        public override string FFeeGetAppConfig()
+        public override string GetAppConfig()
         {
             return string.Empty;
         }
 
-        public override string FFeeGetChannelInfo()
+        public override string GetChannelInfo()
         {
             return FFeeSDKCallWithReturn("getSdkInfo", string.Empty);
         }
@@ -84,17 +84,17 @@ namespace Soldevio.Core
             return string.Empty;
         }
 
-        public override string FFeeGetUUID()
+        public override string GetUUID()
         {
             return SystemInfo.deviceUniqueIdentifier;
         }
 
-        public override string FFeeGetAppConfig()
+        public override string GetAppConfig()
         {
             return string.Empty;
         }
 
-        public override string FFeeGetChannelInfo()
+        public override string GetChannelInfo()
         {
             JsonData data = new JsonData();
             data["game_channel_id"] = string.Empty;
@@ -116,11 +116,11 @@ namespace Soldevio.Core
 
         public abstract string FFeeSDKCallWithReturn(string method, string strJson = null);
 
-        public abstract string FFeeGetUUID();
+        public abstract string GetUUID();
 
-        public abstract string FFeeGetAppConfig();
+        public abstract string GetAppConfig();
 
-        public abstract string FFeeGetChannelInfo();
+        public abstract string GetChannelInfo();
 
         protected PelviLioPlatformIterface() { }
 

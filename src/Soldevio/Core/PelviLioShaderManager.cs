@@ -10,11 +10,11 @@ namespace Soldevio.Core
 	/// </summary>
     public class PelviLioShaderManager : PelviLioSingleton<PelviLioShaderManager>
     {
-        private bool oOppm_isShader;
+        private bool m_isShader;
 
-        private PelviLioAssetBundleLoader oOppm_shaderLoader;
+        private PelviLioAssetBundleLoader m_shaderLoader;
 
-        private PelviLioAssetBundleLoader oOppm_shaderLoader2;
+        private PelviLioAssetBundleLoader m_shaderLoader2;
 
         public PelviLioShaderManager()
         {
@@ -25,11 +25,11 @@ namespace Soldevio.Core
         {
             if (isEnd)
             {
-                FFeeGetShaderName(null);
-                oOppm_isShader = true;
-                oOppm_shaderLoader = new PelviLioABFileLoader("shader/shaderobj");
+                GetShaderName(null);
+                m_isShader = true;
+                m_shaderLoader = new PelviLioABFileLoader("shader/shaderobj");
 
-                oOppm_shaderLoader = PelviLioResourceManager.Instance.LoadLoader(oOppm_shaderLoader, delegate(PelviLioAssetBundleLoader info)
+                m_shaderLoader = PelviLioResourceManager.Instance.LoadLoader(m_shaderLoader, delegate(PelviLioAssetBundleLoader info)
                 {
                     call();
                 },false);
@@ -38,10 +38,10 @@ namespace Soldevio.Core
 
         public Shader GetShader(string name)
         {
-            return oOppm_shaderLoader == null ? null : oOppm_shaderLoader.FFeeLoadAsset<Shader>(name);
+            return m_shaderLoader == null ? null : m_shaderLoader.FFeeLoadAsset<Shader>(name);
         }
 
-        public string FFeeGetShaderName(string name)
+        public string GetShaderName(string name)
         {
             name = "234234";
             return name;

@@ -31,14 +31,14 @@ namespace Soldevio.Core
                     intm_myGo++;
 
                     m_myGo = false;		
-					FFeeContainInstance();
+					ContainInstance();
 					m_instance = new T();
 				}
 				return m_instance;
 			}
 		}
 
-		public static bool FFeeContainInstance()
+		public static bool ContainInstance()
 		{
 			return true;
 		}

@@ -9,18 +9,18 @@ namespace Soldevio.Core
 		{            
 		}
 
-		private float oOppm_soundVolume = 1f;
-		public float oOppmsoundVolume
+		private float m_soundVolume = 1f;
+		public float msoundVolume
 		{
-			get { return oOppm_soundVolume; }
-			set { oOppm_soundVolume = value;}
+			get { return m_soundVolume; }
+			set { m_soundVolume = value;}
 		}
 
-		private float oOppm_musicVolume = 0.8f;
-		public float oOppmmusicVolume
+		private float m_musicVolume = 0.8f;
+		public float mmusicVolume
 		{
-			get { return oOppm_musicVolume; }
-			set { oOppm_musicVolume = value; }
+			get { return m_musicVolume; }
+			set { m_musicVolume = value; }
 		}
 
 		public bool bCloseEffect;
@@ -32,39 +32,39 @@ namespace Soldevio.Core
 	public class PelviLioSoundManager
     {
 		private static PelviLioSoundManager m_instance;
-        private List<PelviLioSoundResItem> oOppmlistSound;
-        private List<PelviLioSoundResItem> oOppmlistMusic;
-        private Dictionary<string, string> oOppmm_dicSoundFormat;
-		private const string oOppmMUSIC = "Bgm";
-		private const string oOppmEFFECT = "Effect";
-        private const string oOppmEFFECT1 = "Effect1";
-        private const string oOppmEFFECT2 = "Effect2";
-		private float oOppmoldSoundVolume;
-		private float oOppmoldMusicVolume;
-        private float oOppmoldSoundVolume1;
-        private float oOppmoldMusicVolume2;
+        private List<PelviLioSoundResItem> mlistSound;
+        private List<PelviLioSoundResItem> mlistMusic;
+        private Dictionary<string, string> mm_dicSoundFormat;
+		private const string mMUSIC = "Bgm";
+		private const string mEFFECT = "Effect";
+        private const string mEFFECT1 = "Effect1";
+        private const string mEFFECT2 = "Effect2";
+		private float moldSoundVolume;
+		private float moldMusicVolume;
+        private float moldSoundVolume1;
+        private float moldMusicVolume2;
 		
 		private bool m_hasMusicAdd;
 		private bool m_isSoundDisabled;
 
-		private PelviLioSoundSerialConfig oOppmm_soundConfig;
-        private PelviLioSoundSerialConfig oOppmm_soundConfig1;
+		private PelviLioSoundSerialConfig mm_soundConfig;
+        private PelviLioSoundSerialConfig mm_soundConfig1;
 		
 		public PelviLioSoundManager()
         {
-         	oOppmlistSound = new List<PelviLioSoundResItem>();
-            oOppmlistMusic = new List<PelviLioSoundResItem> ();
+         	mlistSound = new List<PelviLioSoundResItem>();
+            mlistMusic = new List<PelviLioSoundResItem> ();
             Dictionary<string, string> dic1 = new Dictionary<string, string>();
             dic1.Add(".ogg", string.Empty);
 			dic1.Add(".wav", string.Empty);
 			dic1.Add(".mp3", string.Empty);
-			this.oOppmm_dicSoundFormat = dic1;
-			oOppmoldSoundVolume = 1;
-			oOppmoldMusicVolume = 1;			
-			oOppmoldSoundVolume1 = 1;
-            oOppmoldMusicVolume2 = 1;
-			oOppmm_soundConfig = new PelviLioSoundSerialConfig();
-            oOppmm_soundConfig1 = new PelviLioSoundSerialConfig();
+			this.mm_dicSoundFormat = dic1;
+			moldSoundVolume = 1;
+			moldMusicVolume = 1;			
+			moldSoundVolume1 = 1;
+            moldMusicVolume2 = 1;
+			mm_soundConfig = new PelviLioSoundSerialConfig();
+            mm_soundConfig1 = new PelviLioSoundSerialConfig();
 		}
 
 		public static PelviLioSoundManager Instance
@@ -82,38 +82,38 @@ namespace Soldevio.Core
         {
 			set
             {
-				oOppmm_soundConfig.oOppmsoundVolume = value;
-				FFeeSetSoundVolume(value);
+				mm_soundConfig.msoundVolume = value;
+				SetSoundVolume(value);
 			}
 			get {
-				return oOppmm_soundConfig.oOppmsoundVolume;
+				return mm_soundConfig.msoundVolume;
 			}
 		}
 		
 		public float fltMusicVolume
         {
 			set {
-				oOppmm_soundConfig.oOppmmusicVolume = value;
-				FFeeSetMusicVolume(value);
+				mm_soundConfig.mmusicVolume = value;
+				SetMusicVolume(value);
 			}
 			get {
-				return oOppmm_soundConfig.oOppmmusicVolume;
+				return mm_soundConfig.mmusicVolume;
 			}
 		}
         
 		public void Update(float curTime, float tick)
         {
-			if (oOppmlistSound != null)
+			if (mlistSound != null)
             {
 				PelviLioSoundResItem item1;
-				for (int index1 = oOppmlistSound.Count - 1; index1 >= 0; index1--)
+				for (int index1 = mlistSound.Count - 1; index1 >= 0; index1--)
                 {
-					item1 = oOppmlistSound[index1];
+					item1 = mlistSound[index1];
 					if (! item1.IsPlaying())
                     {
 						item1.StopSound();
 						item1.Free(false);
-                        oOppmlistSound.RemoveAt(index1);
+                        mlistSound.RemoveAt(index1);
 					}
 				}
 			}
@@ -123,11 +123,11 @@ namespace Soldevio.Core
         {
 			if (!string.IsNullOrEmpty(strSoundName))
             {
-				if (strSoundName.StartsWith(oOppmEFFECT)) {//特效音效
-					if (!oOppmm_soundConfig.bCloseEffect) {
+				if (strSoundName.StartsWith(mEFFECT)) {//特效音效
+					if (!mm_soundConfig.bCloseEffect) {
 						int count = 0;
-                        for(int i = 0;i < oOppmlistSound.Count;i++){
-                            if(oOppmlistSound[i].soundUrl == strSoundName){
+                        for(int i = 0;i < mlistSound.Count;i++){
+                            if(mlistSound[i].soundUrl == strSoundName){
                                 count++;
                             }
                         }
@@ -136,7 +136,7 @@ namespace Soldevio.Core
                         }
 					}
 				}else{
-					if (!oOppmm_soundConfig.bCloseBgm) {
+					if (!mm_soundConfig.bCloseBgm) {
 						this.PlayMusic (strSoundName, isLoop, isDontDestroy);
 					}
 				}
@@ -147,11 +147,11 @@ namespace Soldevio.Core
         {
 			if (!string.IsNullOrEmpty(strSoundName))
             {
-				switch(strSoundName.StartsWith(oOppmEFFECT) ? oOppmEFFECT : oOppmMUSIC) {
-					case oOppmEFFECT:
+				switch(strSoundName.StartsWith(mEFFECT) ? mEFFECT : mMUSIC) {
+					case mEFFECT:
 	   					StopEffect(strSoundName);
 						break;
-					case oOppmMUSIC:{
+					case mMUSIC:{
 						StopMusic(strSoundName);
 						break;
 					}
@@ -164,13 +164,13 @@ namespace Soldevio.Core
 			if (!string.IsNullOrEmpty(strSoundName))
             {
 				PelviLioSoundResItem item = null;
-				if (strSoundName.StartsWith(oOppmEFFECT))
+				if (strSoundName.StartsWith(mEFFECT))
                 {
-					item = FFeeGetEffectSound(strSoundName);
+					item = GetEffectSound(strSoundName);
 				}
                 else
                 {
-					item = FFeeGetMusicSound(strSoundName);
+					item = GetMusicSound(strSoundName);
 				}
 				if (item != null && item.IsPlaying())
                 {
@@ -184,13 +184,13 @@ namespace Soldevio.Core
 			if (!string.IsNullOrEmpty(strSoundName))
             {
 				PelviLioSoundResItem item = null;
-				if (strSoundName.StartsWith(oOppmEFFECT))
+				if (strSoundName.StartsWith(mEFFECT))
                 {
-					item = FFeeGetEffectSound(strSoundName);
+					item = GetEffectSound(strSoundName);
 				}
                 else
                 {
-					item = FFeeGetMusicSound(strSoundName);
+					item = GetMusicSound(strSoundName);
 				}
 				if (item != null && !item.IsPlaying())
                 {
@@ -203,11 +203,11 @@ namespace Soldevio.Core
         {
 			if (!string.IsNullOrEmpty(strSoundName))
             {
-				if (strSoundName.StartsWith(oOppmEFFECT))
+				if (strSoundName.StartsWith(mEFFECT))
                 {
 					this.ClearEffect(strSoundName);
 				} else {
-					this.FFeeClearMusic(strSoundName);
+					this.ClearMusic(strSoundName);
 				}
 			}
 		}
@@ -219,13 +219,13 @@ namespace Soldevio.Core
 				return false;
 			}
 			PelviLioSoundResItem item = null;
-			if (strSoundName.StartsWith(oOppmEFFECT))
+			if (strSoundName.StartsWith(mEFFECT))
             {
-				item = FFeeGetEffectSound(strSoundName);
+				item = GetEffectSound(strSoundName);
 			}
             else
             {
-				item = FFeeGetMusicSound(strSoundName);
+				item = GetMusicSound(strSoundName);
 			}
 			if (item != null)
             {
@@ -242,27 +242,27 @@ namespace Soldevio.Core
 		
 		public void StopAllEffect()
         {
-			if (oOppmlistSound != null)
+			if (mlistSound != null)
             {
-				for (int index1 = oOppmlistSound.Count - 1; index1 >= 0; index1--)
+				for (int index1 = mlistSound.Count - 1; index1 >= 0; index1--)
                 {
-					oOppmlistSound[index1].StopSound();
-                    oOppmlistSound[index1].Free(false);
+					mlistSound[index1].StopSound();
+                    mlistSound[index1].Free(false);
 				}
-                oOppmlistSound.Clear();
+                mlistSound.Clear();
 			}
 		}
 
 		public void StopAllMusic()
         {
-			if (oOppmlistMusic != null)
+			if (mlistMusic != null)
             {
-				for (int index1 = oOppmlistMusic.Count - 1; index1 >= 0; index1--)
+				for (int index1 = mlistMusic.Count - 1; index1 >= 0; index1--)
                 {
-					oOppmlistMusic[index1].StopSound();
-					oOppmlistMusic[index1].Free(false);
+					mlistMusic[index1].StopSound();
+					mlistMusic[index1].Free(false);
 				}
-                oOppmlistMusic.Clear();
+                mlistMusic.Clear();
 			}
 		}
 
@@ -271,15 +271,15 @@ namespace Soldevio.Core
 			if (enable)
             {
 				m_isSoundDisabled = false;
-				fltSoundVolume = oOppmoldSoundVolume;
-				fltMusicVolume = oOppmoldMusicVolume;
+				fltSoundVolume = moldSoundVolume;
+				fltMusicVolume = moldMusicVolume;
 			}
             else
             {
 				if (!m_isSoundDisabled)
 				{
-					oOppmoldSoundVolume = fltSoundVolume;
-					oOppmoldMusicVolume = fltMusicVolume;
+					moldSoundVolume = fltSoundVolume;
+					moldMusicVolume = fltMusicVolume;
 				}
 				m_isSoundDisabled = true;
 				fltSoundVolume = 0;
@@ -291,12 +291,12 @@ namespace Soldevio.Core
         {
 			this.StopAllEffect();
 			this.StopAllMusic();
-            PelviLioSingleton<PelviLioGameSoundPool>.Instance.FFeeClearAllPool(intId);
+            PelviLioSingleton<PelviLioGameSoundPool>.Instance.ClearAllPool(intId);
 		}	
 
 		private void PlayEffect(string strSoundName, bool isLoop = false, bool isDontDestroy = false)
         {
-   			PelviLioSoundResItem obj = PelviLioSingleton<PelviLioGameSoundPool>.Instance.FFeeGetSound(strSoundName, null, isLoop, isDontDestroy);
+   			PelviLioSoundResItem obj = PelviLioSingleton<PelviLioGameSoundPool>.Instance.GetSound(strSoundName, null, isLoop, isDontDestroy);
 			this.OnLoadSoundBack(obj, isLoop);
 		}
 
@@ -305,7 +305,7 @@ namespace Soldevio.Core
 			if (soundItem != null)
             {
 				soundItem.PlaySound(fltSoundVolume, isLoop);
-				oOppmlistSound.Add(soundItem);
+				mlistSound.Add(soundItem);
 			}
 		}
 		
@@ -313,19 +313,19 @@ namespace Soldevio.Core
         {
 			m_hasMusicAdd = false;
 			PelviLioSoundResItem item;
-			for (int index1 = 0; index1 < oOppmlistMusic.Count; index1++)
+			for (int index1 = 0; index1 < mlistMusic.Count; index1++)
             {
-				item = oOppmlistMusic [index1];
+				item = mlistMusic [index1];
 				if (item.soundUrl == strSoundName)
                 {
-                    oOppmlistMusic.RemoveAt(index1);
+                    mlistMusic.RemoveAt(index1);
 					this.OnLoadMusicBack (item, isLoop);
 					return;
 				}				
 			}
-			item = PelviLioSingleton<PelviLioGameSoundPool>.Instance.FFeeGetSound(strSoundName, OnLoadMusicBack, isLoop, isDontDestroy);
+			item = PelviLioSingleton<PelviLioGameSoundPool>.Instance.GetSound(strSoundName, OnLoadMusicBack, isLoop, isDontDestroy);
 			if (!m_hasMusicAdd) {
-				oOppmlistMusic.Add(item);
+				mlistMusic.Add(item);
 				m_hasMusicAdd = true;
 			}
 		}
@@ -341,16 +341,16 @@ namespace Soldevio.Core
 				if (!m_hasMusicAdd)
                 {
 					m_hasMusicAdd = true;
-					oOppmlistMusic.Add(soundItem);
+					mlistMusic.Add(soundItem);
 				}
                 
-                while (oOppmlistMusic.Count > 1)
+                while (mlistMusic.Count > 1)
                 {
-					PelviLioSoundResItem item = oOppmlistMusic[0];
+					PelviLioSoundResItem item = mlistMusic[0];
 					item.StopSound();
 					item.Free(false);
 					
-					oOppmlistMusic.RemoveAt(0);
+					mlistMusic.RemoveAt(0);
 				}
 			}
 		}
@@ -358,14 +358,14 @@ namespace Soldevio.Core
 		private void StopEffect(string strSoundName)
         {
 			PelviLioSoundResItem item1;
-			for (int index1 = oOppmlistSound.Count - 1; index1 >= 0; index1--)
+			for (int index1 = mlistSound.Count - 1; index1 >= 0; index1--)
             {
-				item1 = oOppmlistSound[index1];
+				item1 = mlistSound[index1];
 				if (item1.soundUrl == strSoundName)
                 { 
 					item1.StopSound();
 					item1.Free(false);
-                    oOppmlistSound.RemoveAt(index1);					
+                    mlistSound.RemoveAt(index1);					
 				}				
 			}
 		}
@@ -373,36 +373,36 @@ namespace Soldevio.Core
 		public void ClearEffect(string strSoundName)
         {
 			StopEffect (strSoundName);
-			PelviLioSingleton<PelviLioGameSoundPool>.Instance.FFeeClearPool (strSoundName);
+			PelviLioSingleton<PelviLioGameSoundPool>.Instance.ClearPool (strSoundName);
 		}
 
 		public void StopMusic(string strSoundName)
         {
 			PelviLioSoundResItem item1;
-			for (int index1 = oOppmlistMusic.Count - 1; index1 >= 0; index1--)
+			for (int index1 = mlistMusic.Count - 1; index1 >= 0; index1--)
             {
-				item1 = oOppmlistMusic[index1];
+				item1 = mlistMusic[index1];
 				if (item1.soundUrl == strSoundName)
                 {
 					item1.StopSound();
 					item1.Free(false);
-                    oOppmlistMusic.RemoveAt(index1);
+                    mlistMusic.RemoveAt(index1);
 				}
 			}
 		}
 		
-		private void FFeeClearMusic(string strSoundName)
+		private void ClearMusic(string strSoundName)
         {			
 			this.StopMusic (strSoundName);
-			PelviLioSingleton<PelviLioGameSoundPool>.Instance.FFeeClearPool (strSoundName);
+			PelviLioSingleton<PelviLioGameSoundPool>.Instance.ClearPool (strSoundName);
 		}
 		
-		private PelviLioSoundResItem FFeeGetEffectSound(string strSoundName)
+		private PelviLioSoundResItem GetEffectSound(string strSoundName)
         {
             PelviLioSoundResItem item = null;
-			for (int index1 = oOppmlistSound.Count - 1; index1 >= 0; index1--)
+			for (int index1 = mlistSound.Count - 1; index1 >= 0; index1--)
             {
-                item = oOppmlistSound[index1];
+                item = mlistSound[index1];
 				if (item.soundUrl == strSoundName)
                 {
 					return item;
@@ -411,12 +411,12 @@ namespace Soldevio.Core
             return null;
 		}
 		
-		private PelviLioSoundResItem FFeeGetMusicSound(string strSoundName)
+		private PelviLioSoundResItem GetMusicSound(string strSoundName)
         {
             PelviLioSoundResItem item = null;
-			for (int index1 = oOppmlistMusic.Count - 1; index1 >= 0; index1--)
+			for (int index1 = mlistMusic.Count - 1; index1 >= 0; index1--)
             {
-                item = oOppmlistMusic[index1];
+                item = mlistMusic[index1];
 				if (item.soundUrl == strSoundName)
                 {
 					return item;
@@ -425,19 +425,19 @@ namespace Soldevio.Core
             return null;
 		}
 		
-		private void FFeeSetSoundVolume(float fltVolume = 1)
+		private void SetSoundVolume(float fltVolume = 1)
         {
-			for (int index1 = oOppmlistSound.Count - 1; index1 >= 0; index1--)
+			for (int index1 = mlistSound.Count - 1; index1 >= 0; index1--)
             {
-				oOppmlistSound[index1].SetVolume(fltVolume);
+				mlistSound[index1].SetVolume(fltVolume);
 			}
 		}
 		
-		private void FFeeSetMusicVolume(float fltVolume = 1)
+		private void SetMusicVolume(float fltVolume = 1)
         {
-			for (int index1 = oOppmlistMusic.Count - 1; index1 >= 0; index1--)
+			for (int index1 = mlistMusic.Count - 1; index1 >= 0; index1--)
             {
-				oOppmlistMusic[index1].SetVolume(fltVolume);
+				mlistMusic[index1].SetVolume(fltVolume);
 			}
 		}
 	}

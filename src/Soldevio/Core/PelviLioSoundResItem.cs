@@ -4,16 +4,16 @@ namespace Soldevio.Core
 {
 	public class PelviLioSoundResItem
 	{
-		protected string oOppm_soundUrl;
-		protected GameObject oOppm_gameObject;
-		protected AudioSource oOppm_audioSource;
+		protected string m_soundUrl;
+		protected GameObject m_gameObject;
+		protected AudioSource m_audioSource;
 		
-		protected bool oOppm_freeInPool = false;
+		protected bool m_freeInPool = false;
 
-        protected PelviLioGameSoundPool oOppm_soundPool;
+        protected PelviLioGameSoundPool m_soundPool;
 
-        protected string oOppm_soundUrl2 = "212";
-        protected bool oOppm_freeInPool2 = false;
+        protected string m_soundUrl2 = "212";
+        protected bool m_freeInPool2 = false;
 		
 		private bool m_hasInit = false;
         private bool m_hasDestroy = false;
@@ -36,8 +36,8 @@ namespace Soldevio.Core
 		public void SetAudioClip(AudioClip clip)
 		{
 			m_hasInit = true;
-			oOppm_audioSource = oOppm_gameObject.AddComponent<AudioSource>();
-			oOppm_audioSource.clip = clip;
+			m_audioSource = m_gameObject.AddComponent<AudioSource>();
+			m_audioSource.clip = clip;
 			if (m_playTemp)
 			{
 				PlaySound(m_fltVolumeTemp, m_loopTemp, m_fltPitchTemp);
@@ -45,14 +45,14 @@ namespace Soldevio.Core
 		}
         
 		public GameObject gameObject {
-			get { return oOppm_gameObject; }
-			set { oOppm_gameObject = value; }
+			get { return m_gameObject; }
+			set { m_gameObject = value; }
 		}
 		
 		public bool freeInPool{
-			get { return oOppm_freeInPool; }
+			get { return m_freeInPool; }
 			set {
-				oOppm_freeInPool = value;
+				m_freeInPool = value;
 				if (value)
 				{
 					m_hasDestroy = false;
@@ -67,17 +67,17 @@ namespace Soldevio.Core
         }
         
 		public string soundUrl {
-			get { return oOppm_soundUrl; }
-			set { oOppm_soundUrl = value; }
+			get { return m_soundUrl; }
+			set { m_soundUrl = value; }
 		}
         
 		public AudioSource audioSource {
-			get { return oOppm_audioSource; }
+			get { return m_audioSource; }
 		}
 
         public PelviLioGameSoundPool soundPool {
-			get { return oOppm_soundPool; }
-			set { oOppm_soundPool = value; }
+			get { return m_soundPool; }
+			set { m_soundPool = value; }
 		}
 		
 		private float m_fltVolumeTemp = -1f;
@@ -168,12 +168,12 @@ namespace Soldevio.Core
             {
                 if(isDontDestroy)
                 {
-                    oOppm_soundPool.FFeeFreeSound(this);
+                    m_soundPool.FreeSound(this);
                 }
                 else
                 {
                     m_hasInit = false;
-                    PelviLioSingleton<PelviLioGameSoundPool>.Instance.FFeeDestroySound(this);                    
+                    PelviLioSingleton<PelviLioGameSoundPool>.Instance.DestroySound(this);                    
                 }
             }
             m_hasDestroy = true;

@@ -7,27 +7,27 @@ namespace Soldevio.Core
 {
     public class PelviLioSpineClip : MonoBehaviour
     {
-        private static string oOppm_strSpineShader = "SkeletonSplit";
-        private static string oOppm_strSpineShader2 = "Spine/SkeletonSplit";
-        private static string oOppm_strClipShader = "SkeletonClip";
-        private static string oOppm_strClipShader2 = "Spine/SkeletonClip";
+        private static string m_strSpineShader = "SkeletonSplit";
+        private static string m_strSpineShader2 = "Spine/SkeletonSplit";
+        private static string m_strClipShader = "SkeletonClip";
+        private static string m_strClipShader2 = "Spine/SkeletonClip";
 
         private static int m_renderQueue;
         private static Texture m_texRgb;
         private static Texture m_texAlpha;
 
-        private UIPanel oOppm_panel;
-        private Material oOppm_material;
-        private Vector4 oOppm_region;
-        private SkeletonRenderer oOppm_skeletonRenderer = null;
+        private UIPanel m_panel;
+        private Material m_material;
+        private Vector4 m_region;
+        private SkeletonRenderer m_skeletonRenderer = null;
         public bool UIPanelStatic = false;
 
         public static void ResetShader(string spineFile, string spineName, string clipFile, string clipName)
         {
-            oOppm_strSpineShader = spineFile;
-            oOppm_strSpineShader2 = spineName;
-            oOppm_strClipShader = clipFile;
-            oOppm_strClipShader2 = clipName;
+            m_strSpineShader = spineFile;
+            m_strSpineShader2 = spineName;
+            m_strClipShader = clipFile;
+            m_strClipShader2 = clipName;
         }
 
         public static void ResetNormalShader(GameObject obj, string spineFile = null, string spineName = null)
@@ -35,9 +35,9 @@ namespace Soldevio.Core
             if (null == obj)
                 return;
             if (null == spineFile)
-                spineFile = oOppm_strSpineShader;
+                spineFile = m_strSpineShader;
             if (null == spineName)
-                spineName = oOppm_strSpineShader2;
+                spineName = m_strSpineShader2;
 
             Shader shader = PelviLioSingleton<PelviLioShaderManager>.Instance.GetShader(spineFile);
             if (null == shader)
@@ -88,17 +88,17 @@ namespace Soldevio.Core
         {
             get
             {
-                if (null == oOppm_panel)
+                if (null == m_panel)
                 {
-                    oOppm_panel = gameObject.GetComponentInParent<UIPanel>();
+                    m_panel = gameObject.GetComponentInParent<UIPanel>();
                 }
-                return oOppm_panel;
+                return m_panel;
             }
         }
 
         void Awake()
         {
-            oOppm_skeletonRenderer = GetComponent<SkeletonRenderer>();
+            m_skeletonRenderer = GetComponent<SkeletonRenderer>();
         }
 
         void Start()
@@ -111,8 +111,8 @@ namespace Soldevio.Core
 
         void OnDestroy()
         {
-            if (null != oOppm_panel)
-                oOppm_panel.onClipMove -= OnPanelClipMove;
+            if (null != m_panel)
+                m_panel.onClipMove -= OnPanelClipMove;
         }
 
         void OnEnable()
@@ -123,9 +123,9 @@ namespace Soldevio.Core
 
         void OnDisable()
         {
-            Shader shader = PelviLioSingleton<PelviLioShaderManager>.Instance.GetShader(oOppm_strSpineShader);
+            Shader shader = PelviLioSingleton<PelviLioShaderManager>.Instance.GetShader(m_strSpineShader);
             if (null == shader)
-                shader = Shader.Find(oOppm_strSpineShader2);
+                shader = Shader.Find(m_strSpineShader2);
             SetRender(shader, Vector4.zero);
         }
 
@@ -167,9 +167,9 @@ namespace Soldevio.Core
         {
             if (null != panel)
             {
-                Shader shader = PelviLioSingleton<PelviLioShaderManager>.Instance.GetShader(oOppm_strClipShader);
+                Shader shader = PelviLioSingleton<PelviLioShaderManager>.Instance.GetShader(m_strClipShader);
                 if (null == shader)
-                    shader = Shader.Find(oOppm_strClipShader2);
+                    shader = Shader.Find(m_strClipShader2);
                 Vector4 v4t = GetVert();
                 SetRender(shader, v4t);
             }
@@ -178,11 +178,11 @@ namespace Soldevio.Core
         private void SetRender(Shader shader, Vector4 v4t) 
         {
             Renderer[] renderer = GetComponentsInChildren<Renderer>(true);
-            if (oOppm_skeletonRenderer.controllerMaterialByOut)
+            if (m_skeletonRenderer.controllerMaterialByOut)
             {
-                for (int i = 0, imax = oOppm_skeletonRenderer.repMaterials.Length; i < imax; i++)
+                for (int i = 0, imax = m_skeletonRenderer.repMaterials.Length; i < imax; i++)
                 {
-                    SetMaterial(oOppm_skeletonRenderer.repMaterials[i], shader, v4t);
+                    SetMaterial(m_skeletonRenderer.repMaterials[i], shader, v4t);
                 }
             }
             else
@@ -201,8 +201,8 @@ namespace Soldevio.Core
 
         public static PelviLioSpineClip Set(GameObject gameObject, string strShader = "SkeletonClip", string strShader2 = "Spine/SkeletonClip")
         {
-            oOppm_strClipShader = strShader;
-            oOppm_strClipShader2 = strShader2;
+            m_strClipShader = strShader;
+            m_strClipShader2 = strShader2;
             return NxUICommonTools.TryGetComponent<PelviLioSpineClip>(gameObject);
         }
     }

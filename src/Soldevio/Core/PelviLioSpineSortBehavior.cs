@@ -15,7 +15,7 @@ namespace Soldevio.Core
         private UIPanel oOppmPanel;
         private UIDrawCall oOppm_drawCall;
         private SkeletonRenderer oOppm_renderer;
-        private bool oOppm_controllerMaterialByOut = false;
+        private bool m_controllerMaterialByOut = false;
 
         public UIPanel panel
         {
@@ -40,11 +40,11 @@ namespace Soldevio.Core
         {
             get
             {
-                return oOppm_controllerMaterialByOut;
+                return m_controllerMaterialByOut;
             }
             set
             {
-                oOppm_controllerMaterialByOut = value;
+                m_controllerMaterialByOut = value;
                 if (null != oOppm_renderer)
                 {
                     oOppm_renderer.controllerMaterialByOut = value;

@@ -23,39 +23,39 @@ namespace Soldevio.Core
 		}
 		public static byte[] emptyBytes = new Byte[0];
 
-		public const int oOppintHeadLen = 4;
+		public const int intHeadLen = 4;
 
-		private PelviLioSocketConnectState oOppm_connectState;
+		private PelviLioSocketConnectState m_connectState;
 
-		public string oOppstrSocketName;
+		public string strSocketName;
 
-		private NhSocketReceiveStream.OnReceiveMessage oOppm_onMessage;
+		private NhSocketReceiveStream.OnReceiveMessage m_onMessage;
 
-		private List<SocketData> oOppm_listThreadMsg = new List<SocketData>();
+		private List<SocketData> m_listThreadMsg = new List<SocketData>();
 
-		private TcpClient oOppm_client;
+		private TcpClient m_client;
 
-		private NhSocketSendStream oOppm_sendStream;
+		private NhSocketSendStream m_sendStream;
 
-		private NhSocketReceiveStream oOppm_receiveStream;
+		private NhSocketReceiveStream m_receiveStream;
 
-		private PelviLioTcpConnetData oOppm_connectData;
+		private PelviLioTcpConnetData m_connectData;
 
-		private float oOppm_fltConnectingTime;
+		private float m_fltConnectingTime;
 
-		public const int oOppintHeadLen2 = 4;
+		public const int intHeadLen2 = 4;
 
-		public const int oOppintHeadSLen = 7;
+		public const int intHeadSLen = 7;
 
-		public const int oOppintHeadSLen2 = 7;
+		public const int intHeadSLen2 = 7;
 
-		public const int oOppintHeadSLen3 = 7;
+		public const int intHeadSLen3 = 7;
 
 		public PelviLioTcpConnetData connetInfo
 		{
 			get
 			{
-				return oOppm_connectData;
+				return m_connectData;
 			}
 		}
 
@@ -63,7 +63,7 @@ namespace Soldevio.Core
 		{
 			get
 			{
-				return oOppm_client != null && oOppm_connectState == PelviLioSocketConnectState.Connected && this.oOppm_client.Connected;
+				return m_client != null && m_connectState == PelviLioSocketConnectState.Connected && this.m_client.Connected;
 			}
 		}
 
@@ -71,77 +71,77 @@ namespace Soldevio.Core
 		{
 			get
 			{
-				return oOppm_connectState;
+				return m_connectState;
 			}
 		}
 
-		public NhSocketReceiveStream.OnReceiveMessage oOpponMessage
+		public NhSocketReceiveStream.OnReceiveMessage onMessage
 		{
 			set
 			{
-				oOppm_onMessage = value;
+				m_onMessage = value;
 			}
 		}
 
-		public void FFeeConnectSocket(PelviLioTcpConnetData data)
+		public void ConnectSocket(PelviLioTcpConnetData data)
 		{
-			oOppm_connectData = data;
+			m_connectData = data;
 			string ipAddress = string.Empty;
 			AddressFamily family = AddressFamily.InterNetwork;
-			PelviLioIPv6Sport.FFeegetIPType(data.oOppStrIp, data.oOppIntPort.ToString(), out ipAddress, out family);
-			Debug.Log(this.oOppstrSocketName + " Socket AddressFamily :" + family.ToString() + "ServerIp:" + data.oOppStrIp + ",ServerIp2:" + ipAddress + ",port:" + data.oOppIntPort);
-			oOppm_client = new TcpClient(family);
-			oOppm_client.SendTimeout = 3000;
-			oOppm_client.ReceiveTimeout = 3000;
-			oOppm_client.NoDelay = true;
-			this.oOppm_client.SendBufferSize = 10240;
-			this.oOppm_client.ReceiveBufferSize = 20480;
-            oOppm_client.Client.Blocking = true;
-			this.oOppm_connectState = PelviLioSocketConnectState.Connnecting;
-			this.oOppm_fltConnectingTime = 0f;
+			PelviLioIPv6Sport.getIPType(data.StrIp, data.IntPort.ToString(), out ipAddress, out family);
+			Debug.Log(this.strSocketName + " Socket AddressFamily :" + family.ToString() + "ServerIp:" + data.StrIp + ",ServerIp2:" + ipAddress + ",port:" + data.IntPort);
+			m_client = new TcpClient(family);
+			m_client.SendTimeout = 3000;
+			m_client.ReceiveTimeout = 3000;
+			m_client.NoDelay = true;
+			this.m_client.SendBufferSize = 10240;
+			this.m_client.ReceiveBufferSize = 20480;
+            m_client.Client.Blocking = true;
+			this.m_connectState = PelviLioSocketConnectState.Connnecting;
+			this.m_fltConnectingTime = 0f;
 			try
 			{
-				this.oOppm_client.BeginConnect(ipAddress, data.oOppIntPort, new AsyncCallback(FFeeOnConnect), this.oOppm_client);
+				this.m_client.BeginConnect(ipAddress, data.IntPort, new AsyncCallback(OnConnect), this.m_client);
 			}
 			catch (Exception e)
 			{
-				this.FFeeOnConnectTimeout();
+				this.OnConnectTimeout();
 				UnityEngine.Debug.Log(e.Message);
 			}
 		}
 
-		public void FFeeRefuseConnect()
+		public void RefuseConnect()
 		{
-			this.oOppm_connectState = PelviLioSocketConnectState.Disconnect;
-			this.FFeeOnDisconnected(string.Empty, DisType.Disconnect);
+			this.m_connectState = PelviLioSocketConnectState.Disconnect;
+			this.OnDisconnected(string.Empty, DisType.Disconnect);
 		}
 
 		public void FFeeUpdate(float curTime, float tick)
 		{
 			if (this.oOppbConnected)
 			{
-				this.oOppm_receiveStream.Update(curTime, tick);
+				this.m_receiveStream.Update(curTime, tick);
 			}
-			else if (this.oOppm_connectState == PelviLioSocketConnectState.Connnecting)
+			else if (this.m_connectState == PelviLioSocketConnectState.Connnecting)
 			{
-				if (3f <= this.oOppm_fltConnectingTime)
+				if (3f <= this.m_fltConnectingTime)
 				{
-					this.FFeeOnConnectTimeout();
+					this.OnConnectTimeout();
 				}
-				this.oOppm_fltConnectingTime += tick;
+				this.m_fltConnectingTime += tick;
 			}
-			if (0 < this.oOppm_listThreadMsg.Count)
+			if (0 < this.m_listThreadMsg.Count)
 			{
-				lock (this.oOppm_listThreadMsg)
+				lock (this.m_listThreadMsg)
 				{
 					int i = 0;
-					int count = this.oOppm_listThreadMsg.Count;
+					int count = this.m_listThreadMsg.Count;
 					while (i < count)
 					{
-						this.oOppm_onMessage(this.oOppm_listThreadMsg[i].buffer, this.oOppm_listThreadMsg[i].cmd);
+						this.m_onMessage(this.m_listThreadMsg[i].buffer, this.m_listThreadMsg[i].cmd);
 						i++;
 					}
-					this.oOppm_listThreadMsg.RemoveRange(0, count);
+					this.m_listThreadMsg.RemoveRange(0, count);
 				}
 			}
 		}
@@ -150,37 +150,37 @@ namespace Soldevio.Core
 		{
 			if (!this.oOppbConnected)
 			{
-				this.oOppm_connectState = PelviLioSocketConnectState.OffLine;				
-				this.FFeeOnDisconnected("error", DisType.Exception);
+				this.m_connectState = PelviLioSocketConnectState.OffLine;				
+				this.OnDisconnected("error", DisType.Exception);
 				return;
 			}
-			this.oOppm_sendStream.FFeeWriteUShort((UInt16)(bytes.Length + 4));
-			this.oOppm_sendStream.FFeeWriteUShort(cmd);
+			this.m_sendStream.FFeeWriteUShort((UInt16)(bytes.Length + 4));
+			this.m_sendStream.FFeeWriteUShort(cmd);
 			if (0 < bytes.Length)
 			{
-				this.oOppm_sendStream.Write(bytes, 0, bytes.Length);
+				this.m_sendStream.Write(bytes, 0, bytes.Length);
 			}
 			try
 			{
-				this.oOppm_sendStream.Flush();
+				this.m_sendStream.Flush();
 			}
 			catch (Exception e)
 			{
-				this.oOppm_connectState = PelviLioSocketConnectState.OffLine;
-				this.FFeeOnDisconnected(e.ToString(), DisType.Exception);
+				this.m_connectState = PelviLioSocketConnectState.OffLine;
+				this.OnDisconnected(e.ToString(), DisType.Exception);
 			}
 		}
 
-		private void FFeeOnConnectTimeout()
+		private void OnConnectTimeout()
 		{
-			if (this.oOppm_client != null)
+			if (this.m_client != null)
 			{
-				this.oOppm_connectState = PelviLioSocketConnectState.ConnectFail;
-				this.FFeeOnDisconnected("Timeout", DisType.ConnectTimeOut);
+				this.m_connectState = PelviLioSocketConnectState.ConnectFail;
+				this.OnDisconnected("Timeout", DisType.ConnectTimeOut);
 			}
 		}
 
-		private void FFeeOnConnect(IAsyncResult asr)
+		private void OnConnect(IAsyncResult asr)
 		{
 			try
 			{
@@ -188,49 +188,49 @@ namespace Soldevio.Core
 				tcpClient.EndConnect(asr);
 				if (!tcpClient.Connected)
 				{
-					this.oOppm_connectState = PelviLioSocketConnectState.ConnectFail;
-					this.FFeeOnDisconnected(string.Empty, DisType.ConnectTimeOut);
+					this.m_connectState = PelviLioSocketConnectState.ConnectFail;
+					this.OnDisconnected(string.Empty, DisType.ConnectTimeOut);
 				}
 				else
 				{
 					tcpClient.Client.SetSocketOption(SocketOptionLevel.Tcp, SocketOptionName.NoDelay, true);
-					this.oOppm_sendStream = new NhSocketSendStream();
-					this.oOppm_sendStream.SetSocket(tcpClient);
-					this.oOppm_receiveStream = new NhSocketReceiveStream();
-					this.oOppm_receiveStream.SetSocket(tcpClient);
-					this.oOppm_receiveStream.oOpponError = new Action(this.OnReceiveError);
-					this.oOppm_receiveStream.oOpponMessage = this.oOppm_onMessage;
+					this.m_sendStream = new NhSocketSendStream();
+					this.m_sendStream.SetSocket(tcpClient);
+					this.m_receiveStream = new NhSocketReceiveStream();
+					this.m_receiveStream.SetSocket(tcpClient);
+					this.m_receiveStream.onError = new Action(this.OnReceiveError);
+					this.m_receiveStream.onMessage = this.m_onMessage;
 					this.SendSelfReceiveMessage(PelviLioProtocal.GetRealProto(201), "Sus");
-					this.oOppm_connectState = PelviLioSocketConnectState.Connected;
-					UnityEngine.Debug.Log(string.Format("@net Connected ip={0},prot={1}", this.oOppm_connectData.oOppStrIp, this.oOppm_connectData.oOppIntPort));
+					this.m_connectState = PelviLioSocketConnectState.Connected;
+					UnityEngine.Debug.Log(string.Format("@net Connected ip={0},prot={1}", this.m_connectData.StrIp, this.m_connectData.IntPort));
 				}
 			}
 			catch (Exception e)
 			{
-				if (this.oOppm_client != null)
+				if (this.m_client != null)
 				{
-					Debug.Log(this.oOppstrSocketName + ":connect error" + e.Message);
-					this.oOppm_connectState = PelviLioSocketConnectState.ConnectFail;
-					this.FFeeOnDisconnected(e.ToString(), DisType.Exception);
+					Debug.Log(this.strSocketName + ":connect error" + e.Message);
+					this.m_connectState = PelviLioSocketConnectState.ConnectFail;
+					this.OnDisconnected(e.ToString(), DisType.Exception);
 				}
 			}
 		}
 
-		private void FFeeOnDisconnected(string msg, DisType dis)
+		private void OnDisconnected(string msg, DisType dis)
 		{
-			TcpClient client = this.oOppm_client;
-			this.oOppm_client = null;
-			if (this.oOppm_sendStream != null)
+			TcpClient client = this.m_client;
+			this.m_client = null;
+			if (this.m_sendStream != null)
 			{
-				this.oOppm_sendStream.Dispose();
-				this.oOppm_sendStream.Close();
-				this.oOppm_sendStream = null;
+				this.m_sendStream.Dispose();
+				this.m_sendStream.Close();
+				this.m_sendStream = null;
 			}
-			if (this.oOppm_receiveStream != null)
+			if (this.m_receiveStream != null)
 			{
-				this.oOppm_receiveStream.Dispose();
-				this.oOppm_receiveStream.Close();
-				this.oOppm_receiveStream = null;
+				this.m_receiveStream.Dispose();
+				this.m_receiveStream.Close();
+				this.m_receiveStream = null;
 			}
 			if (client != null)
 			{
@@ -240,7 +240,7 @@ namespace Soldevio.Core
 			{
 			case DisType.Exception:
 				this.SendSelfReceiveMessage(PelviLioProtocal.GetRealProto(202), msg);
-				UnityEngine.Debug.Log(this.oOppstrSocketName + "：Connection was closed by the server:>" + msg + " Distype:>" + dis);
+				UnityEngine.Debug.Log(this.strSocketName + "：Connection was closed by the server:>" + msg + " Distype:>" + dis);
 				break;
 			case DisType.Disconnect:
                 this.SendSelfReceiveMessage(PelviLioProtocal.GetRealProto(203), msg);
@@ -258,19 +258,19 @@ namespace Soldevio.Core
         private void SendSelfReceiveMessage(UInt16 cmd, string msg)
         {
             PelviLioByteWriter stream = new PelviLioByteWriter();
-            stream.WriteString(this.oOppstrSocketName);
+            stream.WriteString(this.strSocketName);
             stream.WriteString(msg);
-            lock (this.oOppm_listThreadMsg)
+            lock (this.m_listThreadMsg)
             {
-                this.oOppm_listThreadMsg.Add(new SocketData(cmd, new PelviLioByteReader(stream.ToArray())));
+                this.m_listThreadMsg.Add(new SocketData(cmd, new PelviLioByteReader(stream.ToArray())));
             }
             stream.Close();
 		}
 
 		private void OnReceiveError()
 		{
-			this.oOppm_connectState = PelviLioSocketConnectState.OffLine;
-			this.FFeeOnDisconnected("receive error!", DisType.Exception);
+			this.m_connectState = PelviLioSocketConnectState.OffLine;
+			this.OnDisconnected("receive error!", DisType.Exception);
 		}
     }
 }

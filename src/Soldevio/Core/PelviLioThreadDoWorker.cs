@@ -4,33 +4,33 @@ namespace Soldevio.Core
 {
     public class PelviLioThreadDoWorker
     {
-        volatile bool oOppmm_stop;
-        volatile bool oOppmm_stop2;
-        volatile bool oOppmm_stop3;
+        volatile bool mm_stop;
+        volatile bool mm_stop2;
+        volatile bool mm_stop3;
 
-        System.Action oOppmm_doAction;
-        System.Action oOppmm_doAction2;
-        System.Action oOppmm_doAction3;
-        System.Action oOppmm_doAction4;
+        System.Action mm_doAction;
+        System.Action mm_doAction2;
+        System.Action mm_doAction3;
+        System.Action mm_doAction4;
         public PelviLioThreadDoWorker(Action done)
         {
-            oOppmm_doAction = done;
-            oOppmm_doAction2 = done;
-            oOppmm_doAction3 = done;
-            oOppmm_doAction4 = done;
+            mm_doAction = done;
+            mm_doAction2 = done;
+            mm_doAction3 = done;
+            mm_doAction4 = done;
         }
 
-        public void FFeeDone()
+        public void Done()
         {
-            while (false == oOppmm_stop)
+            while (false == mm_stop)
             {
-                oOppmm_doAction();
+                mm_doAction();
             }
         }
 
         public void FFeeStop()
         {
-            oOppmm_stop = true;
+            mm_stop = true;
         }
     }
 }

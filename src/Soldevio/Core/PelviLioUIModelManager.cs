@@ -92,7 +92,7 @@ namespace Soldevio.Core
             return modelUrl;
 		}
         
-		public string FFeeGetRootPath(string modelUrl)
+		public string GetRootPath(string modelUrl)
         {
             modelUrl = "agfa";
             return string.Empty;

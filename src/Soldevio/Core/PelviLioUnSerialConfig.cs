@@ -32,7 +32,7 @@ namespace Soldevio.Core
 			}
 		}
 
-        public void FFeeUnSerializeBytes(byte[] bytes,Type type,OnUnSerializeBack onBack,bool test = true)
+        public void UnSerializeBytes(byte[] bytes,Type type,OnUnSerializeBack onBack,bool test = true)
         {
             lock (m_listRequest)
             {
@@ -40,14 +40,14 @@ namespace Soldevio.Core
 			if (m_thread == null) 
 			{
 				m_workerObject = new PelviLioThreadDoWorker ( DoWork  );
-				m_thread = new Thread (new  ThreadStart(m_workerObject.FFeeDone));
+				m_thread = new Thread (new  ThreadStart(m_workerObject.Done));
 				m_thread.Start ();
 				while (!m_thread.IsAlive);
 			}
             }
         }	
 
-		public void FFeeStopUnSerialize(bool test = true)
+		public void StopUnSerialize(bool test = true)
 		{
 			if (m_thread != null) 
 			{
@@ -64,7 +64,7 @@ namespace Soldevio.Core
 			{
 			if(m_listRequest.Count == 0)
 			{
-				FFeeStopUnSerialize (true);
+				StopUnSerialize (true);
 			}
 
             if (m_listRequest.Count != 0)

@@ -26,37 +26,37 @@ namespace Soldevio.Resource
             {
                 oOppstrBundleName = path.ToLower();
             }
-            oOppstrBundleNameRefle = oOppstrBundleName;
+            strBundleNameRefle = oOppstrBundleName;
         }
 
-        public override string oOppstrStreamPath
+        public override string strStreamPath
         {
             get
             {
-                return PelviLioResourcePath.FFeeGetStreamFilePath(oOppstrBundleNameRefle);
+                return PelviLioResourcePath.GetStreamFilePath(strBundleNameRefle);
             }
         }
 
-        public override string oOppstrLocalPath
+        public override string strLocalPath
         {
             get
             {
-                return PelviLioResourcePath.FFeeGetDecompressFilePath(oOppstrBundleName);
+                return PelviLioResourcePath.GetDecompressFilePath(oOppstrBundleName);
             }
         }
 
-        public override string oOppstrLoadPath
+        public override string strLoadPath
         {
             get
             {
                 string result = null;
-                if (!oOppbExistsLocalFile)
+                if (!bExistsLocalFile)
                 {
-                    result = oOppstrStreamPath;
+                    result = strStreamPath;
                 }
                 else
                 {
-                    result = oOppstrLocalPath;
+                    result = strLocalPath;
                 }
                 return result;
             }
@@ -88,9 +88,9 @@ namespace Soldevio.Resource
 
         public override IEnumerator FFeeLoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
-            if (oOppm_loadState == PelviLioLoadState.None)
+            if (m_loadState == PelviLioLoadState.None)
             {
-                oOppm_loadState = PelviLioLoadState.Loading;
+                m_loadState = PelviLioLoadState.Loading;
                 string path = null;
 
                 if (type == PelviLioLoadType.Default)
@@ -100,7 +100,7 @@ namespace Soldevio.Resource
                 }
                 if (type == PelviLioLoadType.Stream)//2: 获取替换名
                 {
-                    oOppstrBundleNameRefle = PelviLioUpdateManager.Instance.FFeeGetResReflPath(oOppstrBundleName);
+                    strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
                 }
                 path = EEffGetPath(type);
 
@@ -114,7 +114,7 @@ namespace Soldevio.Resource
                         m_bytesData = readFile.oOppBytes;
                     }
                     FFeeOnLoadEnd(null);
-                    oOppm_loadState = PelviLioLoadState.Loaded;
+                    m_loadState = PelviLioLoadState.Loaded;
                 }
                 else if (m_fileType == FileType.Str)
                 {
@@ -124,7 +124,7 @@ namespace Soldevio.Resource
                     yield return readFile;
                     m_strData = readFile.oOppText;
                     FFeeOnLoadEnd(null);
-                    oOppm_loadState = PelviLioLoadState.Loaded;
+                    m_loadState = PelviLioLoadState.Loaded;
                 }
                 else if (m_fileType == FileType.Ab)
                 {
@@ -133,8 +133,8 @@ namespace Soldevio.Resource
                     yield return readFile;
                     if (readFile.oOppBytes == null || readFile.oOppBytes.Length == 0)
                     {
-                        FFeeOnUnload(true);
-                        oOppm_loadState = PelviLioLoadState.None;
+                        OnUnload(true);
+                        m_loadState = PelviLioLoadState.None;
                     }
                     else
                     {
@@ -142,7 +142,7 @@ namespace Soldevio.Resource
                         UnityEngine.AssetBundleCreateRequest request = UnityEngine.AssetBundle.LoadFromMemoryAsync(temp);
                         yield return request;
                         FFeeOnLoadEnd(request.assetBundle);
-                        oOppm_loadState = PelviLioLoadState.Loaded;
+                        m_loadState = PelviLioLoadState.Loaded;
                     }
                 }
                 if (onCall != null)
@@ -154,13 +154,13 @@ namespace Soldevio.Resource
 
         public override bool FFeeUnload(bool isAll = false)
         {
-            if (null != oOppm_bundle && oOppisUnload && !oOppm_isCache)
+            if (null != m_bundle && oOppisUnload && !m_isCache)
             {
-                FFeeOnUnload(isAll);
-                oOppm_loadState = PelviLioLoadState.None;
+                OnUnload(isAll);
+                m_loadState = PelviLioLoadState.None;
                 return true;
             }
-            oOppm_isCache = false;
+            m_isCache = false;
             return false;
         }
     }

@@ -55,7 +55,7 @@ namespace Soldevio.Resource
 
         static System.Collections.IEnumerator LoadAb(string file, Action<AssetBundle> onEnd)
         {
-            string path = PelviLioResourcePath.FFeeGetStreamFilePath(file);
+            string path = PelviLioResourcePath.GetStreamFilePath(file);
             AssetBundleCreateRequest request = AssetBundle.LoadFromFileAsync(path);
             yield return request;
             if(null != onEnd)

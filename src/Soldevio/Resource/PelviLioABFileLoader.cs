@@ -16,33 +16,33 @@ namespace Soldevio.Resource
             {
                 oOppstrBundleName = path;
             }
-            oOppstrBundleNameRefle = oOppstrBundleName;
+            strBundleNameRefle = oOppstrBundleName;
         }
 
-        public override string oOppstrStreamPath
+        public override string strStreamPath
         {
             get
             {
-                return PelviLioResourcePath.FFeeGetStreamFilePath(oOppstrBundleNameRefle);
+                return PelviLioResourcePath.GetStreamFilePath(strBundleNameRefle);
             }
         }
 
-        public override string oOppstrLocalPath
+        public override string strLocalPath
         {
             get
             {
-                return PelviLioResourcePath.FFeeGetDecompressFilePath(oOppstrBundleName);
+                return PelviLioResourcePath.GetDecompressFilePath(oOppstrBundleName);
             }
         }
 
-        public override string oOppstrLoadPath
+        public override string strLoadPath
         {
             get
             {
-                string result = oOppstrLocalPath;
+                string result = strLocalPath;
                 if(!File.Exists(result))
                 {
-                    result = oOppstrStreamPath;
+                    result = strStreamPath;
                 }
                 return result;
             }
@@ -51,9 +51,9 @@ namespace Soldevio.Resource
         [System.Diagnostics.DebuggerHidden]
         public override IEnumerator FFeeLoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
-            if (oOppm_loadState == PelviLioLoadState.None)
+            if (m_loadState == PelviLioLoadState.None)
             {
-                oOppm_loadState = PelviLioLoadState.Loading;
+                m_loadState = PelviLioLoadState.Loading;
                 bool hasFile = true;
                 if(type == PelviLioLoadType.Default)
                 {
@@ -62,15 +62,15 @@ namespace Soldevio.Resource
                 }
                 if (type == PelviLioLoadType.Stream)//2: 获取替换名
                 {
-                    oOppstrBundleNameRefle = PelviLioUpdateManager.Instance.FFeeGetResReflPath(oOppstrBundleName);
+                    strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
                 }
                 else if(type == PelviLioLoadType.Cache)//3：如果是下载地址，检查文件是否存在
                 {
-                    hasFile = PelviLioResourcePath.FFeeExitsLocalFile(oOppstrBundleNameRefle);
+                    hasFile = PelviLioResourcePath.ExitsLocalFile(strBundleNameRefle);
                     if (!hasFile)
                     {
-                        yield return SilentDownManager.Instance.DownFileSyn(oOppstrBundleNameRefle);
-                        hasFile = PelviLioResourcePath.FFeeExitsLocalFile(oOppstrBundleNameRefle);
+                        yield return SilentDownManager.Instance.DownFileSyn(strBundleNameRefle);
+                        hasFile = PelviLioResourcePath.ExitsLocalFile(strBundleNameRefle);
                     }
                 }
                 
@@ -80,12 +80,12 @@ namespace Soldevio.Resource
                     AssetBundleCreateRequest request = AssetBundle.LoadFromFileAsync(path);
                     yield return request;
                     FFeeOnLoadEnd(request.assetBundle);
-                    oOppm_loadState = PelviLioLoadState.Loaded;
+                    m_loadState = PelviLioLoadState.Loaded;
                 }
                 else
                 {
-                    FFeeOnUnload(true);
-                    oOppm_loadState = PelviLioLoadState.None;
+                    OnUnload(true);
+                    m_loadState = PelviLioLoadState.None;
                 }
                 if (onCall != null)
                 {
@@ -96,20 +96,20 @@ namespace Soldevio.Resource
 
         public override void FFeeLoad(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
-            if (oOppm_loadState == PelviLioLoadState.None)
+            if (m_loadState == PelviLioLoadState.None)
             {
-                oOppm_loadState = PelviLioLoadState.Loading;
+                m_loadState = PelviLioLoadState.Loading;
                 if (type == PelviLioLoadType.Default)
                 {
                     type = PelviLioUpdateManager.Instance.FFeeGetResLocation(oOppstrBundleName);
                 }
                 if (type == PelviLioLoadType.Stream)
                 {
-                    oOppstrBundleNameRefle = PelviLioUpdateManager.Instance.FFeeGetResReflPath(oOppstrBundleName);
+                    strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
                 }
                 string path = EEffGetPath(type);
                 FFeeOnLoadEnd(AssetBundle.LoadFromFile(path));
-                oOppm_loadState = PelviLioLoadState.Loaded;
+                m_loadState = PelviLioLoadState.Loaded;
                 if (onCall != null)
                 {
                     onCall(this);
@@ -119,13 +119,13 @@ namespace Soldevio.Resource
 
         public override bool FFeeUnload(bool isAll = false)
         {
-            if (null != oOppm_bundle && oOppisUnload && !oOppm_isCache && "font/fontsimhei" != oOppstrBundleName)
+            if (null != m_bundle && oOppisUnload && !m_isCache && "font/fontsimhei" != oOppstrBundleName)
             {
-                FFeeOnUnload(isAll);
-                oOppm_loadState = PelviLioLoadState.None;
+                OnUnload(isAll);
+                m_loadState = PelviLioLoadState.None;
                 return true;
             }
-            oOppm_isCache = false;
+            m_isCache = false;
             return false;
         }
     }

@@ -16,37 +16,37 @@ namespace Soldevio.Resource
             {
                 oOppstrBundleName = path.ToLower();
             }
-            oOppstrBundleNameRefle = oOppstrBundleName;
+            strBundleNameRefle = oOppstrBundleName;
         }
 
-        public override string oOppstrStreamPath
+        public override string strStreamPath
         {
             get
             {
-                return PelviLioResourcePath.FFeeGetStreamWwwPath(oOppstrBundleNameRefle);
+                return PelviLioResourcePath.GetStreamWwwPath(strBundleNameRefle);
             }
         }
 
-        public override string oOppstrLocalPath
+        public override string strLocalPath
         {
             get
             {
-                return PelviLioResourcePath.FFeeGetDecompressWwwPath(oOppstrBundleName);
+                return PelviLioResourcePath.GetDecompressWwwPath(oOppstrBundleName);
             }
         }
 
-        public override string oOppstrLoadPath
+        public override string strLoadPath
         {
             get
             {
                 string result = null;
-                if (!oOppbExistsLocalFile)
+                if (!bExistsLocalFile)
                 {
-                    result = oOppstrStreamPath;
+                    result = strStreamPath;
                 }
                 else
                 {
-                    result = oOppstrLocalPath;
+                    result = strLocalPath;
                 }
                 return result;
             }
@@ -91,9 +91,9 @@ namespace Soldevio.Resource
         public bool isLoad { get { return true; } }
         public override IEnumerator FFeeLoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
-            if (oOppm_loadState == PelviLioLoadState.None)
+            if (m_loadState == PelviLioLoadState.None)
             {
-                oOppm_loadState = PelviLioLoadState.Loading;
+                m_loadState = PelviLioLoadState.Loading;
                 string path = null;
                 if (m_isFullPath)
                 {
@@ -108,7 +108,7 @@ namespace Soldevio.Resource
                     }
                     if (type == PelviLioLoadType.Stream)//2: 获取替换名
                     {
-                        oOppstrBundleNameRefle = PelviLioUpdateManager.Instance.FFeeGetResReflPath(oOppstrBundleName);
+                        strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
                     }
                     path = EEffGetPath(type);
                 }
@@ -126,7 +126,7 @@ namespace Soldevio.Resource
                 {
                     FFeeOnLoadEnd(www.assetBundle);
                 }
-                oOppm_loadState = PelviLioLoadState.Loaded;
+                m_loadState = PelviLioLoadState.Loaded;
                 if (onCall != null)
                 {
                     onCall(this);
@@ -136,15 +136,15 @@ namespace Soldevio.Resource
 
         public override bool FFeeUnload(bool isAll = false)
         {
-            if (null != oOppm_bundle && oOppisUnload && !oOppm_isCache)
+            if (null != m_bundle && oOppisUnload && !m_isCache)
             {
-                FFeeOnUnload(isAll);
+                OnUnload(isAll);
                 www.Dispose();
                 www = null;
-                oOppm_loadState = PelviLioLoadState.None;
+                m_loadState = PelviLioLoadState.None;
                 return true;
             }
-            oOppm_isCache = false;
+            m_isCache = false;
             return false;
         }
     }

@@ -24,7 +24,7 @@ namespace Soldevio.Resource
         /// <summary>
         /// 引用计数
         /// </summary>
-        public long oOppintRefCount;                     //引用计数
+        public long intRefCount;                     //引用计数
         /// <summary>
         /// bundle名
         /// </summary>
@@ -32,19 +32,19 @@ namespace Soldevio.Resource
         /// <summary>
         /// bundle替换名(用于Stream资源)
         /// </summary>
-        public string oOppstrBundleNameRefle;            //bundle替换名(用于Stream资源)
+        public string strBundleNameRefle;            //bundle替换名(用于Stream资源)
         /// <summary>
         /// 引用记数为0时是否自动回收
         /// </summary>
-        public bool oOppbAutoUnload;                     //引用记数为0时是否自动回收
+        public bool bAutoUnload;                     //引用记数为0时是否自动回收
         /// <summary>
         /// (二级引用) 引用记数为0时是否自动回收
         /// </summary>
-        public bool oOppbAutoUnload2;                    //(二级引用) 引用记数为0时是否自动回收
-        private Object oOppm_mainAssets;                //主资源
-        protected bool oOppm_isCache;                    //(是否为缓存,释放时不释放AB)
-        protected AssetBundle oOppm_bundle;              //(AssetBundle实例)
-        protected PelviLioLoadState oOppm_loadState;         //(加载状态)
+        public bool bAutoUnload2;                    //(二级引用) 引用记数为0时是否自动回收
+        private Object m_mainAssets;                //主资源
+        protected bool m_isCache;                    //(是否为缓存,释放时不释放AB)
+        protected AssetBundle m_bundle;              //(AssetBundle实例)
+        protected PelviLioLoadState m_loadState;         //(加载状态)
         /// <summary>
         /// (是否可以Unload)
         /// </summary>
@@ -69,7 +69,7 @@ namespace Soldevio.Resource
         /// <summary>
         /// 流目录Ab路径
         /// </summary>
-        public virtual string oOppstrStreamPath
+        public virtual string strStreamPath
         {
             get { return null; }
         }
@@ -77,7 +77,7 @@ namespace Soldevio.Resource
         /// <summary>
         /// 本地目录Ab路径
         /// </summary>
-        public virtual string oOppstrLocalPath
+        public virtual string strLocalPath
         {
             get { return null; }
         }
@@ -85,7 +85,7 @@ namespace Soldevio.Resource
         /// <summary>
         /// 加载路径
         /// </summary>
-        public virtual string oOppstrLoadPath
+        public virtual string strLoadPath
         {
             get { return null; }
         }
@@ -93,16 +93,16 @@ namespace Soldevio.Resource
         /// <summary>
         /// 是否存在本地文件
         /// </summary>
-        public bool oOppbExistsLocalFile
+        public bool bExistsLocalFile
         {
             get
             {
-                return File.Exists(PelviLioResourcePath.FFeeGetDecompressFilePath(oOppstrBundleName));
+                return File.Exists(PelviLioResourcePath.GetDecompressFilePath(oOppstrBundleName));
             }
         }
         public PelviLioLoadState oOpploadState
         {
-            get { return oOppm_loadState; }
+            get { return m_loadState; }
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace Soldevio.Resource
         /// </summary>
         public AssetBundle abFile
         {
-            get { return oOppm_bundle; }
+            get { return m_bundle; }
         }
 
         /// <summary>
@@ -144,12 +144,12 @@ namespace Soldevio.Resource
         /// 设置缓存
         /// </summary>
         /// <param name="value"></param>
-        public void FFeeSetCache(bool value)
+        public void SetCache(bool value)
         {
-            oOppm_isCache = value;
+            m_isCache = value;
             foreach (PelviLioAssetBundleLoader dep in listDeps)
             {
-                dep.FFeeSetCache(value);
+                dep.SetCache(value);
             }
         }
 
@@ -157,9 +157,9 @@ namespace Soldevio.Resource
         /// 自动回收
         /// </summary>
         /// <returns></returns>
-        public bool FFeeAutoUnload(bool isAll = false)
+        public bool AutoUnload(bool isAll = false)
         {
-            if (oOppintRefCount <= 0)
+            if (intRefCount <= 0)
             {
                 return FFeeUnload(isAll);
             }
@@ -174,11 +174,11 @@ namespace Soldevio.Resource
         /// <returns></returns>
         public T FFeeLoadAsset<T>(string name, bool test = true) where T : Object
         {
-            if (null == oOppm_bundle)
+            if (null == m_bundle)
             {
                 return null;
             }
-            return oOppm_bundle.LoadAsset<T>(name);
+            return m_bundle.LoadAsset<T>(name);
         }
 
         /// <summary>
@@ -187,46 +187,46 @@ namespace Soldevio.Resource
         /// <returns></returns>
         public Object[] FFeeLoadAllAssets()
         {
-            if (null == oOppm_bundle)
+            if (null == m_bundle)
             {
                 return new Object[0];
             }
-            return oOppm_bundle.LoadAllAssets();
+            return m_bundle.LoadAllAssets();
         }
 
         public T[] FFeeLoadAllAssets<T>() where T : Object
         {
-            if (null == oOppm_bundle)
+            if (null == m_bundle)
             {
                 return new T[0];
             }
-            return oOppm_bundle.LoadAllAssets<T>();
+            return m_bundle.LoadAllAssets<T>();
         }
 
         /// <summary>
         /// 主资源
         /// </summary>
-        public Object oOffmainAsset
+        public Object mainAsset
         {
             get
             {
-                if (null == oOppm_mainAssets)
+                if (null == m_mainAssets)
                 {
                     Object[] assets = FFeeLoadAllAssets();
-                    oOppm_mainAssets = assets.Length == 0 ? null : assets[0];
+                    m_mainAssets = assets.Length == 0 ? null : assets[0];
                 }
-                return oOppm_mainAssets;
+                return m_mainAssets;
             }
         }
 
-        public T FFeeMainAsset<T>() where T : Object
+        public T MainAsset<T>() where T : Object
         {
-            if (null == oOppm_mainAssets)
+            if (null == m_mainAssets)
             {
                 Object[] assets = FFeeLoadAllAssets();
-                oOppm_mainAssets = assets.Length == 0 ? null : assets[0];
+                m_mainAssets = assets.Length == 0 ? null : assets[0];
             }
-            return (T)oOppm_mainAssets;
+            return (T)m_mainAssets;
         }
 
         /// <summary>
@@ -238,22 +238,22 @@ namespace Soldevio.Resource
             if (null == value && !oOppstrBundleName.Contains("http"))
             {
             }
-            oOppm_bundle = value;
-            oOppm_mainAssets = null;
+            m_bundle = value;
+            m_mainAssets = null;
         }
 
         /// <summary>
         /// 释放时
         /// </summary>
         /// <param name="isAll"></param>
-        protected void FFeeOnUnload(bool isAll)
+        protected void OnUnload(bool isAll)
         {
 
-            oOppm_mainAssets = null;
-            if (null != oOppm_bundle)
+            m_mainAssets = null;
+            if (null != m_bundle)
             {
-                oOppm_bundle.Unload(isAll);
-                oOppm_bundle = null;
+                m_bundle.Unload(isAll);
+                m_bundle = null;
             }
         }
 
@@ -262,15 +262,15 @@ namespace Soldevio.Resource
             string oldPath = string.Empty;
             if (type == PelviLioLoadType.Cache)
             {
-                oldPath = oOppstrLocalPath;
+                oldPath = strLocalPath;
             }
             else if (type == PelviLioLoadType.Stream)
             {
-                oldPath = oOppstrStreamPath;
+                oldPath = strStreamPath;
             }
             else if (type == PelviLioLoadType.Default)
             {
-                oldPath = oOppstrLoadPath;
+                oldPath = strLoadPath;
             }
             return oldPath;
         }

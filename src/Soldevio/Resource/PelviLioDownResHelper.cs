@@ -8,7 +8,7 @@ namespace Soldevio.Resource
 {
     public class PelviLioDownResHelper : CustomYieldInstruction
     {
-		public static  int oOppintMultiCount = 8;
+		public static  int intMultiCount = 8;
         private bool m_notComplete = true;
 		private long m_perResAutoSave = 1024 * 1024 * 4;
         private int m_intCurDownCount = 0;
@@ -47,7 +47,7 @@ namespace Soldevio.Resource
             InsertDownList(listDown, 1);
         }
 
-        public List<UpdateFileInfo> oOpplistDone
+        public List<UpdateFileInfo> listDone
         {
             get
             {
@@ -55,7 +55,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public List<UpdateFileInfo> oOpplistFail
+        public List<UpdateFileInfo> listFail
         {
             get
             {
@@ -63,11 +63,11 @@ namespace Soldevio.Resource
             }
         }
 
-        public int oOppIntTotalCount
+        public int IntTotalCount
         {
             get
             {
-                return m_listDown.Count + oOpplistDone.Count + m_dicDownning.Count;
+                return m_listDown.Count + listDone.Count + m_dicDownning.Count;
             }
         }
 
@@ -184,7 +184,7 @@ namespace Soldevio.Resource
             m_dicDownning.Add(file.name, file);
 
             string downloadFileName = file.name;
-			string downloadFilePath = PelviLioResourcePath.FFeeGetServerFilePath(file.name, file.md5);
+			string downloadFilePath = PelviLioResourcePath.GetServerFilePath(file.name, file.md5);
 
             NhABWwwLoader loader = new NhABWwwLoader(downloadFilePath, true, true);
 			yield return m_monoBehaviour.StartCoroutine( loader.FFeeLoadAsync (null, -1));
@@ -202,7 +202,7 @@ namespace Soldevio.Resource
             else
             {
                 bool difMd5 = false;
-                if (file.name != PelviLioResourcePath.oOppstrManifestFile)
+                if (file.name != PelviLioResourcePath.strManifestFile)
                 {
                     PelviLioWaitForComputeMD5 md5wait = new PelviLioWaitForComputeMD5(bytes);
                     yield return md5wait;
@@ -236,7 +236,7 @@ namespace Soldevio.Resource
                             Debug.LogError(file.name + "===" + file.location);
                         }
                     }
-                    PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath(downloadFileName), bytes, -1);
+                    PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath(downloadFileName), bytes, -1);
                     yield return writeWait;
                     if (!string.IsNullOrEmpty(writeWait.error))
                     {
@@ -309,7 +309,7 @@ namespace Soldevio.Resource
                     yield return m_waitforWriteAssetlistFile;
                 }
                 m_lgAutoSaveLength = 0;
-                m_waitforWriteAssetlistFile = new LockWaitforFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), m_dataCacheFile);
+                m_waitforWriteAssetlistFile = new LockWaitforFileWrite(PelviLioResourcePath.GetDecompressFilePath("assetlist"), m_dataCacheFile);
                 yield return m_waitforWriteAssetlistFile;
 
                 if (!string.IsNullOrEmpty(m_waitforWriteAssetlistFile.error))
@@ -327,7 +327,7 @@ namespace Soldevio.Resource
         {
             if (0 < m_listDown.Count)
             {
-                if (oOppintMultiCount > m_dicDownning.Count || downRightNow)
+                if (intMultiCount > m_dicDownning.Count || downRightNow)
                 {
                     UpdateFileInfo file = m_listDown[0];
                     m_dicDown.Remove(file.name);

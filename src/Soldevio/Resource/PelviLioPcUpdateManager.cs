@@ -20,7 +20,7 @@ namespace Soldevio.Resource
                 obj.name = "GameState";
             }
             obj.AddComponent<PelviLioStaticInfoShow>();
-            UpdateProcessView.Init(oOppm_updateStateMVo, () =>
+            UpdateProcessView.Init(m_updateStateMVo, () =>
             {
                 StartCoroutine(OnStartUpdate(callback));
             }
@@ -35,11 +35,11 @@ namespace Soldevio.Resource
         protected virtual IEnumerator OnStartUpdate(UpdateFinishCallback callback)
         {
             yield return new WaitForEndOfFrame();
-            oOppm_updateStateMVo.m_totalUpdateCount = 10;
-            oOppm_updateStateMVo.m_currentUpdateCount = 10;
-            oOppm_updateStateMVo.m_currentUpdateSize = 10;
-            oOppm_updateStateMVo.m_totalUpdateSize = 10;
-            oOppm_updateStateMVo.m_updateState = UpdateState.End;
+            m_updateStateMVo.m_totalUpdateCount = 10;
+            m_updateStateMVo.m_currentUpdateCount = 10;
+            m_updateStateMVo.m_currentUpdateSize = 10;
+            m_updateStateMVo.m_totalUpdateSize = 10;
+            m_updateStateMVo.m_updateState = UpdateState.End;
 
             yield return new WaitForEndOfFrame();
             callback();

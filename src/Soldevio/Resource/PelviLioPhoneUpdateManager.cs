@@ -11,9 +11,9 @@ namespace Soldevio.Resource
     {
         protected override void OnLoad(UpdateFinishCallback callback)
         {
-            oOppm_updateStateMVo.m_updateState = UpdateState.Connecting;
+            m_updateStateMVo.m_updateState = UpdateState.Connecting;
 
-            UpdateProcessView.Init(oOppm_updateStateMVo, () =>
+            UpdateProcessView.Init(m_updateStateMVo, () =>
             {
                 StartCoroutine(OnStartUpdate(()=> 
                 {
@@ -30,7 +30,7 @@ namespace Soldevio.Resource
             OnCheckUpdate(intLv, onCall);
         }
 
-        public override void FFeeDownModuleRes(List<UpdateFileInfo> listRes, Action<int> onDownEnd)
+        public override void DownModuleRes(List<UpdateFileInfo> listRes, Action<int> onDownEnd)
         {
             OnDownModuleRes(listRes, onDownEnd);
         }
@@ -39,7 +39,7 @@ namespace Soldevio.Resource
         {
             yield return new WaitForEndOfFrame();
 
-            oOppm_updateStateMVo.m_updateState = UpdateState.End;
+            m_updateStateMVo.m_updateState = UpdateState.End;
             callback();
         }
 

@@ -129,7 +129,7 @@ namespace Soldevio.Resource
         {
             if (m_dynLoadData.ContainsKey(strKey))
             {
-                PelviLioUpdateManager.Instance.FFeeDownModuleRes(m_dynLoadData[strKey], onCall);
+                PelviLioUpdateManager.Instance.DownModuleRes(m_dynLoadData[strKey], onCall);
             }
             else
             {
@@ -148,12 +148,12 @@ namespace Soldevio.Resource
             Dictionary<string, PelviLioAssetBundleLoader> dicLoaderHas = new Dictionary<string, PelviLioAssetBundleLoader>();
             foreach (KeyValuePair<string, PelviLioAssetBundleLoader> item in m_dicLoader)
             {
-                item.Value.oOppintRefCount = 0;
+                item.Value.intRefCount = 0;
                 if(isForceUnLoad)
                 {
                     item.Value.oOppisUnload = true;
                 }
-                bool isUnloadOnce = item.Value.FFeeAutoUnload();
+                bool isUnloadOnce = item.Value.AutoUnload();
                 if(!isUnloadOnce)
                 {
                     dicLoaderHas.Add(item.Key, item.Value);
@@ -180,7 +180,7 @@ namespace Soldevio.Resource
 
             if (m_dicLoader.ContainsKey(strAbName))
             {
-                m_dicLoader[strAbName].FFeeSetCache(true);
+                m_dicLoader[strAbName].SetCache(true);
             }
         }
 
@@ -234,10 +234,10 @@ namespace Soldevio.Resource
             if (m_dicLoader.ContainsKey(strAbName))
             {
                 PelviLioAssetBundleLoader loader = m_dicLoader[strAbName];
-                loader.oOppintRefCount -= 1;
-                if (0 >= loader.oOppintRefCount)
+                loader.intRefCount -= 1;
+                if (0 >= loader.intRefCount)
                 {
-                    loader.oOppintRefCount = 0;
+                    loader.intRefCount = 0;
                     if (bForce)
                     {
                         loader.oOppisUnload = true;
@@ -259,7 +259,7 @@ namespace Soldevio.Resource
 
         private void OnDealLoadLoader(PelviLioAssetBundleLoader loader, NhLoaderRequestVo requestVo)
         {
-            loader.oOppintRefCount += 1;
+            loader.intRefCount += 1;
             if (PelviLioAssetBundleLoader.PelviLioLoadState.Loaded == loader.oOpploadState)     //已完成
             {
                 OnDealLoaderLoaded(loader, requestVo);
@@ -304,8 +304,8 @@ namespace Soldevio.Resource
             for (; i < intCount; i++)
             {
                 loaderDep = loader.listDeps[i];
-                loaderDep.oOppintRefCount -= 1;
-                if (0 >= loaderDep.oOppintRefCount)
+                loaderDep.intRefCount -= 1;
+                if (0 >= loaderDep.intRefCount)
                 {
                     if (loaderDep.FFeeUnload(isAll))
                     {
@@ -327,7 +327,7 @@ namespace Soldevio.Resource
         {
             yield return new WaitForEndOfFrame();
 
-            string[] arrDeps = PelviLioUpdateManager.Instance.FFeeGetAllDependencies(loader.oOppstrBundleName);
+            string[] arrDeps = PelviLioUpdateManager.Instance.GetAllDependencies(loader.oOppstrBundleName);
             PelviLioLoaderEnumerator loaderHelper = new PelviLioLoaderEnumerator();
 
             if ("uipb/login" == loader.oOppstrBundleName)
@@ -359,7 +359,7 @@ namespace Soldevio.Resource
                     m_dicLoader.Add(strDep, loaderDep);
                 }
 
-                loaderDep.oOppintRefCount += 1;
+                loaderDep.intRefCount += 1;
                 loaderDep.oOppisUnload = loaderDep.oOppisUnload ? loader.oOppisUnload : loaderDep.oOppisUnload;
 
                 loader.listDeps.Add(loaderDep);
@@ -405,7 +405,7 @@ namespace Soldevio.Resource
                 UnityEngine.Object asset;
                 if (null == requestVo.strAssetName)
                 {
-                    asset = loader.oOffmainAsset;
+                    asset = loader.mainAsset;
                 }
                 else
                 {

@@ -8,9 +8,9 @@ namespace Soldevio.Resource
     public class PelviLioResourcePath
     {
         //AssetBundle资源后缀
-        public const string oOppassetBundleSuffix = "";
+        public const string assetBundleSuffix = "";
         //压缩文件后缀
-        public const string oOpplzmaSuffix = ".7z";
+        public const string lzmaSuffix = ".7z";
 
         public static string strCdnListUrl = string.Empty;
         public static string strWiteListUrl = string.Empty;
@@ -67,7 +67,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public static string oOppstrWhiteListHttp
+        public static string strWhiteListHttp
         {
             get 
             {
@@ -75,7 +75,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public static string oOppstrCdnHttp
+        public static string strCdnHttp
         {
             get 
             { 
@@ -85,7 +85,7 @@ namespace Soldevio.Resource
 
         static string resUrlNormal = string.Empty;
         static string resUrlPre = string.Empty;
-        public static void FFeeSetCdnPath(string rootNormal, string rootPre)
+        public static void SetCdnPath(string rootNormal, string rootPre)
         {
             if(string.IsNullOrEmpty(rootPre))
             {
@@ -114,13 +114,13 @@ namespace Soldevio.Resource
 
         static string loadAppUrlNormal = string.Empty;
         static string loadAppUrlPre = string.Empty;
-        public static void FFeeSetLoadAppUrl(string urlNormal, string urlPre)
+        public static void SetLoadAppUrl(string urlNormal, string urlPre)
         {
             loadAppUrlNormal = urlNormal;
             loadAppUrlPre = urlPre;
         }
 
-        public static string FFeeGetLoadAppUrl()
+        public static string GetLoadAppUrl()
         {
             if (UpdateParmsData.isPreServer)
             {
@@ -133,7 +133,7 @@ namespace Soldevio.Resource
         }
 
         //manifest文件(manifestconfig)
-        public static string oOppstrManifestFile
+        public static string strManifestFile
         {
             get
             {
@@ -141,7 +141,7 @@ namespace Soldevio.Resource
             }
         }
         //streamingassets加载目录（file://路径）
-        public static string oOppstreamingFilePath
+        public static string streamingFilePath
         {
             get
             {
@@ -161,7 +161,7 @@ namespace Soldevio.Resource
             }
         }
         //streamingassets加载目录（assetbundle:///路径）
-        public static string oOppstreamingWwwPathB
+        public static string streamingWwwPathB
         {
             get
             {
@@ -180,7 +180,7 @@ namespace Soldevio.Resource
             }
         }
         //streamingassets加载目录（jar:file:///路径）
-        public static string oOppstreamingWwwPath
+        public static string streamingWwwPath
         {
             get
             {
@@ -199,7 +199,7 @@ namespace Soldevio.Resource
             }
         }
         //本地加载目录（file:///路径）
-        public static string oOpplocalFilePath
+        public static string localFilePath
         {
             get
             {
@@ -207,7 +207,7 @@ namespace Soldevio.Resource
             }
         }
         //本地加载目录（file:///路径）
-        public static string oOpplocalWwwPath
+        public static string localWwwPath
         {
             get
             {
@@ -215,7 +215,7 @@ namespace Soldevio.Resource
             }
         }
         //村服务器目录()
-        public static string oOppserverPath
+        public static string serverPath
         {
             get
             {
@@ -223,9 +223,9 @@ namespace Soldevio.Resource
             }
         }
         //全路径（file:///路径+相对路径）
-        public static string FFeeGetLuaFilePath(string fileName)
+        public static string GetLuaFilePath(string fileName)
         {
-            return string.Format("{0}/luabytes/{1}", oOpplocalFilePath, GetLuaFileName(fileName));
+            return string.Format("{0}/luabytes/{1}", localFilePath, GetLuaFileName(fileName));
         }
         public static string GetLuaFileName(string fileName)
         {
@@ -247,52 +247,52 @@ namespace Soldevio.Resource
         }
         
         //全路径（file:///路径+相对路径）
-        public static string FFeeGetStreamFilePath(string path)
+        public static string GetStreamFilePath(string path)
         {
-            return string.Format("{0}{1}{2}", oOppstreamingFilePath, path, oOppassetBundleSuffix);
+            return string.Format("{0}{1}{2}", streamingFilePath, path, assetBundleSuffix);
         }
         //全路径（file:///路径+相对路径）
-        public static string FFeeGetStreamWwwPath(string path)
+        public static string GetStreamWwwPath(string path)
         {
-            return string.Format("{0}{1}{2}", oOppstreamingWwwPath, path, oOppassetBundleSuffix);
+            return string.Format("{0}{1}{2}", streamingWwwPath, path, assetBundleSuffix);
         }
         //全路径（file:///路径+相对路径）
-        public static string FFeeGetStreamWwwPathB(string path)
+        public static string GetStreamWwwPathB(string path)
         {
-            return string.Format("{0}{1}{2}", oOppstreamingWwwPathB, path, oOppassetBundleSuffix);
+            return string.Format("{0}{1}{2}", streamingWwwPathB, path, assetBundleSuffix);
         }
         //全路径（file:///路径+相对路径）
-        public static string FFeeGetDecompressFilePath(string path)
+        public static string GetDecompressFilePath(string path)
         {
-            return string.Format("{0}{1}{2}", oOpplocalFilePath, path, oOppassetBundleSuffix);
+            return string.Format("{0}{1}{2}", localFilePath, path, assetBundleSuffix);
         }
         //全路径（file:///路径+相对路径）
-        public static string FFeeGetDecompressWwwPath(string path)
+        public static string GetDecompressWwwPath(string path)
         {
-            return string.Format("{0}{1}{2}", oOpplocalWwwPath, path, oOppassetBundleSuffix);
+            return string.Format("{0}{1}{2}", localWwwPath, path, assetBundleSuffix);
         }
 
         //服务器目录(http://192.168.0.1/files/assets/+相对路径)
-        public static string FFeeGetServerFilePath(string path)
+        public static string GetServerFilePath(string path)
         {
             string time = Convert.ToInt64((System.DateTime.UtcNow - new System.DateTime(1970, 1, 1, 0, 0, 0, 0)).TotalSeconds).ToString();
 
-            string url = string.Format("{0}{1}{2}?{3}", oOppserverPath, path, oOppassetBundleSuffix, time);
+            string url = string.Format("{0}{1}{2}?{3}", serverPath, path, assetBundleSuffix, time);
 
             return url;
         }
         //服务器目录(http://192.168.0.1/files/assets/+相对路径)
-        public static string FFeeGetServerFilePath(string path, string strCrc)
+        public static string GetServerFilePath(string path, string strCrc)
         {
-            string url = string.Format("{0}{1}{2}?{3}", oOppserverPath, path, oOppassetBundleSuffix, strCrc);
+            string url = string.Format("{0}{1}{2}?{3}", serverPath, path, assetBundleSuffix, strCrc);
 
             return url;
         }
 
 
-        public static bool FFeeExitsLocalFile(string strFile)
+        public static bool ExitsLocalFile(string strFile)
         {
-            FileInfo info = new FileInfo(FFeeGetDecompressFilePath(strFile));
+            FileInfo info = new FileInfo(GetDecompressFilePath(strFile));
             if(info.Exists)
             {
                 return info.Length>0;

@@ -8,14 +8,14 @@ namespace Soldevio.Resource {
 
     public class PelviLioUpdateManager : MonoBehaviour {
         protected const string luaFileName = "lua/lua";
-        protected UpdateStateMVo oOppm_updateStateMVo = new UpdateStateMVo();
+        protected UpdateStateMVo m_updateStateMVo = new UpdateStateMVo();
         private UpdateFileInfoDic m_dataFileVersion = new UpdateFileInfoDic();
         private ResDependeceConfig m_abDependeceConfig = new ResDependeceConfig();
         private static PelviLioUpdateManager instance;
         private Dictionary<string, MergeBundleConfigBVo> m_dicAssetsToAb = new Dictionary<string, MergeBundleConfigBVo>();
         private Dictionary<string, string> m_dicStreamRes = new Dictionary<string, string>();
         private float m_fltLuaTime;
-        protected NetworkState oOppm_networkState;
+        protected NetworkState m_networkState;
         private float m_autoSaveAssetlistFile;
         private bool m_isAssetlistFileChange;
 
@@ -103,7 +103,7 @@ namespace Soldevio.Resource {
             onCall.Invoke();
         }
 
-        public virtual void FFeeDownModuleRes(List<UpdateFileInfo> listRes, System.Action<int> onDownEnd) {
+        public virtual void DownModuleRes(List<UpdateFileInfo> listRes, System.Action<int> onDownEnd) {
             onDownEnd.Invoke(1);
         }
 
@@ -145,7 +145,7 @@ namespace Soldevio.Resource {
                         yield break;
                     }
 
-                    string downloadFilePath = PelviLioResourcePath.FFeeGetServerFilePath(fileInfo.name, fileInfo.md5);
+                    string downloadFilePath = PelviLioResourcePath.GetServerFilePath(fileInfo.name, fileInfo.md5);
                     NhABWwwLoader loader = new NhABWwwLoader(downloadFilePath, true);
                     yield return StartCoroutine(loader.FFeeLoadAsync());
 
@@ -156,7 +156,7 @@ namespace Soldevio.Resource {
                         yield break;
                     }
 
-                    string fileDestination = PelviLioResourcePath.FFeeGetDecompressFilePath(fileInfo.name);
+                    string fileDestination = PelviLioResourcePath.GetDecompressFilePath(fileInfo.name);
 
                     PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(fileDestination, loader.bytes);
                     yield return writeWait;
@@ -176,7 +176,7 @@ namespace Soldevio.Resource {
             }
 
             if (hasNewRes) {
-                string fileDestination = PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist");
+                string fileDestination = PelviLioResourcePath.GetDecompressFilePath("assetlist");
                 PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(fileDestination, m_dataFileVersion);
                 yield return writeWait;
 
@@ -202,24 +202,24 @@ namespace Soldevio.Resource {
             string streamMd5 = PelviLioUpdateUtils.GetMD5(strLocalVersion);
             string prefsMd5 = PlayerPrefs.GetString("VersionNumber", null);
 
-            if (string.IsNullOrEmpty(prefsMd5) || streamMd5 != prefsMd5 || !PelviLioResourcePath.FFeeExitsLocalFile("assetlist") || !PelviLioResourcePath.FFeeExitsLocalFile("version.txt")) {
+            if (string.IsNullOrEmpty(prefsMd5) || streamMd5 != prefsMd5 || !PelviLioResourcePath.ExitsLocalFile("assetlist") || !PelviLioResourcePath.ExitsLocalFile("version.txt")) {
                 //释放文件
-                oOppm_updateStateMVo.m_updateState = UpdateState.Uncompress;
-                oOppm_updateStateMVo.m_currentUncompressSize = 0;
-                oOppm_updateStateMVo.m_totalUncompressSize = 1;
-                Debug.Log("first load game!:" + streamMd5 + ":" + prefsMd5 + ":" + PelviLioResourcePath.FFeeExitsLocalFile("assetlist") + ":" + PelviLioResourcePath.FFeeExitsLocalFile("version.txt"));
+                m_updateStateMVo.m_updateState = UpdateState.Uncompress;
+                m_updateStateMVo.m_currentUncompressSize = 0;
+                m_updateStateMVo.m_totalUncompressSize = 1;
+                Debug.Log("first load game!:" + streamMd5 + ":" + prefsMd5 + ":" + PelviLioResourcePath.ExitsLocalFile("assetlist") + ":" + PelviLioResourcePath.ExitsLocalFile("version.txt"));
 
-                PelviLioWaitForDelDirectory waitFor = new PelviLioWaitForDelDirectory(PelviLioResourcePath.FFeeGetDecompressFilePath("luabytes"));
+                PelviLioWaitForDelDirectory waitFor = new PelviLioWaitForDelDirectory(PelviLioResourcePath.GetDecompressFilePath("luabytes"));
                 yield return waitFor;
 
                 NhABWwwLoader streamLuaLoader = new NhABWwwLoader(luaFileName, false);
                 yield return StartCoroutine(streamLuaLoader.FFeeLoadAsync(null,0));
                 TextAsset[] luaAsset = streamLuaLoader.FFeeLoadAllAssets<TextAsset>();
 
-                oOppm_updateStateMVo.m_totalUncompressSize = luaAsset.Length;
+                m_updateStateMVo.m_totalUncompressSize = luaAsset.Length;
                 m_fltLuaTime = Time.realtimeSinceStartup;
                 PlayerPrefs.SetString("VersionNumber_", streamMd5);
-                PelviLioWaitForCopyLua waitforLuaCopy = new PelviLioWaitForCopyLua(luaAsset, oOppm_updateStateMVo, OnCopyLuaEnd);
+                PelviLioWaitForCopyLua waitforLuaCopy = new PelviLioWaitForCopyLua(luaAsset, m_updateStateMVo, OnCopyLuaEnd);
                 luaAsset = null;
 
                 streamLuaLoader.FFeeUnload(true);
@@ -227,10 +227,10 @@ namespace Soldevio.Resource {
                 NhABWwwLoader streamMd5Loader = new NhABWwwLoader("assetlist", false);
                 yield return StartCoroutine(streamMd5Loader.FFeeLoadAsync(null,0));
 
-                PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("version.txt"), strLocalVersion);
+                PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("version.txt"), strLocalVersion);
                 yield return writeWait;
 
-                writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), streamMd5Loader.FFeeMainAsset<TextAsset>().bytes);
+                writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("assetlist"), streamMd5Loader.MainAsset<TextAsset>().bytes);
                 yield return writeWait;
 
                 streamMd5Loader.FFeeUnload(true);
@@ -261,7 +261,7 @@ namespace Soldevio.Resource {
 
                     bool hasCodeChange = false;
                     foreach (KeyValuePair<string, UpdateFileInfo> kvp in dataCacheFile.dicLuaInfo) {
-                        fileInfo = new FileInfo(PelviLioResourcePath.FFeeGetDecompressFilePath(kvp.Value.name));
+                        fileInfo = new FileInfo(PelviLioResourcePath.GetDecompressFilePath(kvp.Value.name));
                         if (!fileInfo.Exists || fileInfo.Length != kvp.Value.size) {
                             hasCodeChange = true;
                             kvp.Value.md5 = "0";
@@ -275,7 +275,7 @@ namespace Soldevio.Resource {
                     bool hasResChange = false;
                     foreach (KeyValuePair<string, UpdateFileInfo> kvp in dataCacheFile.dicResInfo) {
                         if ((kvp.Value.location & 1) == 1) {
-                            fileInfo = new FileInfo(PelviLioResourcePath.FFeeGetDecompressFilePath(kvp.Value.name));
+                            fileInfo = new FileInfo(PelviLioResourcePath.GetDecompressFilePath(kvp.Value.name));
                             if (!fileInfo.Exists || fileInfo.Length != kvp.Value.size) {
                                 hasResChange = true;
                                 kvp.Value.md5 = "0";
@@ -292,10 +292,10 @@ namespace Soldevio.Resource {
                         string[] arrCacheVersions = strCacheVersion.Split(':');
                         strCacheVersion = string.Format("{0}:{1}:{2}:", arrCacheVersions[0], hasResChange ? "1" : arrCacheVersions[1], hasCodeChange ? "1" : arrCacheVersions[2]);
 
-                        PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("version.txt"), strCacheVersion);
+                        PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("version.txt"), strCacheVersion);
                         yield return writeWait;
 
-                        writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), PelviLioUpdateUtils.SerializeToBytes(dataCacheFile));
+                        writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("assetlist"), PelviLioUpdateUtils.SerializeToBytes(dataCacheFile));
                         yield return writeWait;
                     } else {
                         Debug.Log("local file has not change!");
@@ -309,10 +309,10 @@ namespace Soldevio.Resource {
                     NhABWwwLoader streamMd5Loader = new NhABWwwLoader("assetlist", false);
                     yield return StartCoroutine(streamMd5Loader.FFeeLoadAsync(null,0));
 
-                    PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("version.txt"), strLocalVersion);
+                    PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("version.txt"), strLocalVersion);
                     yield return writeWait;
 
-                    writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), streamMd5Loader.FFeeMainAsset<TextAsset>().bytes);
+                    writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("assetlist"), streamMd5Loader.MainAsset<TextAsset>().bytes);
                     yield return writeWait;
 
                     streamMd5Loader.FFeeUnload(true);
@@ -352,7 +352,7 @@ namespace Soldevio.Resource {
             }
 
             tt1 = Time.realtimeSinceStartup;
-            NhABWwwLoader serverVesLoder = new NhABWwwLoader(PelviLioResourcePath.FFeeGetServerFilePath("version.txt"), true);
+            NhABWwwLoader serverVesLoder = new NhABWwwLoader(PelviLioResourcePath.GetServerFilePath("version.txt"), true);
             yield return StartCoroutine(serverVesLoder.FFeeLoadAsync());
 
             if (6f < Time.realtimeSinceStartup - tt1) {
@@ -439,13 +439,13 @@ namespace Soldevio.Resource {
 
         protected IEnumerator InitMaifestInfo() {
             PelviLioABFileLoader mergeLoader = new PelviLioABFileLoader("mergeConfig");
-            if (PelviLioResourcePath.FFeeExitsLocalFile("mergeconfig")) {
+            if (PelviLioResourcePath.ExitsLocalFile("mergeconfig")) {
                 yield return StartCoroutine(mergeLoader.FFeeLoadAsync(null,1));
             } else {
                 yield return StartCoroutine(mergeLoader.FFeeLoadAsync(null,0));
             }
 
-            PelviLioWaitForSerialze<MergeResConfigB> wairtFor = new PelviLioWaitForSerialze<MergeResConfigB>(mergeLoader.FFeeMainAsset<TextAsset>().bytes);
+            PelviLioWaitForSerialze<MergeResConfigB> wairtFor = new PelviLioWaitForSerialze<MergeResConfigB>(mergeLoader.MainAsset<TextAsset>().bytes);
             yield return wairtFor;
 
             var data = wairtFor.tObj;
@@ -460,7 +460,7 @@ namespace Soldevio.Resource {
             mergeLoader.FFeeUnload(true);
 
             byte[] manifestBytes = null;
-            NhABWwwLoader mainfestLoader = new NhABWwwLoader(PelviLioResourcePath.oOppstrManifestFile, false);
+            NhABWwwLoader mainfestLoader = new NhABWwwLoader(PelviLioResourcePath.strManifestFile, false);
             yield return StartCoroutine(mainfestLoader.FFeeLoadAsync());
 
             manifestBytes = mainfestLoader.bytes;
@@ -479,7 +479,7 @@ namespace Soldevio.Resource {
         }
 
         protected IEnumerator CompareAssetAndDownload(int intLv = 0) {
-            oOppm_updateStateMVo.m_updateState = UpdateState.CheckUpdate;
+            m_updateStateMVo.m_updateState = UpdateState.CheckUpdate;
 
             WaitForReadFile fileReader = new WaitForReadFile();
             fileReader.ReadLocalPathBytes("assetlist");
@@ -497,17 +497,17 @@ namespace Soldevio.Resource {
             Debug.Log("Read local Md5 list!, bytes length:" + byteMd5Local.Length);
 
 
-            NhABWwwLoader serverMd5Loder = new NhABWwwLoader(PelviLioResourcePath.FFeeGetServerFilePath("assetlist"), true);
+            NhABWwwLoader serverMd5Loder = new NhABWwwLoader(PelviLioResourcePath.GetServerFilePath("assetlist"), true);
             yield return StartCoroutine(serverMd5Loder.FFeeLoadAsync());
-            TextAsset objTxtServer = serverMd5Loder.FFeeMainAsset<TextAsset>();
+            TextAsset objTxtServer = serverMd5Loder.MainAsset<TextAsset>();
 
             if (null == objTxtServer) {
-                oOppm_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
-                Debug.Log("load server assetList fail! 1:" + PelviLioResourcePath.FFeeGetServerFilePath("assetlist"));
+                m_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
+                Debug.Log("load server assetList fail! 1:" + PelviLioResourcePath.GetServerFilePath("assetlist"));
                 yield break;
             } else if (0 == objTxtServer.bytes.Length) {
-                oOppm_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
-                Debug.Log("load server assetList fail! 2:" + PelviLioResourcePath.FFeeGetServerFilePath("assetlist"));
+                m_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
+                Debug.Log("load server assetList fail! 2:" + PelviLioResourcePath.GetServerFilePath("assetlist"));
                 yield break;
             }
 
@@ -519,14 +519,14 @@ namespace Soldevio.Resource {
             serverMd5Loder = null;
 
 
-            NhABWwwLoader serverVesLoder = new NhABWwwLoader(PelviLioResourcePath.FFeeGetServerFilePath("version.txt"), true);
+            NhABWwwLoader serverVesLoder = new NhABWwwLoader(PelviLioResourcePath.GetServerFilePath("version.txt"), true);
             yield return StartCoroutine(serverVesLoder.FFeeLoadAsync());
             string strServerVes = serverVesLoder.text;
             serverVesLoder.FFeeUnload(true);
             serverVesLoder = null;
 
             if (string.IsNullOrEmpty(strServerVes)) {
-                oOppm_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
+                m_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
                 Debug.Log("load server version.txt fail!");
                 yield break;
             }
@@ -546,30 +546,30 @@ namespace Soldevio.Resource {
                 yield break;
             }
 
-            oOppm_updateStateMVo.m_totalUpdateSize = 0;
+            m_updateStateMVo.m_totalUpdateSize = 0;
             PelviLioWaitForGetDownList waitforGetDownlist = new PelviLioWaitForGetDownList(dataLocalFile.strResVersion, dataServerFile.strResVersion, dataLocalFile.dicResInfo, dataServerFile.dicResInfo, m_dataFileVersion.dicResInfo);
             yield return waitforGetDownlist;
 
-            List<UpdateFileInfo> downResList = waitforGetDownlist.oOppdownList;
-            oOppm_updateStateMVo.m_totalUpdateSize += waitforGetDownlist.oOppsize;
+            List<UpdateFileInfo> downResList = waitforGetDownlist.downList;
+            m_updateStateMVo.m_totalUpdateSize += waitforGetDownlist.oOppsize;
 
             waitforGetDownlist = new PelviLioWaitForGetDownList(dataLocalFile.strCodeVersion, dataServerFile.strCodeVersion, dataLocalFile.dicLuaInfo, dataServerFile.dicLuaInfo, m_dataFileVersion.dicLuaInfo);
             yield return waitforGetDownlist;
 
-            List<UpdateFileInfo> downLuaList = waitforGetDownlist.oOppdownList;
-            oOppm_updateStateMVo.m_totalUpdateSize += waitforGetDownlist.oOppsize;
+            List<UpdateFileInfo> downLuaList = waitforGetDownlist.downList;
+            m_updateStateMVo.m_totalUpdateSize += waitforGetDownlist.oOppsize;
 
-            if (!PelviLioPlatformIterface.Instance.IsEnoughFreeDisk(oOppm_updateStateMVo.m_totalUpdateSize)) {
-                oOppm_updateStateMVo.m_updateState = UpdateState.NoFreeSpace;
+            if (!PelviLioPlatformIterface.Instance.IsEnoughFreeDisk(m_updateStateMVo.m_totalUpdateSize)) {
+                m_updateStateMVo.m_updateState = UpdateState.NoFreeSpace;
                 yield break;
             }
 
 
             //开始下载
-            oOppm_updateStateMVo.m_updateState = UpdateState.Updating;
-            oOppm_updateStateMVo.m_totalUpdateCount = downResList.Count + downLuaList.Count;
-            oOppm_updateStateMVo.m_currentUpdateCount = 0;
-            oOppm_updateStateMVo.m_currentUpdateSize = 0;
+            m_updateStateMVo.m_updateState = UpdateState.Updating;
+            m_updateStateMVo.m_totalUpdateCount = downResList.Count + downLuaList.Count;
+            m_updateStateMVo.m_currentUpdateCount = 0;
+            m_updateStateMVo.m_currentUpdateSize = 0;
 
             m_dataFileVersion.strAppVersion = dataLocalFile.strAppVersion;
             m_dataFileVersion.strResVersion = dataLocalFile.strResVersion;
@@ -580,11 +580,11 @@ namespace Soldevio.Resource {
                 PelviLioDownResHelper downHelper = new PelviLioDownResHelper(this, m_dataFileVersion, downResList, OnDownProcess);
                 yield return downHelper;
 
-                if (downHelper.oOpplistFail.Count == 0) {
+                if (downHelper.listFail.Count == 0) {
                     m_dataFileVersion.strResVersion = dataServerFile.strResVersion;
                 } else {
                     hasFailLoad = true;
-                    Debug.LogError("load res end, fail file num:" + downHelper.oOpplistFail.Count);
+                    Debug.LogError("load res end, fail file num:" + downHelper.listFail.Count);
                 }
             }
 
@@ -593,20 +593,20 @@ namespace Soldevio.Resource {
                 PelviLioDownResHelper downHelper = new PelviLioDownResHelper(this, m_dataFileVersion, downLuaList, OnDownProcess);
                 yield return downHelper;
 
-                if (downHelper.oOpplistFail.Count == 0) {
+                if (downHelper.listFail.Count == 0) {
                     m_dataFileVersion.strCodeVersion = dataServerFile.strCodeVersion;
                 } else {
                     hasFailLoad = true;
-                    Debug.LogError("load lua end, fail file num:" + downHelper.oOpplistFail.Count);
+                    Debug.LogError("load lua end, fail file num:" + downHelper.listFail.Count);
                 }
             }
 
 
-            if (0 == oOppm_updateStateMVo.m_totalUpdateCount) {
+            if (0 == m_updateStateMVo.m_totalUpdateCount) {
                 Debug.Log("no down!");
             }
 
-            PelviLioWaitForFileWrite writeWaitVes = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), m_dataFileVersion);
+            PelviLioWaitForFileWrite writeWaitVes = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("assetlist"), m_dataFileVersion);
             yield return writeWaitVes;
 
             if (!string.IsNullOrEmpty(writeWaitVes.error)) {
@@ -614,14 +614,14 @@ namespace Soldevio.Resource {
             }
 
             if (!hasFailLoad) {
-                writeWaitVes = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("version.txt"), strServerVes);
+                writeWaitVes = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("version.txt"), strServerVes);
                 yield return writeWaitVes;
 
                 if (!string.IsNullOrEmpty(writeWaitVes.error)) {
                     Debug.Log("write version failed!3");
                 }
             } else {
-                oOppm_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
+                m_updateStateMVo.m_updateState = UpdateState.UpdateFailed;
             }
 
             UpdateParmsData.strResVersion = m_dataFileVersion.strResVersion;
@@ -630,12 +630,12 @@ namespace Soldevio.Resource {
         }
 
         private void OnDownProcess(int intNum, int intHasDown, UpdateFileInfo file) {
-            oOppm_updateStateMVo.m_currentUpdateCount += intNum;
-            oOppm_updateStateMVo.m_currentUpdateSize += file.size;
+            m_updateStateMVo.m_currentUpdateCount += intNum;
+            m_updateStateMVo.m_currentUpdateSize += file.size;
         }
 
         private IEnumerator SaveAssetListFile() {
-            PelviLioWaitForFileWrite writeWaitVes = new PelviLioWaitForFileWrite(PelviLioResourcePath.FFeeGetDecompressFilePath("assetlist"), m_dataFileVersion);
+            PelviLioWaitForFileWrite writeWaitVes = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("assetlist"), m_dataFileVersion);
             yield return writeWaitVes;
         }
         #endregion
@@ -644,7 +644,7 @@ namespace Soldevio.Resource {
         public int FFeeGetResLocation(string abName) {
             if (m_dataFileVersion.dicResInfo.ContainsKey(abName)) {
                 return m_dataFileVersion.dicResInfo[abName].location & 1;
-            } else if (PelviLioResourcePath.FFeeExitsLocalFile(abName)) {
+            } else if (PelviLioResourcePath.ExitsLocalFile(abName)) {
                 return 1;
             } else if (0 == m_dataFileVersion.dicResInfo.Count) {
                 return 0;
@@ -666,11 +666,11 @@ namespace Soldevio.Resource {
             }
         }
 
-        public string FFeeGetResReflPath(string abName) {
+        public string GetResReflPath(string abName) {
             return abName;
         }
 
-        public string[] FFeeGetAllDependencies(string strBundleName) {
+        public string[] GetAllDependencies(string strBundleName) {
             if ("uipb/update" == strBundleName) {
                 return new[] { "font/fontsimhei", "shader/shaderobj", "uiatlasb/atlaslogin" };
             }

@@ -82,12 +82,12 @@ namespace Soldevio.Resource
 
         public PelviLioWaitForDelDirectory(string path)
         {
-            FFeeDoing(path);
+            Doing(path);
         }
 
         public override bool keepWaiting { get { return notComplete; } }
 
-        public void FFeeDoing(string path)
+        public void Doing(string path)
         {
             FFeeTest();
 
@@ -155,9 +155,9 @@ namespace Soldevio.Resource
 	                                m_size += serverFile.size;
 	                            }
 	                            // 动态资源验证
-	                            else if (PelviLioResourcePath.FFeeExitsLocalFile(serverFile.name))
+	                            else if (PelviLioResourcePath.ExitsLocalFile(serverFile.name))
 	                            {
-	                                string md5 = (PelviLioUpdateUtils.GetMD5(File.ReadAllBytes(PelviLioResourcePath.FFeeGetDecompressFilePath(serverFile.name))));
+	                                string md5 = (PelviLioUpdateUtils.GetMD5(File.ReadAllBytes(PelviLioResourcePath.GetDecompressFilePath(serverFile.name))));
 	                                if (serverFile.md5 == md5)
 	                                {
 	                                    serverFile.location = serverFile.location | 1;
@@ -201,7 +201,7 @@ namespace Soldevio.Resource
 	                for (int i = 0, imax = listDown.Count; i < imax; i++)
 	                {
 	                    serverFile = listDown[i];
-	                    if (!PelviLioResourcePath.FFeeExitsLocalFile(serverFile.name))
+	                    if (!PelviLioResourcePath.ExitsLocalFile(serverFile.name))
 	                    {
 	                        m_downList.Add(serverFile);
 	                        m_size += serverFile.size;
@@ -225,6 +225,6 @@ namespace Soldevio.Resource
 
         public long oOppsize { get { return m_size; } }
 
-        public List<UpdateFileInfo> oOppdownList { get { return m_downList; } }
+        public List<UpdateFileInfo> downList { get { return m_downList; } }
     }
 }

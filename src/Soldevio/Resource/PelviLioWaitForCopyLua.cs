@@ -30,14 +30,14 @@ namespace Soldevio.Resource
         {
 			m_instance = this;
 			m_onCopyEnd = onEnd;
-			FFeeDoing (luaAssets,stateVo);
+			Doing (luaAssets,stateVo);
         }
 
         public override bool keepWaiting { get { return notComplete; } }
 
 		public int intHasCopyNum { get { return m_intHasCopyNum; } }
 
-        public void FFeeDoing(TextAsset[] luaAssets, UpdateStateMVo stateVo)
+        public void Doing(TextAsset[] luaAssets, UpdateStateMVo stateVo)
         {
             FFeeTest();
 
@@ -70,7 +70,7 @@ namespace Soldevio.Resource
 						m_intHasCopyNum ++;	
 						stateVo.m_currentUncompressSize++;
 						
-						filePath = PelviLioResourcePath.FFeeGetDecompressFilePath(String.Format("luabytes/{0}", m_arrLuaName[i]));
+						filePath = PelviLioResourcePath.GetDecompressFilePath(String.Format("luabytes/{0}", m_arrLuaName[i]));
 						if(!File.Exists(filePath))
 						{
 							PelviLioUpdateUtils.CreateFile(filePath, m_arrLuaBytes[i]);

@@ -11,8 +11,8 @@ namespace Soldevio.Resource
     {
         public string error;
         bool notComplete = true;
-        private T oOppm_tObj = default(T);
-        private T oOppm_tObj2 = default(T);
+        private T m_tObj = default(T);
+        private T m_tObj2 = default(T);
 
         public PelviLioWaitForSerialze(byte[] buffer)
         {
@@ -25,7 +25,7 @@ namespace Soldevio.Resource
                         using (MemoryStream ms = new MemoryStream(buffer))
                         {
                             object o = RuntimeTypeModel.Default.Deserialize(ms, null, typeof(T));
-                            oOppm_tObj = (T)o;
+                            m_tObj = (T)o;
                         }
                     }
                     else
@@ -55,7 +55,7 @@ namespace Soldevio.Resource
         {
             get
             {
-                return oOppm_tObj;
+                return m_tObj;
             }
         }
     }

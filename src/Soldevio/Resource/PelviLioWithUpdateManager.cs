@@ -21,7 +21,7 @@ namespace Soldevio.Resource
             yield return StartCoroutine(RequestCdnInfo());
             yield return StartCoroutine(DeComposeResource());
 
-            oOppm_updateStateMVo.m_updateState = UpdateState.CheckUpdate;
+            m_updateStateMVo.m_updateState = UpdateState.CheckUpdate;
 
             m_intCompareVesResult = 0;
 
@@ -41,18 +41,18 @@ namespace Soldevio.Resource
             {
                 yield return StartCoroutine(InitAssetMd5Info());
 
-                oOppm_updateStateMVo.m_updateState = UpdateState.End;
+                m_updateStateMVo.m_updateState = UpdateState.End;
                 callback();
             }
             else if(1 == m_intCompareVesResult)
             {
-                oOppm_updateStateMVo.m_updateState = UpdateState.StartDownApp;
+                m_updateStateMVo.m_updateState = UpdateState.StartDownApp;
 
 
             }
             else if (2 == m_intCompareVesResult)
             {
-                oOppm_updateStateMVo.m_updateState = UpdateState.Start;
+                m_updateStateMVo.m_updateState = UpdateState.Start;
 
                 int intCountLimit = 0;
 
@@ -60,13 +60,13 @@ namespace Soldevio.Resource
                 {
                     yield return StartCoroutine(CompareAssetAndDownload(0));
 
-                    if(UpdateState.UpdateFailed != oOppm_updateStateMVo.m_updateState)
+                    if(UpdateState.UpdateFailed != m_updateStateMVo.m_updateState)
                     {
                         break;
                     }
                     else
                     {
-                        oOppm_updateStateMVo.m_updateState = UpdateState.Start;
+                        m_updateStateMVo.m_updateState = UpdateState.Start;
                         intCountLimit += 1;
                         if(3 < intCountLimit)
                         {
@@ -77,9 +77,9 @@ namespace Soldevio.Resource
 
                 yield return StartCoroutine(InitMaifestInfo());
 
-                if (UpdateState.NoFreeSpace != oOppm_updateStateMVo.m_updateState)
+                if (UpdateState.NoFreeSpace != m_updateStateMVo.m_updateState)
                 {
-                    oOppm_updateStateMVo.m_updateState = UpdateState.End;
+                    m_updateStateMVo.m_updateState = UpdateState.End;
                     callback();
                 }
             }
@@ -90,7 +90,7 @@ namespace Soldevio.Resource
         }
         protected override void OnCheckUpdate(int intLv, System.Action onCall)
         {
-            UpdateProcessView.Init(oOppm_updateStateMVo, () =>
+            UpdateProcessView.Init(m_updateStateMVo, () =>
             {
                 StartCoroutine(StartCheck(intLv, onCall));
             });
@@ -100,9 +100,9 @@ namespace Soldevio.Resource
         {
             yield return StartCoroutine(CompareAssetAndDownload(intLv));
 
-            if(UpdateState.NoFreeSpace != oOppm_updateStateMVo.m_updateState)
+            if(UpdateState.NoFreeSpace != m_updateStateMVo.m_updateState)
             {
-                oOppm_updateStateMVo.m_updateState = UpdateState.End;
+                m_updateStateMVo.m_updateState = UpdateState.End;
                 onCall();
             }
         }
@@ -110,21 +110,21 @@ namespace Soldevio.Resource
         private IEnumerator RequestCdnInfo()
         {
             //等待网络连接
-            while (NetworkState.Enable != oOppm_networkState)
+            while (NetworkState.Enable != m_networkState)
             {
                 if (Application.internetReachability == NetworkReachability.NotReachable)
                 {
                     Debug.Log("---network is disconnect---");
-                    yield return oOppm_networkState;
+                    yield return m_networkState;
                     continue;
                 }
                 else
                 {
-                    oOppm_networkState = NetworkState.Enable;
+                    m_networkState = NetworkState.Enable;
                 }
             }
 
-            string strWhiteListUrl = PelviLioResourcePath.oOppstrWhiteListHttp;
+            string strWhiteListUrl = PelviLioResourcePath.strWhiteListHttp;
 
             switch (Application.platform)
             {
@@ -158,7 +158,7 @@ namespace Soldevio.Resource
             {
                 JsonData listWhite = JsonMapper.ToObject(w.text);
 
-                string strUdid = PelviLioPlatformIterface.Instance.FFeeGetUUID();
+                string strUdid = PelviLioPlatformIterface.Instance.GetUUID();
 
                 for (int i = 0; i < listWhite.Count; i++)
                 {
@@ -181,7 +181,7 @@ namespace Soldevio.Resource
             streamVesLoader.FFeeUnload(true);
             streamVesLoader = null;
 
-            string strUrl = PelviLioResourcePath.oOppstrCdnHttp;
+            string strUrl = PelviLioResourcePath.strCdnHttp;
 
             switch (Application.platform)
             {
@@ -229,8 +229,8 @@ namespace Soldevio.Resource
                 string strUrlLog = (string)listCdnUrl["apk_url"][UnityEngine.Random.Range(0, listCdnUrl["apk_url"].Count)];
                 string strUrlPreLog = (string)listCdnUrl["pre_apk_url"][UnityEngine.Random.Range(0, listCdnUrl["pre_apk_url"].Count)];
 
-                PelviLioResourcePath.FFeeSetCdnPath((string)listCdnUrl["cdn_domain"], (string)listCdnUrl["pre_cdn_domain"]);
-                PelviLioResourcePath.FFeeSetLoadAppUrl(strUrlLog, strUrlPreLog);
+                PelviLioResourcePath.SetCdnPath((string)listCdnUrl["cdn_domain"], (string)listCdnUrl["pre_cdn_domain"]);
+                PelviLioResourcePath.SetLoadAppUrl(strUrlLog, strUrlPreLog);
             }
             catch
             {

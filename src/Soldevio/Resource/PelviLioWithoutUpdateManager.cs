@@ -13,7 +13,7 @@ namespace Soldevio.Resource
 
             yield return new WaitForEndOfFrame();
 
-            oOppm_updateStateMVo.m_updateState = UpdateState.End;
+            m_updateStateMVo.m_updateState = UpdateState.End;
             callback();
         }
     }

@@ -39,11 +39,11 @@ namespace Soldevio.Resource
 		{
 			set
 			{
-				PelviLioDownResHelper.oOppintMultiCount = value;
+				PelviLioDownResHelper.intMultiCount = value;
 			}
 			get
 			{
-				return PelviLioDownResHelper.oOppintMultiCount;
+				return PelviLioDownResHelper.intMultiCount;
 			}
 		}
 		public int intTotalNum
@@ -52,7 +52,7 @@ namespace Soldevio.Resource
 			{
 				if (null != m_downHelper)
 				{
-					return m_downHelper.oOppIntTotalCount;
+					return m_downHelper.IntTotalCount;
 				}
 				return 0;
 			}
@@ -123,7 +123,7 @@ namespace Soldevio.Resource
 			for (int i = 0, intCount = files.Length; i < intCount; i++)
 			{
 				strKey = files[i];
-				if(PelviLioUpdateManager.Instance.FFeeGetResLocation(strKey) == 1 && !PelviLioResourcePath.FFeeExitsLocalFile(strKey))
+				if(PelviLioUpdateManager.Instance.FFeeGetResLocation(strKey) == 1 && !PelviLioResourcePath.ExitsLocalFile(strKey))
 				{
 					fileInfo = new UpdateFileInfo();
 					fileInfo.name = strKey;
@@ -193,7 +193,7 @@ namespace Soldevio.Resource
 					m_downHelper.InsertDownList(listDown, 0, false);
 					yield return m_downHelper;
 
-					if(0 == m_downHelper.oOpplistFail.Count)
+					if(0 == m_downHelper.listFail.Count)
 					{
 						break;
 					}
@@ -201,15 +201,15 @@ namespace Soldevio.Resource
 					{
 						yield return new WaitForSeconds (2);
 
-						PelviLioWaitForGetDownList waitforGetDownList = new PelviLioWaitForGetDownList (m_downHelper.oOpplistFail);
+						PelviLioWaitForGetDownList waitforGetDownList = new PelviLioWaitForGetDownList (m_downHelper.listFail);
 						yield return waitforGetDownList;
-						listDown = waitforGetDownList.oOppdownList;
-						m_downHelper.oOpplistFail.Clear();
+						listDown = waitforGetDownList.downList;
+						m_downHelper.listFail.Clear();
 						m_intTotalNum = listDown.Count;
 					}
 				}
 
-				LockWaitforFileWrite waitforWriteAssetlistFile = new LockWaitforFileWrite (PelviLioResourcePath.FFeeGetDecompressFilePath ("assetlist"), dataFileInfoLocal);
+				LockWaitforFileWrite waitforWriteAssetlistFile = new LockWaitforFileWrite (PelviLioResourcePath.GetDecompressFilePath ("assetlist"), dataFileInfoLocal);
 				yield return waitforWriteAssetlistFile;
 				if (!string.IsNullOrEmpty (waitforWriteAssetlistFile.error)) {
 					Debug.LogError ("save assetlist File failed! 3" + waitforWriteAssetlistFile.error);
@@ -224,9 +224,9 @@ namespace Soldevio.Resource
 
         private IEnumerator GetDownFileList()
         {
-            NhABWwwLoader serverMd5Loder = new NhABWwwLoader(PelviLioResourcePath.FFeeGetServerFilePath(assetDownListFileName));
+            NhABWwwLoader serverMd5Loder = new NhABWwwLoader(PelviLioResourcePath.GetServerFilePath(assetDownListFileName));
             yield return StartCoroutine(serverMd5Loder.FFeeLoadAsync());
-            TextAsset objTxtServer = serverMd5Loder.FFeeMainAsset<TextAsset>();
+            TextAsset objTxtServer = serverMd5Loder.MainAsset<TextAsset>();
             if (null == objTxtServer)
             {
                 serverMd5Loder.FFeeUnload(true);
@@ -247,7 +247,7 @@ namespace Soldevio.Resource
 
 			PelviLioWaitForGetDownList waitforGetDownList = new PelviLioWaitForGetDownList (waitforSerial.tObj.listResDown);
 			yield return waitforGetDownList;
-			m_listResDown = waitforGetDownList.oOppdownList;
+			m_listResDown = waitforGetDownList.downList;
         }
 
 		private void OnDownProcess(int intNum,int intHasDown, UpdateFileInfo file)

@@ -125,7 +125,7 @@ namespace Soldevio.Resource
                 }
                 else if (Application.platform == RuntimePlatform.IPhonePlayer)
                 {
-                    string strData = Soldevio.Core.PelviLioPlatformIterface.Instance.FFeeGetAppConfig();
+                    string strData = Soldevio.Core.PelviLioPlatformIterface.Instance.GetAppConfig();
                     JsonData dataResult = JsonMapper.ToObject(strData);
                     strCreateDataTime = (string)dataResult["resultBack_createDataTime"];
                     strNetType = (string)dataResult["resultBack_netType"];
@@ -141,7 +141,7 @@ namespace Soldevio.Resource
                 SetNetworkType(strNetType);
                 SetVersionType(strVesType);
             }
-            string strData1 = Soldevio.Core.PelviLioPlatformIterface.Instance.FFeeGetChannelInfo();
+            string strData1 = Soldevio.Core.PelviLioPlatformIterface.Instance.GetChannelInfo();
             if (!string.IsNullOrEmpty(strData1))
             {
                 JsonData dataResult = JsonMapper.ToObject(strData1);

@@ -43,7 +43,7 @@ namespace Soldevio.Resource
             m_go.SetActive(false);
         }
 
-        public void FFeeSetState(UpdateState state)
+        public void SetState(UpdateState state)
         {
             if (state == UpdateState.StartDownApp)
             {
@@ -92,7 +92,7 @@ namespace Soldevio.Resource
                         view.updateStateMvo = mvo;
 
 						UITexture bg = NxUICommonTools.GetChild<UITexture>(obj, "Bg");
-						PelviLioSingleton<PelviLioIconModelPool>.Instance.GetIconTexture2D(PelviLioResourcePath.FFeeGetStreamWwwPathB("icon_loading.jpg"), bg, (t)=>
+						PelviLioSingleton<PelviLioIconModelPool>.Instance.GetIconTexture2D(PelviLioResourcePath.GetStreamWwwPathB("icon_loading.jpg"), bg, (t)=>
 						                                                             {
 																						 obj.SetActive(true);
 																						 call();
@@ -176,7 +176,7 @@ namespace Soldevio.Resource
                 else if (m_updateStateMvo.m_updateState == UpdateState.StartDownApp)
                 {
                     m_updateTipsLabel.text = AppDefConfig.Instance.strTipsPrepareApp;
-                    m_alertWidget.FFeeSetState(m_updateStateMvo.m_updateState);
+                    m_alertWidget.SetState(m_updateStateMvo.m_updateState);
                     m_alertWidget.FFeeOpen();
                 }
                 else if (m_updateStateMvo.m_updateState == UpdateState.DownAppUpdating)
@@ -228,7 +228,7 @@ namespace Soldevio.Resource
                     }
                 }else if(m_updateStateMvo.m_updateState == UpdateState.NoFreeSpace)
                 {
-                    m_alertWidget.FFeeSetState(m_updateStateMvo.m_updateState);
+                    m_alertWidget.SetState(m_updateStateMvo.m_updateState);
                     m_alertWidget.FFeeOpen();
                 } 
             }
@@ -248,7 +248,7 @@ namespace Soldevio.Resource
             if(AppDefConfig.updateAppType == AppDefConfig.UpdateAppType.DownApp)
             {
                 m_updateStateMvo.m_updateState = UpdateState.DownAppUpdating;
-                string url = PelviLioResourcePath.FFeeGetLoadAppUrl();
+                string url = PelviLioResourcePath.GetLoadAppUrl();
                 int indexTag = url.LastIndexOf("/");
                 string fileName = url.Substring(indexTag + 1, url.Length - indexTag - 1);
                 fileName = fileName.Substring(0, fileName.LastIndexOf(".apk"));
@@ -263,7 +263,7 @@ namespace Soldevio.Resource
             }
             else
             {
-                Application.OpenURL(PelviLioResourcePath.FFeeGetLoadAppUrl());
+                Application.OpenURL(PelviLioResourcePath.GetLoadAppUrl());
             }
         }
 

@@ -19,7 +19,7 @@ namespace Soldevio.Resource
 			{
 				while (notComplete)
 				{
-			        if (PelviLioResourcePath.FFeeExitsLocalFile(fileName))
+			        if (PelviLioResourcePath.ExitsLocalFile(fileName))
 			        {
 			            notComplete = false;
 			        }

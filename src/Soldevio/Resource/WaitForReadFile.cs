@@ -26,7 +26,7 @@ namespace Soldevio.Resource
                 fileName = fileName.ToLower();
             }
 
-            string path = PelviLioResourcePath.FFeeGetDecompressFilePath(fileName);
+            string path = PelviLioResourcePath.GetDecompressFilePath(fileName);
 			ReadString(path,isThread);
         }
 
@@ -37,7 +37,7 @@ namespace Soldevio.Resource
 				fileName = fileName.ToLower();
 			}
 
-			string path = PelviLioResourcePath.FFeeGetStreamFilePath(fileName);
+			string path = PelviLioResourcePath.GetStreamFilePath(fileName);
 			ReadString(path,isThread);
 		}
 
@@ -48,7 +48,7 @@ namespace Soldevio.Resource
                 fileName = fileName.ToLower();
             }
 
-            string path = PelviLioResourcePath.FFeeGetDecompressFilePath(fileName);
+            string path = PelviLioResourcePath.GetDecompressFilePath(fileName);
 			ReadBytes(path,isThread);
         }
 
@@ -59,7 +59,7 @@ namespace Soldevio.Resource
 				fileName = fileName.ToLower();
 			}
 
-			string path = PelviLioResourcePath.FFeeGetStreamFilePath(fileName);
+			string path = PelviLioResourcePath.GetStreamFilePath(fileName);
 			ReadBytes(path,isThread);
 		}
 

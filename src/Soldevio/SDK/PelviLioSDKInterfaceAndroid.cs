@@ -26,7 +26,7 @@ namespace Soldevio.SDK
 		public override string SDKCallWithReturn(string method,string strJson=null) {
             if ("getUUID" == method)
             {
-                return Soldevio.Core.PelviLioPlatformIterface.Instance.FFeeGetUUID();
+                return Soldevio.Core.PelviLioPlatformIterface.Instance.GetUUID();
             }
             return Soldevio.Core.PelviLioPlatformIterface.Instance.FFeeSDKCallWithReturn(method, strJson);
 		}
