@@ -11,7 +11,7 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         private static PelviLioLuaLoadManager m_intStance = null;
         private LuaState m_luaState = null;
         private LuaState m_luaState2 = null;
-        private PelviLioLuaFileLoader oOppm_loader = null;
+        private PelviLioLuaFileLoader m_loader = null;
         private PelviLioLuaFileLoader m_loader2 = null;
         private LuaLooper m_loop = null;
         private LuaLooper m_loop2 = null;
@@ -47,7 +47,7 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
             }
         }
 
-        public static void EffeeCheckUpdate()
+        public static void CheckUpdate()
         {
         }
         /// <summary>
@@ -139,10 +139,10 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         {
             CallFunction("MainOnDetroy");
             
-            if (oOppm_loader != null)
+            if (m_loader != null)
             {
-                oOppm_loader.Dispose();
-                oOppm_loader = null;
+                m_loader.Dispose();
+                m_loader = null;
             }
 
 
@@ -203,7 +203,7 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
 
         void Awake()
         {
-            oOppm_loader = new PelviLioLuaFileLoader();
+            m_loader = new PelviLioLuaFileLoader();
             m_luaState = new LuaState();
             FFeeOpenLibs();
             m_luaState.LuaSetTop(0);

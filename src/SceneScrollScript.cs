@@ -89,7 +89,7 @@ public class SceneScrollScript : MonoBehaviour
 	/// <summary>
 	/// Check if the object is currently being dragged around or not
 	/// </summary>
-	private bool oOppm_isDraging;
+	private bool m_isDraging;
 
 	public delegate void OnMoved(int intPosState);
 	/// <summary>
@@ -155,7 +155,7 @@ public class SceneScrollScript : MonoBehaviour
 	/// <summary>
 	/// 回弹
 	/// </summary>
-	private PelviLioSceneScrollSpring oOppm_tweenPos;
+	private PelviLioSceneScrollSpring m_tweenPos;
 	/// <summary>
 	/// 当前触摸点
 	/// </summary>
@@ -205,9 +205,9 @@ public class SceneScrollScript : MonoBehaviour
 		pos = NhFilterPos(pos,ref isChanged);
 		 // Starts a PelviLioSceneScrollSpring toward the clamped target; OnSpringEnd forces an
 		 // onMoved report when it finishes, even if the edge state is unchanged.
-		 oOppm_tweenPos = PelviLioSceneScrollSpring.PelviLioBegin(gameObject, pos, 5f );
-		 oOppm_tweenPos.ignoreTimeScale = true;
-		 oOppm_tweenPos.onFinished = OnSpringEnd;
+		 m_tweenPos = PelviLioSceneScrollSpring.PelviLioBegin(gameObject, pos, 5f );
+		 m_tweenPos.ignoreTimeScale = true;
+		 m_tweenPos.onFinished = OnSpringEnd;
 	}
 
 	/// <summary>
@@ -225,7 +225,7 @@ public class SceneScrollScript : MonoBehaviour
 		StopSpring();
 		mMomentum = Vector3.zero;
 		m_pressOther = false;
-		oOppm_isDraging = false;
+		m_isDraging = false;
 		ClearSmaple(1);
 		// Forces the next change through onMoved; if the clamped target equals the current
 		// position, the setter reports nothing and the flag stays set until the next change.
@@ -284,7 +284,7 @@ public class SceneScrollScript : MonoBehaviour
 	void  Update (){
 
 		float deltaTime = RealTime.deltaTime;
-		if (oOppm_isDraging)
+		if (m_isDraging)
 		{
 			Vector2 clickPos = GetFingerPosition();
 			Vector2 deltaPos = clickPos - m_lastClickPos;
@@ -348,7 +348,7 @@ public class SceneScrollScript : MonoBehaviour
 		UICamera.onDragEnd -= FFeeOnDragEnd;
 		mMomentum = Vector3.zero;
 		m_pressOther = false;
-		oOppm_isDraging = false;
+		m_isDraging = false;
 		ClearSmaple(1);
 	}
 
@@ -364,18 +364,18 @@ public class SceneScrollScript : MonoBehaviour
 			if (Input.touches.Length <= 1){
 				ClearSmaple(1);
 				mDragStarted = false;
-				oOppm_isDraging = true;
+				m_isDraging = true;
 				// Tracks the newest touch. With the mouse there are no touches, so the id is 0,
 				// the same value FFeeOnDragEnd uses.
 				m_fingerId = Input.touches.Length > 0 ? Input.touches[Input.touches.Length-1].fingerId : 0;
 				m_lastClickPos= GetFingerPosition();
 				mMomentum = Vector3.zero;
 			}
-			else if(!oOppm_isDraging)
+			else if(!m_isDraging)
 			{	
 				ClearSmaple(1);
 				mDragStarted = false;
-				oOppm_isDraging = true;
+				m_isDraging = true;
 				m_fingerId = Input.touches.Length > 0 ? Input.touches[Input.touches.Length-1].fingerId : 0;
 				m_lastClickPos= GetFingerPosition();
 				mMomentum = Vector3.zero;
@@ -407,9 +407,9 @@ public class SceneScrollScript : MonoBehaviour
 		}
 		// Only the finger that started the drag ends it, and its release turns the recorded
 		// samples into momentum for Update.
-		if(oOppm_isDraging  && m_fingerId == fingerId)
+		if(m_isDraging  && m_fingerId == fingerId)
 		{
-			oOppm_isDraging = false;
+			m_isDraging = false;
 			m_fingerId = -1;
 			mMomentum  =  GetDelta();
 		}
@@ -447,7 +447,7 @@ public class SceneScrollScript : MonoBehaviour
 		// Pressing a foreign widget cancels a drag already in progress.
 		if(m_pressOther && isPress){
 			m_fingerId = -1;
-			oOppm_isDraging = false;
+			m_isDraging = false;
 			mDragStarted = false;
 			ClearSmaple(1);
 		}
@@ -635,9 +635,9 @@ public class SceneScrollScript : MonoBehaviour
 
 	private void StopSpring ()
 	{
-		if (null != oOppm_tweenPos)
+		if (null != m_tweenPos)
 		{
-			oOppm_tweenPos.enabled  = false;
+			m_tweenPos.enabled  = false;
 		}
 	}
 }

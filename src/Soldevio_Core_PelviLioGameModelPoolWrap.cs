@@ -18,7 +18,7 @@ public class Soldevio_Core_PelviLioGameModelPoolWrap
 		// through this class.
 		L.BeginClass(typeof(Soldevio.Core.PelviLioGameModelPool), typeof(Soldevio.Core.PelviLioSingleton<Soldevio.Core.PelviLioGameModelPool>), null);
 		L.RegFunction("FFeeGetPoolType", GetPoolType);
-		L.RegFunction("FFeeGetPath", FFeeGetPath);
+		L.RegFunction("FFeeGetPath", GetPath);
 		L.RegFunction("HaveSeed", HaveSeed);
 		L.RegFunction("SeedModel", SeedModel);
 		L.RegFunction("GetModel", GetModel);
@@ -88,7 +88,7 @@ public class Soldevio_Core_PelviLioGameModelPoolWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeGetPath(IntPtr L)
+	static int GetPath(IntPtr L)
 	{
 		try
 		{
@@ -96,7 +96,7 @@ public class Soldevio_Core_PelviLioGameModelPoolWrap
 			ToLua.CheckArgsCount(L, 2);
 			string arg0 = ToLua.CheckString(L, 1);
 			int arg1 = (int)LuaDLL.luaL_checknumber(L, 2);
-			string o = Soldevio.Core.PelviLioGameModelPool.FFeeGetPath(arg0, arg1);
+			string o = Soldevio.Core.PelviLioGameModelPool.GetPath(arg0, arg1);
 			LuaDLL.lua_pushstring(L, o);
 			return 1;
 		}

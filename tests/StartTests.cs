@@ -178,9 +178,9 @@ public class StartTests : IClassFixture<StartServer>, IDisposable
         var loaded = new Dictionary<string, UnityEngine.Object>();
         bool depsFirst = false;
         PelviLioAssetBundleLoader update = PelviLioResourceManager.Instance.LoadLoader(new PelviLioABFileLoader("uipb/update"),
-            l => depsFirst = l.listDeps.Count == 3 && l.listDeps.TrueForAll(d => d.oOpploadState == PelviLioAssetBundleLoader.PelviLioLoadState.Loaded));
+            l => depsFirst = l.listDeps.Count == 3 && l.listDeps.TrueForAll(d => d.loadState == PelviLioAssetBundleLoader.PelviLioLoadState.Loaded));
         PelviLioResourceManager.Instance.Load("no/such/bundle", (a, p) => loaded["missing"] = a);
-        Assert.True(TestEnv.RunUntil(() => update.oOpploadState == PelviLioAssetBundleLoader.PelviLioLoadState.Loaded && loaded.Count == 1, 5));
+        Assert.True(TestEnv.RunUntil(() => update.loadState == PelviLioAssetBundleLoader.PelviLioLoadState.Loaded && loaded.Count == 1, 5));
         PelviLioResourceManager.Instance.Load("UIPb/Update/UIUpdateView", (a, p) => loaded["view"] = a);
         Assert.Equal("UIUpdateView", loaded["view"].name);
         Assert.Null(loaded["missing"]);

@@ -48,7 +48,7 @@ namespace Soldevio.Core
 			this.m_intLength += count;
 		}
 
-		public void FFeeWriteUShort(UInt16 value)
+		public void WriteUShort(UInt16 value)
 		{
 			WriteByte((Byte)(value >> 8));
 			WriteByte((Byte)value);

@@ -134,7 +134,7 @@ namespace Soldevio.Core
     }
     public class PelviLioScoketType
 	{
-		public const string oOppGame = "game";
-		public const string oOppChat = "chat";
+		public const string Game = "game";
+		public const string Chat = "chat";
     }
 }

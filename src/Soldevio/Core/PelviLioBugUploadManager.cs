@@ -77,7 +77,7 @@ namespace Soldevio.Core
             }
         }
 
-        void FFeeLogCallback(string log, string track, LogType type)
+        void LogCallback(string log, string track, LogType type)
         {
             if (mainThreadID == Thread.CurrentThread.ManagedThreadId)
             {

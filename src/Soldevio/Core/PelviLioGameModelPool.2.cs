@@ -53,7 +53,7 @@ namespace Soldevio.Core
 		/// Prefixes the type's folder, so "Fire" as a role gives "Role/Fire"; other types give
 		/// null.
 		/// </summary>
-		public static string FFeeGetPath(string sName, int type)
+		public static string GetPath(string sName, int type)
 		{
 			switch(type){
 			case PelviLioGIlobalConfig.GIME_EFFECT_TYPE:
@@ -86,7 +86,7 @@ namespace Soldevio.Core
 				}
 				return ;
 			}
-			string sPath = FFeeGetPath(sName, nSeedType);
+			string sPath = GetPath(sName, nSeedType);
 			// GetModel dequeues by this same key format: sName "Fire" with nSeedType 2 gives
 			// "Fire_2".
 			string sContentKey = sName+"_"+nSeedType.ToString();
@@ -184,7 +184,7 @@ namespace Soldevio.Core
 
 		public void UnLoad(string sName,int nSeedType)
 		{
-			PelviLioVResources.NhUnloadAsset(FFeeGetPath(sName, nSeedType), null);
+			PelviLioVResources.NhUnloadAsset(GetPath(sName, nSeedType), null);
 		}
 
 		/// <summary>

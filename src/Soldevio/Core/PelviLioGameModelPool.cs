@@ -36,7 +36,7 @@ namespace Soldevio.Core
             return m_dicPoolType[itemPoolType];
         }
 
-        public static string FFeeGetPath(string modelUrl, int itemPoolType)
+        public static string GetPath(string modelUrl, int itemPoolType)
         {
             string path = modelUrl;
             if (m_dicPoolType.ContainsKey(itemPoolType))
@@ -49,7 +49,7 @@ namespace Soldevio.Core
         public bool HaveSeed(string modelUrl, int itemPoolType)
         {
             List<PelviLioGameModelItem> poolItems = null;
-            string path = FFeeGetPath(modelUrl, itemPoolType);
+            string path = GetPath(modelUrl, itemPoolType);
             if (!m_pooledObjects.TryGetValue(path, out poolItems))
             {
                 poolItems = new List<PelviLioGameModelItem>();
@@ -78,7 +78,7 @@ namespace Soldevio.Core
                 Debug.Log("Path is null modelUrl=" + modelUrl + " itemPoolType=" + itemPoolType);
                 return false;
             }
-            string path = FFeeGetPath(modelUrl, itemPoolType);
+            string path = GetPath(modelUrl, itemPoolType);
             List<PelviLioGameModelItem> poolItems = null;
             if (!m_pooledObjects.TryGetValue(path, out poolItems))
             {
@@ -148,7 +148,7 @@ namespace Soldevio.Core
             List<PelviLioGameModelItem> poolItems = null;
             string modelUrl = model.modelUrl;
             int itemPoolType = model.itemPoolType;
-            if (m_pooledObjects.TryGetValue(FFeeGetPath(modelUrl, itemPoolType), out poolItems))
+            if (m_pooledObjects.TryGetValue(GetPath(modelUrl, itemPoolType), out poolItems))
             {
                 if (null != model.gameObject)
                 {
@@ -161,7 +161,7 @@ namespace Soldevio.Core
 
         public void UnLoad(string modelUrl, int itemPoolType)
         {
-            Soldevio.Resource.PelviLioResourceManager.Instance.Unload(FFeeGetPath(modelUrl, itemPoolType));
+            Soldevio.Resource.PelviLioResourceManager.Instance.Unload(GetPath(modelUrl, itemPoolType));
         }
 
         public void DestroyAll(int intIconId = -1)
@@ -233,7 +233,7 @@ namespace Soldevio.Core
             public bool bContainAnim;
             public bool bCharacter;
             public bool bEffectReset;
-            public int oOppintCount;
+            public int intCount;
 
             public NNggPoolTypeVo(string path, bool anim, bool character, bool effect = false, bool contain = true, int count = 0)
             {
@@ -242,7 +242,7 @@ namespace Soldevio.Core
                 bCharacter = character;
                 bEffectReset = effect;
                 bContain = contain;
-                oOppintCount = count;
+                intCount = count;
             }
         }
     }

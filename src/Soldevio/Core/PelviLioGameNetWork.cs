@@ -9,7 +9,7 @@ namespace Soldevio.Core
         public static byte[] emptyBytes = new byte[0];
     public OnLuaSocketMessage onSocketMessage;
         private PelviLioTcpSocketClient m_gameSocket;
-		private int oOppm_test = int.MaxValue;
+		private int m_test = int.MaxValue;
 
         public PelviLioGameNetWork()
         {
@@ -34,7 +34,7 @@ namespace Soldevio.Core
 
 		public void Clear()
 		{
-			oOppm_test--;
+			m_test--;
 		}
 
 		public void ConnectGame(string ip, int port)
@@ -42,7 +42,7 @@ namespace Soldevio.Core
 			if (m_gameSocket == null)
 			{
 				m_gameSocket = new PelviLioTcpSocketClient();
-				m_gameSocket.strSocketName = PelviLioScoketType.oOppGame;
+				m_gameSocket.strSocketName = PelviLioScoketType.Game;
 				m_gameSocket.onMessage = OnMessage;
 				m_gameSocket.ConnectSocket(new PelviLioTcpConnetData(ip, port));
 				return;

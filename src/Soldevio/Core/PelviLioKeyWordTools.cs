@@ -48,7 +48,7 @@ namespace Soldevio.Core
 			return rEmoji.Replace(word, string.Empty);
 		}
 
-        private KeyWordTreeB FFeeGetDataByKey(char key, KeyWordTreeB parent)
+        private KeyWordTreeB GetDataByKey(char key, KeyWordTreeB parent)
         {
             foreach (var data in parent.listData)
             {
@@ -93,7 +93,7 @@ namespace Soldevio.Core
                     return QueryLen(word.Substring(1), out symbol, parent, symbolNum);
                 }
             }
-            var data = FFeeGetDataByKey(key, parent);
+            var data = GetDataByKey(key, parent);
             if (null != data)
             {
                 symbol = symbolNum;

@@ -8,7 +8,7 @@ namespace Soldevio.Core
     {
         public bool isBackToLogin = false;
 
-        bool oOppm_test = true;
+        bool m_test = true;
         public PelviLioLuaToCsInterface()
         {
         }
@@ -18,7 +18,7 @@ namespace Soldevio.Core
         /// </summary>
         public void BackToLogin()
         {
-            oOppm_test = false;
+            m_test = false;
             isBackToLogin = true;
         }
 

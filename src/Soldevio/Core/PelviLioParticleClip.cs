@@ -33,9 +33,9 @@ namespace Soldevio.Core
         {
             if (null != oOpppanel)
             {
-                oOpppanel.onClipMove += FFeeOnPanelClipMove;
+                oOpppanel.onClipMove += OnPanelClipMove;
             }
-            FFeeAdjust();
+            Adjust();
         }
 
         public void OnEnable()
@@ -47,7 +47,7 @@ namespace Soldevio.Core
         {
             if (null != m_panel)
             {
-                m_panel.onClipMove -= FFeeOnPanelClipMove;
+                m_panel.onClipMove -= OnPanelClipMove;
             }
         }
 
@@ -56,12 +56,12 @@ namespace Soldevio.Core
         {
             if (!UIPanelStatic)
             {
-                FFeeAdjust();
+                Adjust();
                 UIPanelStatic = true;
             }
         }
 
-        Vector4 FFeeGetVert()
+        Vector4 GetVert()
         {
             Vector4 oldVert = oOpppanel.finalClipRegion;
             Vector4 nowVert = new Vector4();
@@ -75,7 +75,7 @@ namespace Soldevio.Core
             return new Vector4(diffDis.x + nowVert.x * exchangeScale, diffDis.y + nowVert.y * exchangeScale, diffDis.x + nowVert.z * exchangeScale, diffDis.y + nowVert.w * exchangeScale);
         }
 
-        void FFeeAdjust()
+        void Adjust()
         {
             if (null != oOpppanel)
             {
@@ -84,14 +84,14 @@ namespace Soldevio.Core
                 {
                     shader = Shader.Find(m_stTempShader2);
                 }
-                Vector4 v4t = FFeeGetVert();
+                Vector4 v4t = GetVert();
 
-                FFeeSetRender(shader, v4t);
+                SetRender(shader, v4t);
                 SetParticle(shader, v4t);
             }
         }
 
-        void FFeeSetRender(Shader shader, Vector4 v4t)
+        void SetRender(Shader shader, Vector4 v4t)
         {
             Renderer[] renderers = GetComponentsInChildren<Renderer>(true);
             Renderer render = null;
@@ -140,7 +140,7 @@ namespace Soldevio.Core
             } 
         }
 
-        void FFeeOnPanelClipMove(UIPanel panel)
+        void OnPanelClipMove(UIPanel panel)
         {
             UIPanelStatic = false;
         }

@@ -6,8 +6,8 @@ namespace Soldevio.Core
 	{
 		public const UInt16 Connect = 201;
 		public const UInt16 DDffException = 202;
-		public const UInt16 DDffDisconnect = 203;
-		public const UInt16 DDffConnectTimeOut = 204;
+		public const UInt16 Disconnect = 203;
+		public const UInt16 ConnectTimeOut = 204;
         public const UInt16 Refuse = 205;
 
         public static UInt16 GetRealProto(UInt16 value)

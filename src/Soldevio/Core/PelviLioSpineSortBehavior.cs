@@ -12,27 +12,27 @@ namespace Soldevio.Core
         [System.NonSerialized]
         public int addNum = 1;
 
-        private UIPanel oOppmPanel;
-        private UIDrawCall oOppm_drawCall;
-        private SkeletonRenderer oOppm_renderer;
+        private UIPanel mPanel;
+        private UIDrawCall m_drawCall;
+        private SkeletonRenderer m_renderer;
         private bool m_controllerMaterialByOut = false;
 
         public UIPanel panel
         {
             get
             {
-                if (null == oOppmPanel)
+                if (null == mPanel)
                 {
                     if (widget)
                     {
-                        oOppmPanel = widget.panel;
+                        mPanel = widget.panel;
                     }
-                    if (null == oOppmPanel)
+                    if (null == mPanel)
                     {
-                        oOppmPanel = NxUICommonTools.GetParentCom<UIPanel>(transform);
+                        mPanel = NxUICommonTools.GetParentCom<UIPanel>(transform);
                     }
                 }
-                return oOppmPanel;
+                return mPanel;
             }
         }
 
@@ -45,19 +45,19 @@ namespace Soldevio.Core
             set
             {
                 m_controllerMaterialByOut = value;
-                if (null != oOppm_renderer)
+                if (null != m_renderer)
                 {
-                    oOppm_renderer.controllerMaterialByOut = value;
+                    m_renderer.controllerMaterialByOut = value;
                 }
             }
         }
 
         void Awake()
         {
-            oOppm_renderer = GetComponent<SkeletonRenderer>();
-            if (null != oOppm_renderer)
+            m_renderer = GetComponent<SkeletonRenderer>();
+            if (null != m_renderer)
             {
-                oOppm_renderer.controllerMaterialByOut = controllerMaterialByOut;
+                m_renderer.controllerMaterialByOut = controllerMaterialByOut;
             }
             else
             {
@@ -84,24 +84,24 @@ namespace Soldevio.Core
 
         public void Adjust()
         {
-            if (null != oOppm_renderer)
+            if (null != m_renderer)
             {
-                oOppm_drawCall = null;
+                m_drawCall = null;
                 if (null != parentWidget)
                 {
-                    oOppm_drawCall = parentWidget.drawCall;
+                    m_drawCall = parentWidget.drawCall;
                 }
                 else if (null != panel && 0 < panel.drawCalls.Count)
                 {
-                    oOppm_drawCall = panel.drawCalls[panel.drawCalls.Count - 1];
+                    m_drawCall = panel.drawCalls[panel.drawCalls.Count - 1];
                 }
-                if (null != oOppm_drawCall)
+                if (null != m_drawCall)
                 {
-                    if (isAlwayUpdate || oOppm_drawCall.renderQueue + addNum != oOppm_renderer.renderQueue)          //避免每帧都调用，每帧调用会导致spine渲染错误
+                    if (isAlwayUpdate || m_drawCall.renderQueue + addNum != m_renderer.renderQueue)          //避免每帧都调用，每帧调用会导致spine渲染错误
                     {
-                        oOppm_renderer.needControllerRenderQueue = true;
-                        oOppm_renderer.controllerMaterialByOut = controllerMaterialByOut;
-                        oOppm_renderer.renderQueue = oOppm_drawCall.renderQueue + addNum;
+                        m_renderer.needControllerRenderQueue = true;
+                        m_renderer.controllerMaterialByOut = controllerMaterialByOut;
+                        m_renderer.renderQueue = m_drawCall.renderQueue + addNum;
                     }
                 }
             }

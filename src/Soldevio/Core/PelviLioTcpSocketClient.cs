@@ -154,8 +154,8 @@ namespace Soldevio.Core
 				this.OnDisconnected("error", DisType.Exception);
 				return;
 			}
-			this.m_sendStream.FFeeWriteUShort((UInt16)(bytes.Length + 4));
-			this.m_sendStream.FFeeWriteUShort(cmd);
+			this.m_sendStream.WriteUShort((UInt16)(bytes.Length + 4));
+			this.m_sendStream.WriteUShort(cmd);
 			if (0 < bytes.Length)
 			{
 				this.m_sendStream.Write(bytes, 0, bytes.Length);

@@ -23,7 +23,7 @@ namespace Soldevio.Core
 		//释放资源
 		public void UnLoad(string modelUrl, bool isAll = true)
 		{
-			string path = FFeeGetPath(modelUrl);
+			string path = GetPath(modelUrl);
 			PelviLioResourceManager.Instance.Unload (path, isAll, false);
 		}
 
@@ -31,7 +31,7 @@ namespace Soldevio.Core
 
 		public void GetAssetObject(string modelUrl, ResourceCallback callback, bool isChangeSceneDestroy = true , object parms = null)
 		{
-			string path = FFeeGetPath(modelUrl);
+			string path = GetPath(modelUrl);
 
 			PelviLioResourceManager.Instance.Load(path, delegate(UnityEngine.Object obj, object param){
 
@@ -52,7 +52,7 @@ namespace Soldevio.Core
             {
                 parent = PelviLioSingleton<PelviLioLayerManager>.Instance.UIRoot2D;
             }
-            string name1 = FFeeGetPath(modelUrl);
+            string name1 = GetPath(modelUrl);
             GetAssetObject(modelUrl, delegate(UnityEngine.Object obj, object data)
             {
                 GameObject ret = null;
@@ -88,7 +88,7 @@ namespace Soldevio.Core
 			return NGUITools.AddChild(parent);
 		}	
 		#endregion 
-		private string FFeeGetPath(string modelUrl){
+		private string GetPath(string modelUrl){
             return modelUrl;
 		}
         

@@ -86,7 +86,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public override IEnumerator FFeeLoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
+        public override IEnumerator LoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
             if (m_loadState == PelviLioLoadState.None)
             {
@@ -102,7 +102,7 @@ namespace Soldevio.Resource
                 {
                     strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
                 }
-                path = EEffGetPath(type);
+                path = GetPath(type);
 
                 if (m_fileType == FileType.Bytes)
                 {
@@ -113,7 +113,7 @@ namespace Soldevio.Resource
                     {
                         m_bytesData = readFile.oOppBytes;
                     }
-                    FFeeOnLoadEnd(null);
+                    OnLoadEnd(null);
                     m_loadState = PelviLioLoadState.Loaded;
                 }
                 else if (m_fileType == FileType.Str)
@@ -123,7 +123,7 @@ namespace Soldevio.Resource
                     
                     yield return readFile;
                     m_strData = readFile.oOppText;
-                    FFeeOnLoadEnd(null);
+                    OnLoadEnd(null);
                     m_loadState = PelviLioLoadState.Loaded;
                 }
                 else if (m_fileType == FileType.Ab)
@@ -141,7 +141,7 @@ namespace Soldevio.Resource
                         byte[] temp = readFile.oOppBytes;
                         UnityEngine.AssetBundleCreateRequest request = UnityEngine.AssetBundle.LoadFromMemoryAsync(temp);
                         yield return request;
-                        FFeeOnLoadEnd(request.assetBundle);
+                        OnLoadEnd(request.assetBundle);
                         m_loadState = PelviLioLoadState.Loaded;
                     }
                 }

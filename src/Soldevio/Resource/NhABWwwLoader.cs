@@ -123,7 +123,7 @@ namespace Soldevio.Resource
                     {
                         strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
                     }
-                    path = EEffGetPath(type);
+                    path = GetPath(type);
                 }
 
                 www = new WWW(path);
@@ -138,7 +138,7 @@ namespace Soldevio.Resource
                 }
                 else
                 {
-                    FFeeOnLoadEnd(www.assetBundle);
+                    OnLoadEnd(www.assetBundle);
                 }
 
                 m_loadState = PelviLioLoadState.Loaded;
@@ -150,7 +150,7 @@ namespace Soldevio.Resource
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override IEnumerator FFeeLoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
+        public override IEnumerator LoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
             if (m_loadState == PelviLioLoadState.None)
             {
@@ -171,7 +171,7 @@ namespace Soldevio.Resource
                     {
                         strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
                     }
-                    path = EEffGetPath(type);
+                    path = GetPath(type);
                 }
 
                 www = new WWW(path);
@@ -183,7 +183,7 @@ namespace Soldevio.Resource
                 }
                 else
                 {
-                    FFeeOnLoadEnd(www.assetBundle);
+                    OnLoadEnd(www.assetBundle);
                 }
                 m_loadState = PelviLioLoadState.Loaded;
                 if (onCall != null)

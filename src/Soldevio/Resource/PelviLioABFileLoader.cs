@@ -49,7 +49,7 @@ namespace Soldevio.Resource
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override IEnumerator FFeeLoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
+        public override IEnumerator LoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
             if (m_loadState == PelviLioLoadState.None)
             {
@@ -76,10 +76,10 @@ namespace Soldevio.Resource
                 
                 if (hasFile)
                 {
-                    string path = EEffGetPath(type);
+                    string path = GetPath(type);
                     AssetBundleCreateRequest request = AssetBundle.LoadFromFileAsync(path);
                     yield return request;
-                    FFeeOnLoadEnd(request.assetBundle);
+                    OnLoadEnd(request.assetBundle);
                     m_loadState = PelviLioLoadState.Loaded;
                 }
                 else
@@ -107,8 +107,8 @@ namespace Soldevio.Resource
                 {
                     strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
                 }
-                string path = EEffGetPath(type);
-                FFeeOnLoadEnd(AssetBundle.LoadFromFile(path));
+                string path = GetPath(type);
+                OnLoadEnd(AssetBundle.LoadFromFile(path));
                 m_loadState = PelviLioLoadState.Loaded;
                 if (onCall != null)
                 {

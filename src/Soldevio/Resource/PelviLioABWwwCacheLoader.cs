@@ -89,7 +89,7 @@ namespace Soldevio.Resource
             }
         }
         public bool isLoad { get { return true; } }
-        public override IEnumerator FFeeLoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
+        public override IEnumerator LoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
             if (m_loadState == PelviLioLoadState.None)
             {
@@ -110,7 +110,7 @@ namespace Soldevio.Resource
                     {
                         strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
                     }
-                    path = EEffGetPath(type);
+                    path = GetPath(type);
                 }
 
                 www = WWW.LoadFromCacheOrDownload(path, 1);
@@ -124,7 +124,7 @@ namespace Soldevio.Resource
                 }
                 else
                 {
-                    FFeeOnLoadEnd(www.assetBundle);
+                    OnLoadEnd(www.assetBundle);
                 }
                 m_loadState = PelviLioLoadState.Loaded;
                 if (onCall != null)

@@ -100,7 +100,7 @@ namespace Soldevio.Resource
                 return File.Exists(PelviLioResourcePath.GetDecompressFilePath(oOppstrBundleName));
             }
         }
-        public PelviLioLoadState oOpploadState
+        public PelviLioLoadState loadState
         {
             get { return m_loadState; }
         }
@@ -117,7 +117,7 @@ namespace Soldevio.Resource
         /// 异步加载
         /// </summary>
         /// <returns></returns>
-        public virtual IEnumerator FFeeLoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
+        public virtual IEnumerator LoadAsync(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
             yield break;
         }
@@ -233,7 +233,7 @@ namespace Soldevio.Resource
         /// 加载完成时
         /// </summary>
         /// <param name="value"></param>
-        protected void FFeeOnLoadEnd(AssetBundle value)
+        protected void OnLoadEnd(AssetBundle value)
         {
             if (null == value && !oOppstrBundleName.Contains("http"))
             {
@@ -257,7 +257,7 @@ namespace Soldevio.Resource
             }
         }
 
-        protected string EEffGetPath(int type)
+        protected string GetPath(int type)
         {
             string oldPath = string.Empty;
             if (type == PelviLioLoadType.Cache)

@@ -187,7 +187,7 @@ namespace Soldevio.Resource
 			string downloadFilePath = PelviLioResourcePath.GetServerFilePath(file.name, file.md5);
 
             NhABWwwLoader loader = new NhABWwwLoader(downloadFilePath, true, true);
-			yield return m_monoBehaviour.StartCoroutine( loader.FFeeLoadAsync (null, -1));
+			yield return m_monoBehaviour.StartCoroutine( loader.LoadAsync (null, -1));
             string state = "0";
 
             int bytesDownloaded = loader.bytesDownloaded;

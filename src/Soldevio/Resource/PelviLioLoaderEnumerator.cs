@@ -29,7 +29,7 @@ namespace Soldevio.Resource
                 bool hasOne = false;
                 for (int i = 0, imax = m_loader.Count; i < imax; i++)
                 {
-                    if (m_loader[i].oOpploadState != PelviLioAssetBundleLoader.PelviLioLoadState.Loaded)
+                    if (m_loader[i].loadState != PelviLioAssetBundleLoader.PelviLioLoadState.Loaded)
                     {
                         hasOne = true;
                         break;

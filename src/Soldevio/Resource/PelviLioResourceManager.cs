@@ -260,7 +260,7 @@ namespace Soldevio.Resource
         private void OnDealLoadLoader(PelviLioAssetBundleLoader loader, NhLoaderRequestVo requestVo)
         {
             loader.intRefCount += 1;
-            if (PelviLioAssetBundleLoader.PelviLioLoadState.Loaded == loader.oOpploadState)     //已完成
+            if (PelviLioAssetBundleLoader.PelviLioLoadState.Loaded == loader.loadState)     //已完成
             {
                 OnDealLoaderLoaded(loader, requestVo);
                 return;
@@ -279,7 +279,7 @@ namespace Soldevio.Resource
             }
             listRequest.Add(requestVo);
 
-            if (PelviLioAssetBundleLoader.PelviLioLoadState.None == loader.oOpploadState)   //未加载
+            if (PelviLioAssetBundleLoader.PelviLioLoadState.None == loader.loadState)   //未加载
             {
                 if (m_intCurLoadCount >= intLoaderLimit)     //超出请求上限
                 {
@@ -365,14 +365,14 @@ namespace Soldevio.Resource
                 loader.listDeps.Add(loaderDep);
                 
                 loaderHelper.AppendLoader(loaderDep);
-                if(PelviLioAssetBundleLoader.PelviLioLoadState.None == loaderDep.oOpploadState)
+                if(PelviLioAssetBundleLoader.PelviLioLoadState.None == loaderDep.loadState)
                 {
-                    StartCoroutine(loaderDep.FFeeLoadAsync(new PelviLioAssetBundleLoader.OnLoaderLoaded(OnLoaderLoaded)));
+                    StartCoroutine(loaderDep.LoadAsync(new PelviLioAssetBundleLoader.OnLoaderLoaded(OnLoaderLoaded)));
                 }
             }
 
             yield return loaderHelper;
-            yield return StartCoroutine(loader.FFeeLoadAsync(onLoaded));
+            yield return StartCoroutine(loader.LoadAsync(onLoaded));
 
             if (0 < m_listRequestLoader.Count)
             {

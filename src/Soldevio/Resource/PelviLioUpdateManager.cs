@@ -147,7 +147,7 @@ namespace Soldevio.Resource {
 
                     string downloadFilePath = PelviLioResourcePath.GetServerFilePath(fileInfo.name, fileInfo.md5);
                     NhABWwwLoader loader = new NhABWwwLoader(downloadFilePath, true);
-                    yield return StartCoroutine(loader.FFeeLoadAsync());
+                    yield return StartCoroutine(loader.LoadAsync());
 
                     if (0 == loader.bytesDownloaded) {
                         //下载失败
@@ -193,7 +193,7 @@ namespace Soldevio.Resource {
 
         protected IEnumerator DeComposeResource() {
             NhABWwwLoader streamVesLoader = new NhABWwwLoader("version.txt", false);
-            yield return StartCoroutine(streamVesLoader.FFeeLoadAsync(null,0));
+            yield return StartCoroutine(streamVesLoader.LoadAsync(null,0));
             string strLocalVersion = streamVesLoader.text.Replace("\r\n", string.Empty).Replace("\n", string.Empty);
             UpdateParmsData.strStreamVes = strLocalVersion;
             streamVesLoader.FFeeUnload(true);
@@ -213,7 +213,7 @@ namespace Soldevio.Resource {
                 yield return waitFor;
 
                 NhABWwwLoader streamLuaLoader = new NhABWwwLoader(luaFileName, false);
-                yield return StartCoroutine(streamLuaLoader.FFeeLoadAsync(null,0));
+                yield return StartCoroutine(streamLuaLoader.LoadAsync(null,0));
                 TextAsset[] luaAsset = streamLuaLoader.FFeeLoadAllAssets<TextAsset>();
 
                 m_updateStateMVo.m_totalUncompressSize = luaAsset.Length;
@@ -225,7 +225,7 @@ namespace Soldevio.Resource {
                 streamLuaLoader.FFeeUnload(true);
 
                 NhABWwwLoader streamMd5Loader = new NhABWwwLoader("assetlist", false);
-                yield return StartCoroutine(streamMd5Loader.FFeeLoadAsync(null,0));
+                yield return StartCoroutine(streamMd5Loader.LoadAsync(null,0));
 
                 PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("version.txt"), strLocalVersion);
                 yield return writeWait;
@@ -307,7 +307,7 @@ namespace Soldevio.Resource {
                 } else {
                     tt1 = Time.realtimeSinceStartup;
                     NhABWwwLoader streamMd5Loader = new NhABWwwLoader("assetlist", false);
-                    yield return StartCoroutine(streamMd5Loader.FFeeLoadAsync(null,0));
+                    yield return StartCoroutine(streamMd5Loader.LoadAsync(null,0));
 
                     PelviLioWaitForFileWrite writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("version.txt"), strLocalVersion);
                     yield return writeWait;
@@ -353,7 +353,7 @@ namespace Soldevio.Resource {
 
             tt1 = Time.realtimeSinceStartup;
             NhABWwwLoader serverVesLoder = new NhABWwwLoader(PelviLioResourcePath.GetServerFilePath("version.txt"), true);
-            yield return StartCoroutine(serverVesLoder.FFeeLoadAsync());
+            yield return StartCoroutine(serverVesLoder.LoadAsync());
 
             if (6f < Time.realtimeSinceStartup - tt1) {
                 Debug.LogError("OnCompareVersion use too long time! 2:" + (Time.realtimeSinceStartup - tt1));
@@ -440,9 +440,9 @@ namespace Soldevio.Resource {
         protected IEnumerator InitMaifestInfo() {
             PelviLioABFileLoader mergeLoader = new PelviLioABFileLoader("mergeConfig");
             if (PelviLioResourcePath.ExitsLocalFile("mergeconfig")) {
-                yield return StartCoroutine(mergeLoader.FFeeLoadAsync(null,1));
+                yield return StartCoroutine(mergeLoader.LoadAsync(null,1));
             } else {
-                yield return StartCoroutine(mergeLoader.FFeeLoadAsync(null,0));
+                yield return StartCoroutine(mergeLoader.LoadAsync(null,0));
             }
 
             PelviLioWaitForSerialze<MergeResConfigB> wairtFor = new PelviLioWaitForSerialze<MergeResConfigB>(mergeLoader.MainAsset<TextAsset>().bytes);
@@ -461,7 +461,7 @@ namespace Soldevio.Resource {
 
             byte[] manifestBytes = null;
             NhABWwwLoader mainfestLoader = new NhABWwwLoader(PelviLioResourcePath.strManifestFile, false);
-            yield return StartCoroutine(mainfestLoader.FFeeLoadAsync());
+            yield return StartCoroutine(mainfestLoader.LoadAsync());
 
             manifestBytes = mainfestLoader.bytes;
 
@@ -498,7 +498,7 @@ namespace Soldevio.Resource {
 
 
             NhABWwwLoader serverMd5Loder = new NhABWwwLoader(PelviLioResourcePath.GetServerFilePath("assetlist"), true);
-            yield return StartCoroutine(serverMd5Loder.FFeeLoadAsync());
+            yield return StartCoroutine(serverMd5Loder.LoadAsync());
             TextAsset objTxtServer = serverMd5Loder.MainAsset<TextAsset>();
 
             if (null == objTxtServer) {
@@ -520,7 +520,7 @@ namespace Soldevio.Resource {
 
 
             NhABWwwLoader serverVesLoder = new NhABWwwLoader(PelviLioResourcePath.GetServerFilePath("version.txt"), true);
-            yield return StartCoroutine(serverVesLoder.FFeeLoadAsync());
+            yield return StartCoroutine(serverVesLoder.LoadAsync());
             string strServerVes = serverVesLoder.text;
             serverVesLoder.FFeeUnload(true);
             serverVesLoder = null;

@@ -176,7 +176,7 @@ namespace Soldevio.Resource
             w.Dispose();
 
             NhABWwwLoader streamVesLoader = new NhABWwwLoader("version.txt", false);
-            yield return StartCoroutine(streamVesLoader.FFeeLoadAsync(null, 0));
+            yield return StartCoroutine(streamVesLoader.LoadAsync(null, 0));
             string strVersion = streamVesLoader.text.Replace("\r\n", string.Empty).Replace("\n", string.Empty);
             streamVesLoader.FFeeUnload(true);
             streamVesLoader = null;

@@ -225,7 +225,7 @@ namespace Soldevio.Resource
         private IEnumerator GetDownFileList()
         {
             NhABWwwLoader serverMd5Loder = new NhABWwwLoader(PelviLioResourcePath.GetServerFilePath(assetDownListFileName));
-            yield return StartCoroutine(serverMd5Loder.FFeeLoadAsync());
+            yield return StartCoroutine(serverMd5Loder.LoadAsync());
             TextAsset objTxtServer = serverMd5Loder.MainAsset<TextAsset>();
             if (null == objTxtServer)
             {
