@@ -10,7 +10,7 @@ public class Soldevio_Core_PelviLioIconModelPoolWrap
 		L.RegFunction("UnloadAsset", new LuaCSFunction(UnloadAsset));
 		L.RegFunction("GetIconTexture2D", new LuaCSFunction(GetIconTexture2D));
 		L.RegFunction("GetIconTexture", new LuaCSFunction(GetIconTexture));
-		L.RegFunction("FFeeDestroyAll", new LuaCSFunction(FFeeDestroyAll));
+		L.RegFunction("FFeeDestroyAll", new LuaCSFunction(DestroyAll));
 		L.RegFunction("New", new LuaCSFunction(_CreateSoldevio_Core_PelviLioIconModelPool));
 		L.RegFunction("__tostring", new LuaCSFunction(ToLua.op_ToString));
 		L.RegVar("oOppmdicIconLiveAcross", new LuaCSFunction(get_oOppmdicIconLiveAcross), new LuaCSFunction(set_oOppmdicIconLiveAcross));
@@ -140,7 +140,7 @@ public class Soldevio_Core_PelviLioIconModelPoolWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeDestroyAll(IntPtr L)
+	static int DestroyAll(IntPtr L)
 	{
 		try
 		{
@@ -149,14 +149,14 @@ public class Soldevio_Core_PelviLioIconModelPoolWrap
 			if (count == 1)
 			{
 				Soldevio.Core.PelviLioIconModelPool obj = (Soldevio.Core.PelviLioIconModelPool)ToLua.CheckObject<Soldevio.Core.PelviLioIconModelPool>(L, 1);
-				obj.FFeeDestroyAll(-1);
+				obj.DestroyAll(-1);
 				return 0;
 			}
 			else if (count == 2)
 			{
 				Soldevio.Core.PelviLioIconModelPool obj = (Soldevio.Core.PelviLioIconModelPool)ToLua.CheckObject<Soldevio.Core.PelviLioIconModelPool>(L, 1);
 				System.Int32 liveAcross = (System.Int32)LuaDLL.luaL_checknumber(L, 2);
-				obj.FFeeDestroyAll(liveAcross);
+				obj.DestroyAll(liveAcross);
 				return 0;
 			}
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: Soldevio.Core.PelviLioIconModelPool.FFeeDestroyAll");

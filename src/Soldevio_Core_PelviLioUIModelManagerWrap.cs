@@ -9,7 +9,7 @@ public class Soldevio_Core_PelviLioUIModelManagerWrap
 	public static void Register(LuaState L)
 	{
 		L.BeginClass(typeof(PelviLioUIModelManager), typeof(PelviLioSingleton<PelviLioUIModelManager>));
-		L.RegFunction("FFeeDestroyAll", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.FFeeDestroyAll));
+		L.RegFunction("FFeeDestroyAll", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.DestroyAll));
 		L.RegFunction("UnLoad", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.UnLoad));
 		L.RegFunction("GetAssetObject", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.GetAssetObject));
 		L.RegFunction("GetUIGameObject", new LuaCSFunction(Soldevio_Core_PelviLioUIModelManagerWrap.GetUIGameObject));
@@ -48,7 +48,7 @@ public class Soldevio_Core_PelviLioUIModelManagerWrap
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
-	private static int FFeeDestroyAll(IntPtr L)
+	private static int DestroyAll(IntPtr L)
 	{
 		int result;
 		try
@@ -57,14 +57,14 @@ public class Soldevio_Core_PelviLioUIModelManagerWrap
 			if (num == 1)
 			{
 				PelviLioUIModelManager pelviLioUIModelManager = (PelviLioUIModelManager)LuaInterface.ToLua.CheckObject<PelviLioUIModelManager>(L, 1);
-				pelviLioUIModelManager.FFeeDestroyAll(-1);
+				pelviLioUIModelManager.DestroyAll(-1);
 				result = 0;
 			}
 			else if (num == 2)
 			{
 				PelviLioUIModelManager pelviLioUIModelManager2 = (PelviLioUIModelManager)LuaInterface.ToLua.CheckObject<PelviLioUIModelManager>(L, 1);
 				int num2 = (int)LuaDLL.luaL_checknumber(L, 2);
-				pelviLioUIModelManager2.FFeeDestroyAll(num2);
+				pelviLioUIModelManager2.DestroyAll(num2);
 				result = 0;
 			}
 			else

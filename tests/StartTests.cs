@@ -187,7 +187,7 @@ public class StartTests : IClassFixture<StartServer>, IDisposable
         Assert.True(depsFirst);
         Assert.Equal(2L, update.intRefCount);
 
-        PelviLioAssetBundleLoader shader = update.listDeps.Find(d => d.oOppstrBundleName == "shader/shaderobj");
+        PelviLioAssetBundleLoader shader = update.listDeps.Find(d => d.strBundleName == "shader/shaderobj");
         Assert.False(PelviLioResourceManager.Instance.Unload("UIPb/Update/UIUpdateView"));
         Assert.True(PelviLioResourceManager.Instance.Unload("UIPb/Update/UIUpdateView"));
         Assert.Null(update.abFile);

@@ -188,7 +188,7 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
         UpdateFileInfoDic table = Table();
         Assert.Equal(new[] { "3", "3" }, new[] { table.strResVersion, table.strCodeVersion });
         Assert.Equal(UpdateFileTag.IsZip | UpdateFileTag.InLocalPath, table.dicResInfo["extra/new"].location);
-        PelviLioUpdateManager.Instance.FFeeGetAbName("Test/Updated", out string bundle, out string asset);
+        PelviLioUpdateManager.Instance.GetAbName("Test/Updated", out string bundle, out string asset);
         Assert.Equal("extra/new", bundle); // the downloaded mergeconfig in persistent is the one read
 
         EngineLoop.Run(0);
@@ -322,7 +322,7 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
             File.WriteAllText(Persistent("version.txt"), local);
             cdn.Put("version.txt", server);
             answer = -2;
-            manager.FFeeCompareVersion(r => answer = r);
+            manager.CompareVersion(r => answer = r);
             Assert.True(TestEnv.RunUntil(() => answer != -2, 5));
             return answer;
         };
@@ -335,7 +335,7 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
         Assert.Equal(2, compare("1.2.0:2:2:", "1.1.5:3:2:"));
         Assert.Equal(0, compare("2.0.0:2:2:", "1.9.9:2:2:"));
         File.Delete(Persistent("version.txt"));
-        manager.FFeeCompareVersion(r => answer = r);
+        manager.CompareVersion(r => answer = r);
         Assert.Equal(-1, answer);
         PelviLioResourcePath.SetCdnPath("127.0.0.1:9", "");
         Assert.Equal(-1, compare("1.0.0:2:2:", "1.0.0:2:2:"));

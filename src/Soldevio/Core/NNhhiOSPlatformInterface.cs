@@ -9,7 +9,7 @@ namespace Soldevio.Core {
         [DllImport("__Internal", EntryPoint = "SendActionWithReturn")]
         public static extern string SendActionWithReturn(string title, string msg);
 
-        public override void FFeeSDKCall(string method, string strJson = null) {
+        public override void SDKCall(string method, string strJson = null) {
             try {
                 SendAction(method, strJson ?? string.Empty);
             } catch (System.Exception e) {
@@ -17,7 +17,7 @@ namespace Soldevio.Core {
             }
         }
 
-        public override string FFeeSDKCallWithReturn(string method, string strJson = null) {
+        public override string SDKCallWithReturn(string method, string strJson = null) {
             try {
                 if ("getKeyboardHeight" == method) {
                     return string.Format(System.Globalization.CultureInfo.InvariantCulture, "{{\"height\" : {0}}}", TouchScreenKeyboard.area.height);
@@ -30,18 +30,18 @@ namespace Soldevio.Core {
         }
 
         public override string GetUUID() {
-            return FFeeSDKCallWithReturn("getUUID", null);
+            return SDKCallWithReturn("getUUID", null);
         }
 
         public override string GetAppConfig() {
-            return FFeeSDKCallWithReturn("getAppConfig", null);
+            return SDKCallWithReturn("getAppConfig", null);
         }
         public override string GetChannelInfo() {
-            return FFeeSDKCallWithReturn("getSdkInfo", string.Empty);
+            return SDKCallWithReturn("getSdkInfo", string.Empty);
         }
 
         protected override long GetFreeDiskSpace() {
-            var freeSize = FFeeSDKCallWithReturn("GetFreeDiskSpace", Application.persistentDataPath);
+            var freeSize = SDKCallWithReturn("GetFreeDiskSpace", Application.persistentDataPath);
             long num = long.MaxValue;
             if (!long.TryParse(freeSize, out num)) {
                 num = long.MaxValue;

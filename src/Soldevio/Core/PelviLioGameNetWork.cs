@@ -20,7 +20,7 @@ namespace Soldevio.Core
 		{
 			get
 			{
-				return m_gameSocket != null && m_gameSocket.oOppbConnected;
+				return m_gameSocket != null && m_gameSocket.bConnected;
 			}
 		}
 

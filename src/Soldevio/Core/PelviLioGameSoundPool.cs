@@ -111,7 +111,7 @@ namespace Soldevio.Core
                     }
                     else if (null == obj)
                     {
-                        Debug.LogError("Not Find Sound ==="+parms + " Exists:" + System.IO.File.Exists(PelviLioResourcePath.GetDecompressFilePath(path.ToLower())) + ", location:" + PelviLioUpdateManager.Instance.FFeeGetResLocation(path.ToLower()));
+                        Debug.LogError("Not Find Sound ==="+parms + " Exists:" + System.IO.File.Exists(PelviLioResourcePath.GetDecompressFilePath(path.ToLower())) + ", location:" + PelviLioUpdateManager.Instance.GetResLocation(path.ToLower()));
                         if (2 == loadState)
                         {
                             soundObject.Free(true);

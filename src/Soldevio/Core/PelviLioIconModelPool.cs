@@ -140,7 +140,7 @@ namespace Soldevio.Core
         }
 
 
-        public void FFeeDestroyAll(int intIconId = -1)
+        public void DestroyAll(int intIconId = -1)
         {
         }        
     }

@@ -29,8 +29,8 @@ namespace Soldevio.Core
             var appFacade = PelviLioSingleton<NhAppFacde>.Instance;
             appFacade.RemoveProxy("Lua");
 
-            PelviLioSingleton<PelviLioUIModelManager>.Instance.FFeeDestroyAll(-1);
-            PelviLioSingleton<PelviLioIconModelPool>.Instance.FFeeDestroyAll(-1);
+            PelviLioSingleton<PelviLioUIModelManager>.Instance.DestroyAll(-1);
+            PelviLioSingleton<PelviLioIconModelPool>.Instance.DestroyAll(-1);
             PelviLioSingleton<PelviLioGameModelPool>.Instance.DestroyAll(-1);
             PelviLioSoundManager.Instance.ClearSoundAndMusic(-1); 
             PelviLioResourceManager.isForceUnLoad = true;

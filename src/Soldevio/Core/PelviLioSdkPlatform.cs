@@ -15,7 +15,7 @@ namespace Soldevio.Core
             }
         }
 
-        public override void FFeeSDKCall(string method, string strJson = null)
+        public override void SDKCall(string method, string strJson = null)
         {
             try
             {
@@ -27,7 +27,7 @@ namespace Soldevio.Core
             }
         }
 
-        public override string FFeeSDKCallWithReturn(string method, string strJson = null)
+        public override string SDKCallWithReturn(string method, string strJson = null)
         {
             try
             {
@@ -53,12 +53,12 @@ namespace Soldevio.Core
 
         public override string GetChannelInfo()
         {
-            return FFeeSDKCallWithReturn("getSdkInfo", string.Empty);
+            return SDKCallWithReturn("getSdkInfo", string.Empty);
         }
 
         protected override long GetFreeDiskSpace()
         {
-            var freeSize = FFeeSDKCallWithReturn("GetFreeDiskSpace", Application.persistentDataPath);
+            var freeSize = SDKCallWithReturn("GetFreeDiskSpace", Application.persistentDataPath);
 
             long num = long.MaxValue;
             if (!long.TryParse(freeSize, out num))
@@ -75,11 +75,11 @@ namespace Soldevio.Core
 
     public class PelviLioPcPlatformInterface : PelviLioPlatformIterface
     {
-        public override void FFeeSDKCall(string method, string strJson = null)
+        public override void SDKCall(string method, string strJson = null)
         {
 
         }
-        public override string FFeeSDKCallWithReturn(string method, string strJson = null)
+        public override string SDKCallWithReturn(string method, string strJson = null)
         {
             return string.Empty;
         }
@@ -112,9 +112,9 @@ namespace Soldevio.Core
     public abstract class PelviLioPlatformIterface
     {
         private static PelviLioPlatformIterface m_instance;
-        public abstract void FFeeSDKCall(string method, string strJson = null);
+        public abstract void SDKCall(string method, string strJson = null);
 
-        public abstract string FFeeSDKCallWithReturn(string method, string strJson = null);
+        public abstract string SDKCallWithReturn(string method, string strJson = null);
 
         public abstract string GetUUID();
 

@@ -59,7 +59,7 @@ namespace Soldevio.Core
 			}
 		}
 
-		public bool oOppbConnected
+		public bool bConnected
 		{
 			get
 			{
@@ -118,7 +118,7 @@ namespace Soldevio.Core
 
 		public void FFeeUpdate(float curTime, float tick)
 		{
-			if (this.oOppbConnected)
+			if (this.bConnected)
 			{
 				this.m_receiveStream.Update(curTime, tick);
 			}
@@ -148,7 +148,7 @@ namespace Soldevio.Core
 
 		public void FFeeSendMessage(UInt16 cmd, byte[] bytes)
 		{
-			if (!this.oOppbConnected)
+			if (!this.bConnected)
 			{
 				this.m_connectState = PelviLioSocketConnectState.OffLine;				
 				this.OnDisconnected("error", DisType.Exception);

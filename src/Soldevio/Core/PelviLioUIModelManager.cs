@@ -15,7 +15,7 @@ namespace Soldevio.Core
 			
 		}
 
-		public void FFeeDestroyAll(int intId = -1)
+		public void DestroyAll(int intId = -1)
 		{	
 			this.DestroyUIGameObject(PelviLioSingleton<PelviLioLayerManager>.Instance.uiPool);
 		}

@@ -20,13 +20,13 @@ namespace Soldevio.Resource
 
         public AbWwwStreamLoader(string path, FileType fileType, bool bAutoLower = true)
         {
-            oOppstrBundleName = path;
+            strBundleName = path;
             m_fileType = fileType;
             if (bAutoLower)
             {
-                oOppstrBundleName = path.ToLower();
+                strBundleName = path.ToLower();
             }
-            strBundleNameRefle = oOppstrBundleName;
+            strBundleNameRefle = strBundleName;
         }
 
         public override string strStreamPath
@@ -41,7 +41,7 @@ namespace Soldevio.Resource
         {
             get
             {
-                return PelviLioResourcePath.GetDecompressFilePath(oOppstrBundleName);
+                return PelviLioResourcePath.GetDecompressFilePath(strBundleName);
             }
         }
 
@@ -96,11 +96,11 @@ namespace Soldevio.Resource
                 if (type == PelviLioLoadType.Default)
                 {
                     //1: 获取资源地址
-                    type = PelviLioUpdateManager.Instance.FFeeGetResLocation(oOppstrBundleName);
+                    type = PelviLioUpdateManager.Instance.GetResLocation(strBundleName);
                 }
                 if (type == PelviLioLoadType.Stream)//2: 获取替换名
                 {
-                    strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
+                    strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(strBundleName);
                 }
                 path = GetPath(type);
 
@@ -154,7 +154,7 @@ namespace Soldevio.Resource
 
         public override bool FFeeUnload(bool isAll = false)
         {
-            if (null != m_bundle && oOppisUnload && !m_isCache)
+            if (null != m_bundle && isUnload && !m_isCache)
             {
                 OnUnload(isAll);
                 m_loadState = PelviLioLoadState.None;

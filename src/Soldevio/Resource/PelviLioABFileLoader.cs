@@ -10,13 +10,13 @@ namespace Soldevio.Resource
         {
             if (bAutoToLows)
             {
-                oOppstrBundleName = path.ToLower();
+                strBundleName = path.ToLower();
             }
             else
             {
-                oOppstrBundleName = path;
+                strBundleName = path;
             }
-            strBundleNameRefle = oOppstrBundleName;
+            strBundleNameRefle = strBundleName;
         }
 
         public override string strStreamPath
@@ -31,7 +31,7 @@ namespace Soldevio.Resource
         {
             get
             {
-                return PelviLioResourcePath.GetDecompressFilePath(oOppstrBundleName);
+                return PelviLioResourcePath.GetDecompressFilePath(strBundleName);
             }
         }
 
@@ -58,11 +58,11 @@ namespace Soldevio.Resource
                 if(type == PelviLioLoadType.Default)
                 {
                     //1: 获取资源地址
-                    type = PelviLioUpdateManager.Instance.FFeeGetResLocation(oOppstrBundleName);
+                    type = PelviLioUpdateManager.Instance.GetResLocation(strBundleName);
                 }
                 if (type == PelviLioLoadType.Stream)//2: 获取替换名
                 {
-                    strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
+                    strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(strBundleName);
                 }
                 else if(type == PelviLioLoadType.Cache)//3：如果是下载地址，检查文件是否存在
                 {
@@ -101,11 +101,11 @@ namespace Soldevio.Resource
                 m_loadState = PelviLioLoadState.Loading;
                 if (type == PelviLioLoadType.Default)
                 {
-                    type = PelviLioUpdateManager.Instance.FFeeGetResLocation(oOppstrBundleName);
+                    type = PelviLioUpdateManager.Instance.GetResLocation(strBundleName);
                 }
                 if (type == PelviLioLoadType.Stream)
                 {
-                    strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
+                    strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(strBundleName);
                 }
                 string path = GetPath(type);
                 OnLoadEnd(AssetBundle.LoadFromFile(path));
@@ -119,7 +119,7 @@ namespace Soldevio.Resource
 
         public override bool FFeeUnload(bool isAll = false)
         {
-            if (null != m_bundle && oOppisUnload && !m_isCache && "font/fontsimhei" != oOppstrBundleName)
+            if (null != m_bundle && isUnload && !m_isCache && "font/fontsimhei" != strBundleName)
             {
                 OnUnload(isAll);
                 m_loadState = PelviLioLoadState.None;

@@ -10,13 +10,13 @@ namespace Soldevio.Resource
 
         public PelviLioABWwwCacheLoader(string path, bool isFullPath = true, bool bAutoLower = true)
         {
-            oOppstrBundleName = path;
+            strBundleName = path;
             m_isFullPath = isFullPath;
             if (!isFullPath && bAutoLower)
             {
-                oOppstrBundleName = path.ToLower();
+                strBundleName = path.ToLower();
             }
-            strBundleNameRefle = oOppstrBundleName;
+            strBundleNameRefle = strBundleName;
         }
 
         public override string strStreamPath
@@ -31,7 +31,7 @@ namespace Soldevio.Resource
         {
             get
             {
-                return PelviLioResourcePath.GetDecompressWwwPath(oOppstrBundleName);
+                return PelviLioResourcePath.GetDecompressWwwPath(strBundleName);
             }
         }
 
@@ -97,18 +97,18 @@ namespace Soldevio.Resource
                 string path = null;
                 if (m_isFullPath)
                 {
-                    path = oOppstrBundleName;
+                    path = strBundleName;
                 }
                 else
                 {
                     if (type == PelviLioLoadType.Default)
                     {
                         //1: 获取资源地址
-                        type = PelviLioUpdateManager.Instance.FFeeGetResLocation(oOppstrBundleName);
+                        type = PelviLioUpdateManager.Instance.GetResLocation(strBundleName);
                     }
                     if (type == PelviLioLoadType.Stream)//2: 获取替换名
                     {
-                        strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(oOppstrBundleName);
+                        strBundleNameRefle = PelviLioUpdateManager.Instance.GetResReflPath(strBundleName);
                     }
                     path = GetPath(type);
                 }
@@ -136,7 +136,7 @@ namespace Soldevio.Resource
 
         public override bool FFeeUnload(bool isAll = false)
         {
-            if (null != m_bundle && oOppisUnload && !m_isCache)
+            if (null != m_bundle && isUnload && !m_isCache)
             {
                 OnUnload(isAll);
                 www.Dispose();

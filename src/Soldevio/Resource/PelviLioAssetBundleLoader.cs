@@ -28,7 +28,7 @@ namespace Soldevio.Resource
         /// <summary>
         /// bundle名
         /// </summary>
-        public string oOppstrBundleName;                 //bundle名
+        public string strBundleName;                 //bundle名
         /// <summary>
         /// bundle替换名(用于Stream资源)
         /// </summary>
@@ -48,7 +48,7 @@ namespace Soldevio.Resource
         /// <summary>
         /// (是否可以Unload)
         /// </summary>
-        public bool oOppisUnload = true;                 //(是否可以Unload)
+        public bool isUnload = true;                 //(是否可以Unload)
         /// <summary>
         /// 依赖项
         /// </summary>
@@ -97,7 +97,7 @@ namespace Soldevio.Resource
         {
             get
             {
-                return File.Exists(PelviLioResourcePath.GetDecompressFilePath(oOppstrBundleName));
+                return File.Exists(PelviLioResourcePath.GetDecompressFilePath(strBundleName));
             }
         }
         public PelviLioLoadState loadState
@@ -235,7 +235,7 @@ namespace Soldevio.Resource
         /// <param name="value"></param>
         protected void OnLoadEnd(AssetBundle value)
         {
-            if (null == value && !oOppstrBundleName.Contains("http"))
+            if (null == value && !strBundleName.Contains("http"))
             {
             }
             m_bundle = value;

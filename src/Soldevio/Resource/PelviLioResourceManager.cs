@@ -95,14 +95,14 @@ namespace Soldevio.Resource
         public string[] GetAbName(string path)
         {
             string strAbName = null, strAssetName = null;
-            PelviLioUpdateManager.Instance.FFeeGetAbName(path, out strAbName, out strAssetName);
+            PelviLioUpdateManager.Instance.GetAbName(path, out strAbName, out strAssetName);
 
             return new string[] { strAbName, strAssetName };
         }
 
         public void CompareVersion(System.Action<int> oncall, bool isFirst = false)
         {
-            PelviLioUpdateManager.Instance.FFeeCompareVersion(oncall, isFirst);
+            PelviLioUpdateManager.Instance.CompareVersion(oncall, isFirst);
         }
 
         public void FlagMissingLuaFile(string strKey)
@@ -117,7 +117,7 @@ namespace Soldevio.Resource
 
         public int GetResLocation(string abName)
         {
-            return PelviLioUpdateManager.Instance.FFeeGetResLocation(abName);
+            return PelviLioUpdateManager.Instance.GetResLocation(abName);
         }
 
         public void SetLoadingConfig(DynLoadConfigData dynLoadData)
@@ -151,7 +151,7 @@ namespace Soldevio.Resource
                 item.Value.intRefCount = 0;
                 if(isForceUnLoad)
                 {
-                    item.Value.oOppisUnload = true;
+                    item.Value.isUnload = true;
                 }
                 bool isUnloadOnce = item.Value.AutoUnload();
                 if(!isUnloadOnce)
@@ -176,7 +176,7 @@ namespace Soldevio.Resource
         public void Cache(string path)
         {
             string strAbName = null, strAssetName = null;
-            PelviLioUpdateManager.Instance.FFeeGetAbName(path, out strAbName, out strAssetName);
+            PelviLioUpdateManager.Instance.GetAbName(path, out strAbName, out strAssetName);
 
             if (m_dicLoader.ContainsKey(strAbName))
             {
@@ -187,7 +187,7 @@ namespace Soldevio.Resource
         public void Load(string path, ResourceCallback callback = null, object parms = null, bool isUnload = true)
         {
             string strAbName = null, strAssetName = null;
-            PelviLioUpdateManager.Instance.FFeeGetAbName(path, out strAbName, out strAssetName);
+            PelviLioUpdateManager.Instance.GetAbName(path, out strAbName, out strAssetName);
 
             PelviLioAssetBundleLoader loader = null;
             if (m_dicLoader.ContainsKey(strAbName))
@@ -197,7 +197,7 @@ namespace Soldevio.Resource
             else
             {
                 loader = new PelviLioABFileLoader(strAbName);
-                loader.oOppisUnload = isUnload;
+                loader.isUnload = isUnload;
                 m_dicLoader.Add(strAbName, loader);
             }
 
@@ -206,17 +206,17 @@ namespace Soldevio.Resource
 
         public PelviLioAssetBundleLoader LoadLoader(PelviLioAssetBundleLoader loader, PelviLioAssetBundleLoader.OnLoaderLoaded onLoaded, bool isUnload = true)
         {
-            string strBundleName = loader.oOppstrBundleName.ToLower();
+            string strBundleName = loader.strBundleName.ToLower();
             if (m_dicLoader.ContainsKey(strBundleName))
             {
-                OnDealLoadLoader(m_dicLoader[strBundleName], new NhLoaderRequestVo(loader.oOppstrBundleName, onLoaded, null));
+                OnDealLoadLoader(m_dicLoader[strBundleName], new NhLoaderRequestVo(loader.strBundleName, onLoaded, null));
             }
             else
             {
-                loader.oOppisUnload = isUnload;
+                loader.isUnload = isUnload;
                 m_dicLoader.Add(strBundleName, loader);
 
-                OnDealLoadLoader(loader, new NhLoaderRequestVo(loader.oOppstrBundleName, onLoaded, null));
+                OnDealLoadLoader(loader, new NhLoaderRequestVo(loader.strBundleName, onLoaded, null));
             }
 
             return m_dicLoader[strBundleName];
@@ -230,7 +230,7 @@ namespace Soldevio.Resource
             }
 
             string strAbName = null, strAssetName = null;
-            PelviLioUpdateManager.Instance.FFeeGetAbName(path, out strAbName, out strAssetName);
+            PelviLioUpdateManager.Instance.GetAbName(path, out strAbName, out strAssetName);
             if (m_dicLoader.ContainsKey(strAbName))
             {
                 PelviLioAssetBundleLoader loader = m_dicLoader[strAbName];
@@ -240,7 +240,7 @@ namespace Soldevio.Resource
                     loader.intRefCount = 0;
                     if (bForce)
                     {
-                        loader.oOppisUnload = true;
+                        loader.isUnload = true;
                     }
                     if (loader.FFeeUnload(isAll))
                     {
@@ -266,7 +266,7 @@ namespace Soldevio.Resource
                 return;
             }
 
-            string strBundleName = loader.oOppstrBundleName;
+            string strBundleName = loader.strBundleName;
             List<NhLoaderRequestVo> listRequest;
             if (m_dicRequestVo.ContainsKey(strBundleName))
             {
@@ -327,10 +327,10 @@ namespace Soldevio.Resource
         {
             yield return new WaitForEndOfFrame();
 
-            string[] arrDeps = PelviLioUpdateManager.Instance.GetAllDependencies(loader.oOppstrBundleName);
+            string[] arrDeps = PelviLioUpdateManager.Instance.GetAllDependencies(loader.strBundleName);
             PelviLioLoaderEnumerator loaderHelper = new PelviLioLoaderEnumerator();
 
-            if ("uipb/login" == loader.oOppstrBundleName)
+            if ("uipb/login" == loader.strBundleName)
             {
                 string strBgPath = "icon/login/bg/icon_loginbg";
                 List<string> listNoRepeat = new List<string>();
@@ -360,7 +360,7 @@ namespace Soldevio.Resource
                 }
 
                 loaderDep.intRefCount += 1;
-                loaderDep.oOppisUnload = loaderDep.oOppisUnload ? loader.oOppisUnload : loaderDep.oOppisUnload;
+                loaderDep.isUnload = loaderDep.isUnload ? loader.isUnload : loaderDep.isUnload;
 
                 loader.listDeps.Add(loaderDep);
                 
@@ -387,9 +387,9 @@ namespace Soldevio.Resource
 
         private void OnLoaderLoaded(PelviLioAssetBundleLoader loader)
         {
-            if (m_dicRequestVo.ContainsKey(loader.oOppstrBundleName))
+            if (m_dicRequestVo.ContainsKey(loader.strBundleName))
             {
-                List<NhLoaderRequestVo> listRequestDown = m_dicRequestVo[loader.oOppstrBundleName];
+                List<NhLoaderRequestVo> listRequestDown = m_dicRequestVo[loader.strBundleName];
                 for (int i = 0; i < listRequestDown.Count; i++)
                 {
                     OnDealLoaderLoaded(loader, listRequestDown[i]);

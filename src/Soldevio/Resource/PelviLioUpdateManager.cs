@@ -95,7 +95,7 @@ namespace Soldevio.Resource {
             OnLoad(callback);
         }
 
-        public virtual void FFeeCompareVersion(System.Action<int> oncall, bool isFirst = false) {
+        public virtual void CompareVersion(System.Action<int> oncall, bool isFirst = false) {
             oncall.Invoke(0);
         }
 
@@ -641,7 +641,7 @@ namespace Soldevio.Resource {
         #endregion
 
         #region out
-        public int FFeeGetResLocation(string abName) {
+        public int GetResLocation(string abName) {
             if (m_dataFileVersion.dicResInfo.ContainsKey(abName)) {
                 return m_dataFileVersion.dicResInfo[abName].location & 1;
             } else if (PelviLioResourcePath.ExitsLocalFile(abName)) {
@@ -653,7 +653,7 @@ namespace Soldevio.Resource {
             }
         }
 
-        public void FFeeGetAbName(string path, out string abName, out string assetName) {
+        public void GetAbName(string path, out string abName, out string assetName) {
             assetName = null;
 
             if (m_dicAssetsToAb.ContainsKey(path)) {

@@ -11,7 +11,7 @@ namespace Soldevio.Resource
     {
         private int m_intCompareVesResult = 0;
 
-        public override void FFeeCompareVersion(Action<int> oncall, bool isFirst = false)
+        public override void CompareVersion(Action<int> oncall, bool isFirst = false)
         {
             StartCoroutine(OnCompareVersion(oncall, isFirst));
         }

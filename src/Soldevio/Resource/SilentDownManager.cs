@@ -123,7 +123,7 @@ namespace Soldevio.Resource
 			for (int i = 0, intCount = files.Length; i < intCount; i++)
 			{
 				strKey = files[i];
-				if(PelviLioUpdateManager.Instance.FFeeGetResLocation(strKey) == 1 && !PelviLioResourcePath.ExitsLocalFile(strKey))
+				if(PelviLioUpdateManager.Instance.GetResLocation(strKey) == 1 && !PelviLioResourcePath.ExitsLocalFile(strKey))
 				{
 					fileInfo = new UpdateFileInfo();
 					fileInfo.name = strKey;

@@ -20,7 +20,7 @@ namespace Soldevio.SDK
 		}
 
         public override void SDKCall(string method,string strJson=null) {
-            Soldevio.Core.PelviLioPlatformIterface.Instance.FFeeSDKCall(method, strJson);
+            Soldevio.Core.PelviLioPlatformIterface.Instance.SDKCall(method, strJson);
         }
 
 		public override string SDKCallWithReturn(string method,string strJson=null) {
@@ -28,7 +28,7 @@ namespace Soldevio.SDK
             {
                 return Soldevio.Core.PelviLioPlatformIterface.Instance.GetUUID();
             }
-            return Soldevio.Core.PelviLioPlatformIterface.Instance.FFeeSDKCallWithReturn(method, strJson);
+            return Soldevio.Core.PelviLioPlatformIterface.Instance.SDKCallWithReturn(method, strJson);
 		}
     }
 }

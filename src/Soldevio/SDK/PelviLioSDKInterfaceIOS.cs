@@ -14,11 +14,11 @@ namespace Soldevio.SDK
 		}
 
         public override void SDKCall(string method,string strJson=null) {
-            Soldevio.Core.PelviLioPlatformIterface.Instance.FFeeSDKCall(method,strJson);
+            Soldevio.Core.PelviLioPlatformIterface.Instance.SDKCall(method,strJson);
         }
         public override string SDKCallWithReturn(string method, string strJson = null)
         {
-            return Soldevio.Core.PelviLioPlatformIterface.Instance.FFeeSDKCallWithReturn(method, strJson);
+            return Soldevio.Core.PelviLioPlatformIterface.Instance.SDKCallWithReturn(method, strJson);
         }
     }
 }
