@@ -10,14 +10,14 @@ namespace Soldevio.Core
 		}
 
 		private float m_soundVolume = 1f;
-		public float msoundVolume
+		public float soundVolume
 		{
 			get { return m_soundVolume; }
 			set { m_soundVolume = value;}
 		}
 
 		private float m_musicVolume = 0.8f;
-		public float mmusicVolume
+		public float musicVolume
 		{
 			get { return m_musicVolume; }
 			set { m_musicVolume = value; }
@@ -32,39 +32,39 @@ namespace Soldevio.Core
 	public class PelviLioSoundManager
     {
 		private static PelviLioSoundManager m_instance;
-        private List<PelviLioSoundResItem> mlistSound;
-        private List<PelviLioSoundResItem> mlistMusic;
-        private Dictionary<string, string> mm_dicSoundFormat;
-		private const string mMUSIC = "Bgm";
-		private const string mEFFECT = "Effect";
-        private const string mEFFECT1 = "Effect1";
-        private const string mEFFECT2 = "Effect2";
-		private float moldSoundVolume;
-		private float moldMusicVolume;
-        private float moldSoundVolume1;
-        private float moldMusicVolume2;
+        private List<PelviLioSoundResItem> listSound;
+        private List<PelviLioSoundResItem> listMusic;
+        private Dictionary<string, string> m_dicSoundFormat;
+		private const string MUSIC = "Bgm";
+		private const string EFFECT = "Effect";
+        private const string EFFECT1 = "Effect1";
+        private const string EFFECT2 = "Effect2";
+		private float oldSoundVolume;
+		private float oldMusicVolume;
+        private float oldSoundVolume1;
+        private float oldMusicVolume2;
 		
 		private bool m_hasMusicAdd;
 		private bool m_isSoundDisabled;
 
-		private PelviLioSoundSerialConfig mm_soundConfig;
-        private PelviLioSoundSerialConfig mm_soundConfig1;
+		private PelviLioSoundSerialConfig m_soundConfig;
+        private PelviLioSoundSerialConfig m_soundConfig1;
 		
 		public PelviLioSoundManager()
         {
-         	mlistSound = new List<PelviLioSoundResItem>();
-            mlistMusic = new List<PelviLioSoundResItem> ();
+         	listSound = new List<PelviLioSoundResItem>();
+            listMusic = new List<PelviLioSoundResItem> ();
             Dictionary<string, string> dic1 = new Dictionary<string, string>();
             dic1.Add(".ogg", string.Empty);
 			dic1.Add(".wav", string.Empty);
 			dic1.Add(".mp3", string.Empty);
-			this.mm_dicSoundFormat = dic1;
-			moldSoundVolume = 1;
-			moldMusicVolume = 1;			
-			moldSoundVolume1 = 1;
-            moldMusicVolume2 = 1;
-			mm_soundConfig = new PelviLioSoundSerialConfig();
-            mm_soundConfig1 = new PelviLioSoundSerialConfig();
+			this.m_dicSoundFormat = dic1;
+			oldSoundVolume = 1;
+			oldMusicVolume = 1;			
+			oldSoundVolume1 = 1;
+            oldMusicVolume2 = 1;
+			m_soundConfig = new PelviLioSoundSerialConfig();
+            m_soundConfig1 = new PelviLioSoundSerialConfig();
 		}
 
 		public static PelviLioSoundManager Instance
@@ -82,38 +82,38 @@ namespace Soldevio.Core
         {
 			set
             {
-				mm_soundConfig.msoundVolume = value;
+				m_soundConfig.soundVolume = value;
 				SetSoundVolume(value);
 			}
 			get {
-				return mm_soundConfig.msoundVolume;
+				return m_soundConfig.soundVolume;
 			}
 		}
 		
 		public float fltMusicVolume
         {
 			set {
-				mm_soundConfig.mmusicVolume = value;
+				m_soundConfig.musicVolume = value;
 				SetMusicVolume(value);
 			}
 			get {
-				return mm_soundConfig.mmusicVolume;
+				return m_soundConfig.musicVolume;
 			}
 		}
         
 		public void Update(float curTime, float tick)
         {
-			if (mlistSound != null)
+			if (listSound != null)
             {
 				PelviLioSoundResItem item1;
-				for (int index1 = mlistSound.Count - 1; index1 >= 0; index1--)
+				for (int index1 = listSound.Count - 1; index1 >= 0; index1--)
                 {
-					item1 = mlistSound[index1];
+					item1 = listSound[index1];
 					if (! item1.IsPlaying())
                     {
 						item1.StopSound();
 						item1.Free(false);
-                        mlistSound.RemoveAt(index1);
+                        listSound.RemoveAt(index1);
 					}
 				}
 			}
@@ -123,11 +123,11 @@ namespace Soldevio.Core
         {
 			if (!string.IsNullOrEmpty(strSoundName))
             {
-				if (strSoundName.StartsWith(mEFFECT)) {//特效音效
-					if (!mm_soundConfig.bCloseEffect) {
+				if (strSoundName.StartsWith(EFFECT)) {//特效音效
+					if (!m_soundConfig.bCloseEffect) {
 						int count = 0;
-                        for(int i = 0;i < mlistSound.Count;i++){
-                            if(mlistSound[i].soundUrl == strSoundName){
+                        for(int i = 0;i < listSound.Count;i++){
+                            if(listSound[i].soundUrl == strSoundName){
                                 count++;
                             }
                         }
@@ -136,7 +136,7 @@ namespace Soldevio.Core
                         }
 					}
 				}else{
-					if (!mm_soundConfig.bCloseBgm) {
+					if (!m_soundConfig.bCloseBgm) {
 						this.PlayMusic (strSoundName, isLoop, isDontDestroy);
 					}
 				}
@@ -147,11 +147,11 @@ namespace Soldevio.Core
         {
 			if (!string.IsNullOrEmpty(strSoundName))
             {
-				switch(strSoundName.StartsWith(mEFFECT) ? mEFFECT : mMUSIC) {
-					case mEFFECT:
+				switch(strSoundName.StartsWith(EFFECT) ? EFFECT : MUSIC) {
+					case EFFECT:
 	   					StopEffect(strSoundName);
 						break;
-					case mMUSIC:{
+					case MUSIC:{
 						StopMusic(strSoundName);
 						break;
 					}
@@ -164,7 +164,7 @@ namespace Soldevio.Core
 			if (!string.IsNullOrEmpty(strSoundName))
             {
 				PelviLioSoundResItem item = null;
-				if (strSoundName.StartsWith(mEFFECT))
+				if (strSoundName.StartsWith(EFFECT))
                 {
 					item = GetEffectSound(strSoundName);
 				}
@@ -184,7 +184,7 @@ namespace Soldevio.Core
 			if (!string.IsNullOrEmpty(strSoundName))
             {
 				PelviLioSoundResItem item = null;
-				if (strSoundName.StartsWith(mEFFECT))
+				if (strSoundName.StartsWith(EFFECT))
                 {
 					item = GetEffectSound(strSoundName);
 				}
@@ -203,7 +203,7 @@ namespace Soldevio.Core
         {
 			if (!string.IsNullOrEmpty(strSoundName))
             {
-				if (strSoundName.StartsWith(mEFFECT))
+				if (strSoundName.StartsWith(EFFECT))
                 {
 					this.ClearEffect(strSoundName);
 				} else {
@@ -219,7 +219,7 @@ namespace Soldevio.Core
 				return false;
 			}
 			PelviLioSoundResItem item = null;
-			if (strSoundName.StartsWith(mEFFECT))
+			if (strSoundName.StartsWith(EFFECT))
             {
 				item = GetEffectSound(strSoundName);
 			}
@@ -242,27 +242,27 @@ namespace Soldevio.Core
 		
 		public void StopAllEffect()
         {
-			if (mlistSound != null)
+			if (listSound != null)
             {
-				for (int index1 = mlistSound.Count - 1; index1 >= 0; index1--)
+				for (int index1 = listSound.Count - 1; index1 >= 0; index1--)
                 {
-					mlistSound[index1].StopSound();
-                    mlistSound[index1].Free(false);
+					listSound[index1].StopSound();
+                    listSound[index1].Free(false);
 				}
-                mlistSound.Clear();
+                listSound.Clear();
 			}
 		}
 
 		public void StopAllMusic()
         {
-			if (mlistMusic != null)
+			if (listMusic != null)
             {
-				for (int index1 = mlistMusic.Count - 1; index1 >= 0; index1--)
+				for (int index1 = listMusic.Count - 1; index1 >= 0; index1--)
                 {
-					mlistMusic[index1].StopSound();
-					mlistMusic[index1].Free(false);
+					listMusic[index1].StopSound();
+					listMusic[index1].Free(false);
 				}
-                mlistMusic.Clear();
+                listMusic.Clear();
 			}
 		}
 
@@ -271,15 +271,15 @@ namespace Soldevio.Core
 			if (enable)
             {
 				m_isSoundDisabled = false;
-				fltSoundVolume = moldSoundVolume;
-				fltMusicVolume = moldMusicVolume;
+				fltSoundVolume = oldSoundVolume;
+				fltMusicVolume = oldMusicVolume;
 			}
             else
             {
 				if (!m_isSoundDisabled)
 				{
-					moldSoundVolume = fltSoundVolume;
-					moldMusicVolume = fltMusicVolume;
+					oldSoundVolume = fltSoundVolume;
+					oldMusicVolume = fltMusicVolume;
 				}
 				m_isSoundDisabled = true;
 				fltSoundVolume = 0;
@@ -305,7 +305,7 @@ namespace Soldevio.Core
 			if (soundItem != null)
             {
 				soundItem.PlaySound(fltSoundVolume, isLoop);
-				mlistSound.Add(soundItem);
+				listSound.Add(soundItem);
 			}
 		}
 		
@@ -313,19 +313,19 @@ namespace Soldevio.Core
         {
 			m_hasMusicAdd = false;
 			PelviLioSoundResItem item;
-			for (int index1 = 0; index1 < mlistMusic.Count; index1++)
+			for (int index1 = 0; index1 < listMusic.Count; index1++)
             {
-				item = mlistMusic [index1];
+				item = listMusic [index1];
 				if (item.soundUrl == strSoundName)
                 {
-                    mlistMusic.RemoveAt(index1);
+                    listMusic.RemoveAt(index1);
 					this.OnLoadMusicBack (item, isLoop);
 					return;
 				}				
 			}
 			item = PelviLioSingleton<PelviLioGameSoundPool>.Instance.GetSound(strSoundName, OnLoadMusicBack, isLoop, isDontDestroy);
 			if (!m_hasMusicAdd) {
-				mlistMusic.Add(item);
+				listMusic.Add(item);
 				m_hasMusicAdd = true;
 			}
 		}
@@ -341,16 +341,16 @@ namespace Soldevio.Core
 				if (!m_hasMusicAdd)
                 {
 					m_hasMusicAdd = true;
-					mlistMusic.Add(soundItem);
+					listMusic.Add(soundItem);
 				}
                 
-                while (mlistMusic.Count > 1)
+                while (listMusic.Count > 1)
                 {
-					PelviLioSoundResItem item = mlistMusic[0];
+					PelviLioSoundResItem item = listMusic[0];
 					item.StopSound();
 					item.Free(false);
 					
-					mlistMusic.RemoveAt(0);
+					listMusic.RemoveAt(0);
 				}
 			}
 		}
@@ -358,14 +358,14 @@ namespace Soldevio.Core
 		private void StopEffect(string strSoundName)
         {
 			PelviLioSoundResItem item1;
-			for (int index1 = mlistSound.Count - 1; index1 >= 0; index1--)
+			for (int index1 = listSound.Count - 1; index1 >= 0; index1--)
             {
-				item1 = mlistSound[index1];
+				item1 = listSound[index1];
 				if (item1.soundUrl == strSoundName)
                 { 
 					item1.StopSound();
 					item1.Free(false);
-                    mlistSound.RemoveAt(index1);					
+                    listSound.RemoveAt(index1);					
 				}				
 			}
 		}
@@ -379,14 +379,14 @@ namespace Soldevio.Core
 		public void StopMusic(string strSoundName)
         {
 			PelviLioSoundResItem item1;
-			for (int index1 = mlistMusic.Count - 1; index1 >= 0; index1--)
+			for (int index1 = listMusic.Count - 1; index1 >= 0; index1--)
             {
-				item1 = mlistMusic[index1];
+				item1 = listMusic[index1];
 				if (item1.soundUrl == strSoundName)
                 {
 					item1.StopSound();
 					item1.Free(false);
-                    mlistMusic.RemoveAt(index1);
+                    listMusic.RemoveAt(index1);
 				}
 			}
 		}
@@ -400,9 +400,9 @@ namespace Soldevio.Core
 		private PelviLioSoundResItem GetEffectSound(string strSoundName)
         {
             PelviLioSoundResItem item = null;
-			for (int index1 = mlistSound.Count - 1; index1 >= 0; index1--)
+			for (int index1 = listSound.Count - 1; index1 >= 0; index1--)
             {
-                item = mlistSound[index1];
+                item = listSound[index1];
 				if (item.soundUrl == strSoundName)
                 {
 					return item;
@@ -414,9 +414,9 @@ namespace Soldevio.Core
 		private PelviLioSoundResItem GetMusicSound(string strSoundName)
         {
             PelviLioSoundResItem item = null;
-			for (int index1 = mlistMusic.Count - 1; index1 >= 0; index1--)
+			for (int index1 = listMusic.Count - 1; index1 >= 0; index1--)
             {
-                item = mlistMusic[index1];
+                item = listMusic[index1];
 				if (item.soundUrl == strSoundName)
                 {
 					return item;
@@ -427,17 +427,17 @@ namespace Soldevio.Core
 		
 		private void SetSoundVolume(float fltVolume = 1)
         {
-			for (int index1 = mlistSound.Count - 1; index1 >= 0; index1--)
+			for (int index1 = listSound.Count - 1; index1 >= 0; index1--)
             {
-				mlistSound[index1].SetVolume(fltVolume);
+				listSound[index1].SetVolume(fltVolume);
 			}
 		}
 		
 		private void SetMusicVolume(float fltVolume = 1)
         {
-			for (int index1 = mlistMusic.Count - 1; index1 >= 0; index1--)
+			for (int index1 = listMusic.Count - 1; index1 >= 0; index1--)
             {
-				mlistMusic[index1].SetVolume(fltVolume);
+				listMusic[index1].SetVolume(fltVolume);
 			}
 		}
 	}

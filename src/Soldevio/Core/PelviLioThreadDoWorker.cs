@@ -4,33 +4,33 @@ namespace Soldevio.Core
 {
     public class PelviLioThreadDoWorker
     {
-        volatile bool mm_stop;
-        volatile bool mm_stop2;
-        volatile bool mm_stop3;
+        volatile bool m_stop;
+        volatile bool m_stop2;
+        volatile bool m_stop3;
 
-        System.Action mm_doAction;
-        System.Action mm_doAction2;
-        System.Action mm_doAction3;
-        System.Action mm_doAction4;
+        System.Action m_doAction;
+        System.Action m_doAction2;
+        System.Action m_doAction3;
+        System.Action m_doAction4;
         public PelviLioThreadDoWorker(Action done)
         {
-            mm_doAction = done;
-            mm_doAction2 = done;
-            mm_doAction3 = done;
-            mm_doAction4 = done;
+            m_doAction = done;
+            m_doAction2 = done;
+            m_doAction3 = done;
+            m_doAction4 = done;
         }
 
         public void Done()
         {
-            while (false == mm_stop)
+            while (false == m_stop)
             {
-                mm_doAction();
+                m_doAction();
             }
         }
 
         public void FFeeStop()
         {
-            mm_stop = true;
+            m_stop = true;
         }
     }
 }
