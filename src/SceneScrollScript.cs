@@ -3,7 +3,7 @@
  * widget, clamps the offset to a range derived from the content size, and coasts with decaying
  * momentum after release. NGUI's global UICamera press and drag events start and stop a drag.
  * Update then reads the tracked finger or mouse each frame, feeds Drag, and records per-frame
- * deltas that GetDelta averages into momentum on release. Every write goes through NhFilterPos
+ * deltas that GetDelta averages into momentum on release. Every write goes through FilterPos
  * for clamping and then through the position setter, which moves the transforms and reports edge
  * state through onMoving and onMoved.
  */
@@ -202,7 +202,7 @@ public class SceneScrollScript : MonoBehaviour
 		pos.y = moveMent == Movement.Horizontal ? (position.y):pos.y;
 		pos.x = moveMent == Movement.Vertical  ? (position.x):pos.x;
 		bool isChanged = false;
-		pos = NhFilterPos(pos,ref isChanged);
+		pos = FilterPos(pos,ref isChanged);
 		 // Starts a PelviLioSceneScrollSpring toward the clamped target; OnSpringEnd forces an
 		 // onMoved report when it finishes, even if the edge state is unchanged.
 		 m_tweenPos = PelviLioSceneScrollSpring.PelviLioBegin(gameObject, pos, 5f );
@@ -231,7 +231,7 @@ public class SceneScrollScript : MonoBehaviour
 		// position, the setter reports nothing and the flag stays set until the next change.
 		m_forcedMoved = true;
 		bool isChanged = false;
-		position = NhFilterPos(pos,ref isChanged);
+		position = FilterPos(pos,ref isChanged);
 	}
 
 	/// <summary>
@@ -258,7 +258,7 @@ public class SceneScrollScript : MonoBehaviour
 		if (!smoothDragStart || mDragStarted)
 		{
 			bool isChange = false;
-			position = NhFilterPos(position + delta, ref isChange);
+			position = FilterPos(position + delta, ref isChange);
 		}
 		else
 		{
@@ -304,7 +304,7 @@ public class SceneScrollScript : MonoBehaviour
 				// average and the coast speed.
 				deltaPos = Vector3.zero;
 			}
-			NhSmapleDelta( deltaPos , true);
+			SmapleDelta( deltaPos , true);
 		}
 		else if( mMomentum.magnitude > 0.1f)
 		{
@@ -318,7 +318,7 @@ public class SceneScrollScript : MonoBehaviour
 				// report.
 				m_forcedMoved = true;
 			}
-			position = NhFilterPos(temp,ref isChange);
+			position = FilterPos(temp,ref isChange);
 			// Hitting a bound stops any spring, and the momentum keeps decaying against the clamp.
 			if (isChange) { StopSpring(); }
 			return ;
@@ -458,7 +458,7 @@ public class SceneScrollScript : MonoBehaviour
 	/// </summary>
 	/// <param name="pos">Position.</param>
 	/// <param name="isChange">位置是否有变化</param>
-	private Vector3 NhFilterPos (Vector3 pos , ref bool isChange , bool isNew = false)
+	private Vector3 FilterPos (Vector3 pos , ref bool isChange , bool isNew = false)
 	{
 		// The horizontal range is start.x to end.x, and the vertical range is end.y up to start.y.
 		// isChange is only ever set to true, so callers pass false and learn whether clamping
@@ -596,7 +596,7 @@ public class SceneScrollScript : MonoBehaviour
 	/// 滚动条移动控制
 	/// </summary>
 	/// <param name="offset">Offset.</param>
-	private void NhSmapleDelta(Vector3 offset , bool isEnd = true)
+	private void SmapleDelta(Vector3 offset , bool isEnd = true)
 	{
 		// Works as a ring of the last m_intSampleCount deltas: it fills up, then each new
 		// sample pushes out the oldest.
