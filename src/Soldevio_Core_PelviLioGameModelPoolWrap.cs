@@ -77,7 +77,7 @@ public class Soldevio_Core_PelviLioGameModelPoolWrap
 			// luaL_checknumber returns a double and the int cast truncates it, so 1.9 becomes 1
 			// and picks the same type as 1.
 			int arg0 = (int)LuaDLL.luaL_checknumber(L, 1);
-			Soldevio.Core.PelviLioGameModelPool.NNggPoolTypeVo o = Soldevio.Core.PelviLioGameModelPool.GetPoolType(arg0);
+			Soldevio.Core.PelviLioGameModelPool.PoolTypeVo o = Soldevio.Core.PelviLioGameModelPool.GetPoolType(arg0);
 			ToLua.PushObject(L, o);
 			return 1;
 		}

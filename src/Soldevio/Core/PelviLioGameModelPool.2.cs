@@ -37,13 +37,13 @@ namespace Soldevio.Core
 		/// Picks the item class that SeedModel creates by reflection; any other type gives null,
 		/// which SeedModel treats as invalid.
 		/// </summary>
-		public static NNggPoolTypeVo GetPoolType(int type)
+		public static PoolTypeVo GetPoolType(int type)
 		{
 			switch(type){
 			case PelviLioGIlobalConfig.GIME_EFFECT_TYPE:
-				return new NNggPoolTypeVo(type, "GameEffectItem");
+				return new PoolTypeVo(type, "GameEffectItem");
 			case PelviLioGIlobalConfig.GIME_ROLE_TYPE:	
-				return new NNggPoolTypeVo(type, "GameRoleItem");
+				return new PoolTypeVo(type, "GameRoleItem");
 			default:
 				return null;
 			}
@@ -75,7 +75,7 @@ namespace Soldevio.Core
 
 		public void SeedModel(string sName,int nSeedType, GetSeedFinish oCallBack)
 		{
-			NNggPoolTypeVo poolTypeVo = GetPoolType(nSeedType);
+			PoolTypeVo poolTypeVo = GetPoolType(nSeedType);
 			
 			if( null == poolTypeVo)
 			{
@@ -128,7 +128,7 @@ namespace Soldevio.Core
 
 				return true;
 			}
-			else if(NNggGameModelPool.Instance.increaseOnCurSize(nSeedType, NNggPoolTypeVo.ADD_TYPE.ADD))
+			else if(NNggGameModelPool.Instance.increaseOnCurSize(nSeedType, PoolTypeVo.ADD_TYPE.ADD))
 			{
 				// Runs only when the queue is empty and the pool agreed to grow. Seeding enqueues
 				// one item under sContentKey, so the recursive call below dequeues it, with

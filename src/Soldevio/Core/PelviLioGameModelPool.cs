@@ -12,12 +12,12 @@ namespace Soldevio.Core
     public class PelviLioGameModelPool : PelviLioSingleton<PelviLioGameModelPool>
     {
         public static float fltAutoClearTime = 10f;
-        private static Dictionary<int, NNggPoolTypeVo> m_dicPoolType = new Dictionary<int, NNggPoolTypeVo>()
+        private static Dictionary<int, PoolTypeVo> m_dicPoolType = new Dictionary<int, PoolTypeVo>()
 		{
-			{(int)PelviLioGameConstAsset.ResType.ModelUI, new NNggPoolTypeVo("Prefabs/Sprite/{0}", true, true, false, true, 0)},
-			{(int)PelviLioGameConstAsset.ResType.Effect, new NNggPoolTypeVo("Prefabs/Effect/{0}", true, false, true, true, 0)},
-			{(int)PelviLioGameConstAsset.ResType.Model, new NNggPoolTypeVo("Prefabs/{0}", true, false, true, true, 0)},
-			{(int)PelviLioGameConstAsset.ResType.Other, new NNggPoolTypeVo("{0}", true, true, false, true, 0)}
+			{(int)PelviLioGameConstAsset.ResType.ModelUI, new PoolTypeVo("Prefabs/Sprite/{0}", true, true, false, true, 0)},
+			{(int)PelviLioGameConstAsset.ResType.Effect, new PoolTypeVo("Prefabs/Effect/{0}", true, false, true, true, 0)},
+			{(int)PelviLioGameConstAsset.ResType.Model, new PoolTypeVo("Prefabs/{0}", true, false, true, true, 0)},
+			{(int)PelviLioGameConstAsset.ResType.Other, new PoolTypeVo("{0}", true, true, false, true, 0)}
 		};                                                                    
 
         private Dictionary<string, List<PelviLioGameModelItem>> m_pooledObjects = null;
@@ -31,7 +31,7 @@ namespace Soldevio.Core
             m_pooledObjects = new Dictionary<string, List<PelviLioGameModelItem>>();
         }
 
-        public static NNggPoolTypeVo GetPoolType(int itemPoolType)
+        public static PoolTypeVo GetPoolType(int itemPoolType)
         {
             return m_dicPoolType[itemPoolType];
         }
@@ -226,7 +226,7 @@ namespace Soldevio.Core
 
         public delegate void GetSeedFinish(bool bSucess);
 
-        public class NNggPoolTypeVo
+        public class PoolTypeVo
         {
             public string oOppstrPath;
             public bool bContain;
@@ -235,7 +235,7 @@ namespace Soldevio.Core
             public bool bEffectReset;
             public int intCount;
 
-            public NNggPoolTypeVo(string path, bool anim, bool character, bool effect = false, bool contain = true, int count = 0)
+            public PoolTypeVo(string path, bool anim, bool character, bool effect = false, bool contain = true, int count = 0)
             {
                 oOppstrPath = path;
                 bContainAnim = anim;

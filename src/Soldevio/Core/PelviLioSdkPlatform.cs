@@ -136,7 +136,7 @@ namespace Soldevio.Core
                     }
                     else if (Application.platform == RuntimePlatform.IPhonePlayer)
                     {
-                        m_instance = new NNhhiOSPlatformInterface();
+                        m_instance = new iOSPlatformInterface();
                     }
                     else
                     {

@@ -2,8 +2,8 @@ using System.Runtime.InteropServices;
 using UnityEngine;
 
 namespace Soldevio.Core {
-    public class NNhhiOSPlatformInterface : PelviLioPlatformIterface {
-        public NNhhiOSPlatformInterface() { }
+    public class iOSPlatformInterface : PelviLioPlatformIterface {
+        public iOSPlatformInterface() { }
         [DllImport("__Internal", EntryPoint = "SendAction")]
         public static extern void SendAction(string title, string msg);
         [DllImport("__Internal", EntryPoint = "SendActionWithReturn")]
