@@ -262,19 +262,19 @@ namespace Soldevio.Core
         }
 
 
-        private string FFeeHttpPost(string Url, string postDataStr)
+        private string HttpPost(string Url, string postDataStr)
         {
             Debug.Log("HttpPost+++++++" + Url + "?" + postDataStr);
             byte[] post = Encoding.UTF8.GetBytes(postDataStr);
-            HttpWebRequest FFeeHttpWebRequest = (HttpWebRequest)WebRequest.Create(Url);
-            FFeeHttpWebRequest.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/31.0.1650.63 Safari/537.36";
-            FFeeHttpWebRequest.Method = "POST";
-            FFeeHttpWebRequest.Timeout = 3000;
-            FFeeHttpWebRequest.ContentType = "application/x-www-form-urlencoded";
-            FFeeHttpWebRequest.ContentLength = post.Length;
+            HttpWebRequest myHttpWebRequest = (HttpWebRequest)WebRequest.Create(Url);
+            myHttpWebRequest.UserAgent = "Mozilla/5.0 (Windows NT 6.1; WOW64) AppleWebKit/537.36 (KHTML, like Gecko) Chrome/31.0.1650.63 Safari/537.36";
+            myHttpWebRequest.Method = "POST";
+            myHttpWebRequest.Timeout = 3000;
+            myHttpWebRequest.ContentType = "application/x-www-form-urlencoded";
+            myHttpWebRequest.ContentLength = post.Length;
             try
             {
-                Stream writer = FFeeHttpWebRequest.GetRequestStream();
+                Stream writer = myHttpWebRequest.GetRequestStream();
                 writer.Write(post, 0, post.Length);
                 writer.Close();
             }
@@ -287,12 +287,12 @@ namespace Soldevio.Core
             string retString = string.Empty;
             try
             {
-                HttpWebResponse FFeeHttpWebResponse = (HttpWebResponse)FFeeHttpWebRequest.GetResponse();
-                Stream ResponseStream = FFeeHttpWebResponse.GetResponseStream();
-                StreamReader FFeeStreamReader = new StreamReader(ResponseStream, Encoding.UTF8);
-                retString = FFeeStreamReader.ReadToEnd();
-                FFeeStreamReader.Close();
-                ResponseStream.Close();
+                HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.GetResponse();
+                Stream myResponseStream = myHttpWebResponse.GetResponseStream();
+                StreamReader myStreamReader = new StreamReader(myResponseStream, Encoding.UTF8);
+                retString = myStreamReader.ReadToEnd();
+                myStreamReader.Close();
+                myResponseStream.Close();
             }
             catch (Exception e)
             {
