@@ -60,7 +60,7 @@ public class ApplicationStart : MonoBehaviour
     {           
         yield return StartCoroutine(RequestHttpInfo());        
 
-        yield return StartCoroutine(PelviLioUpdateManager.Instance.FFeeLoad(OnUpdateFinish)); 
+        yield return StartCoroutine(PelviLioUpdateManager.Instance.Load(OnUpdateFinish)); 
     }
 
     private void OnUpdateFinish()

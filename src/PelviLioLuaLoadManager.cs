@@ -64,7 +64,7 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         /// execute file
         /// </summary>
         /// <param name="filename"></param>
-        public void FFeeDoFile(string filename)
+        public void DoFile(string filename)
         {
             m_luaState.DoFile(filename);
         }
@@ -104,7 +104,7 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         /// <param name="funcName"></param>
         /// <param name="args"></param>
         /// <returns></returns>
-        public object[] FFeeLazyCall(string funcName, params object[] args)
+        public object[] LazyCall(string funcName, params object[] args)
         {
             object[] results = new object[0];
             LuaFunction func = m_luaState.GetFunction(funcName);
@@ -117,12 +117,12 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
             return results;
         }
 
-        public LuaFunction FFeeGetFunction(string funcName)
+        public LuaFunction GetFunction(string funcName)
         {
             return m_luaState.GetFunction(funcName);
         }
 
-        public LuaTable FFeeGetTable(string strName)
+        public LuaTable GetTable(string strName)
         {
             return m_luaState.GetTable(strName);
         }
@@ -130,7 +130,7 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         /// <summary>
         /// garbage collection
         /// </summary>
-        public void FFeeLuaGC()
+        public void LuaGC()
         {
             m_luaState.LuaGC(LuaGCOptions.LUA_GCCOLLECT);
         }
@@ -194,7 +194,7 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         /// <summary>
         /// load native lib
         /// </summary>
-        private void FFeeOpenLibs()
+        private void OpenLibs()
         {
             m_luaState.OpenLibs(LuaDLL.luaopen_bit);
             m_luaState.OpenLibs(LuaDLL.luaopen_socket_core);
@@ -205,7 +205,7 @@ using Debug = LuaInterface.Debugger; namespace Soldevio.Core
         {
             m_loader = new PelviLioLuaFileLoader();
             m_luaState = new LuaState();
-            FFeeOpenLibs();
+            OpenLibs();
             m_luaState.LuaSetTop(0);
 
             LuaBinder.Bind(m_luaState);

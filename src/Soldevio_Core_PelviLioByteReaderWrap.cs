@@ -7,7 +7,7 @@ public class Soldevio_Core_PelviLioByteReaderWrap
 	{
 		L.BeginClass(typeof(Soldevio.Core.PelviLioByteReader), typeof(Soldevio.Core.PelviLioBasicByteOperation));
 		L.RegFunction("FFeeReSet", ReSet);
-		L.RegFunction("FFeeClose", FFeeClose);
+		L.RegFunction("FFeeClose", Close);
 		L.RegFunction("ReadByteArr", ReadByteArr);
 		L.RegFunction("ReadBoolean", ReadBoolean);
 		L.RegFunction("ReadByte", ReadByte);
@@ -69,13 +69,13 @@ public class Soldevio_Core_PelviLioByteReaderWrap
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
-	static int FFeeClose(IntPtr L)
+	static int Close(IntPtr L)
 	{
 		try
 		{
 			ToLua.CheckArgsCount(L, 1);
 			Soldevio.Core.PelviLioByteReader obj = (Soldevio.Core.PelviLioByteReader)ToLua.CheckObject<Soldevio.Core.PelviLioByteReader>(L, 1);
-			obj.FFeeClose();
+			obj.Close();
 			return 0;
 		}
 		catch (Exception e)

@@ -68,12 +68,12 @@ public class LuaTests : IDisposable
     public void CSharpCallsLuaFunctionsAndTablesAndAMissingOneIsNothing()
     {
         var m = Boot();
-        object[] r = m.FFeeLazyCall("Values", 1, 2.5);
+        object[] r = m.LazyCall("Values", 1, 2.5);
         Assert.Equal(new object[] { 3.5, "two" }, new[] { r[0], r[1] });
         Assert.IsType<LuaTable>(r[2]);
         Assert.Null(r[3]);
         Assert.Equal(true, r[4]);
-        Assert.Empty(m.FFeeLazyCall("NoSuchFunction"));
+        Assert.Empty(m.LazyCall("NoSuchFunction"));
         m.CallFunction("NoSuchFunction");
 
         PelviLioSDKCallback.Instance.LoginSus("{\"uid\":1}");
@@ -82,14 +82,14 @@ public class LuaTests : IDisposable
         Assert.True(Has("SDKCallback.LoginSus\t{\"uid\":1}"));
         Assert.True(Has("RecordCallback\tvoice\tuserdata\t2\t9"));
 
-        LuaTable role = m.FFeeGetTable("faceRoledata");
+        LuaTable role = m.GetTable("faceRoledata");
         Assert.Equal(12, role.GetInt("intServerId"));
         Assert.Equal("hero", role.GetString("strRoleName", "unlogin"));
         Assert.Equal(-1, role.GetInt("intRoleId", -1));
         Assert.Same(role.GetTable("nested"), role.GetOrNewTable("nested"));
         role.GetOrNewTable(5).Set("x", 1);
         Assert.Equal(1.0, role.GetTable(5)["x"]);
-        Assert.Null(m.FFeeGetTable("noSuchTable"));
+        Assert.Null(m.GetTable("noSuchTable"));
     }
 
     [Fact]

@@ -153,7 +153,7 @@ public class NetworkTests : IDisposable
         TcpListener server = EchoServer();
         try
         {
-            m.FFeeLazyCall("Tcp", FreePort(), ((IPEndPoint)server.LocalEndpoint).Port);
+            m.LazyCall("Tcp", FreePort(), ((IPEndPoint)server.LocalEndpoint).Port);
             Assert.True(TestEnv.RunUntil(() => Has("tcp done"), 10));
             Assert.Equal(new[] { "tcp 102 refused", "tcp 102\tgame/error", "tcp 103\tgame/", "tcp 101\tgame/Sus\ttrue", "tcp 1001\tfalse",
                 "tcp 1002\t42\thi", "tcp 1003\ttrue", "tcp done\tfalse\tnil", "tcp 103\tgame/" },
@@ -184,7 +184,7 @@ public class NetworkTests : IDisposable
         HttpListener http = HttpServer(out string root, got);
         try
         {
-            m.FFeeLazyCall("Http", root, "http://127.0.0.1:" + FreePort());
+            m.LazyCall("Http", root, "http://127.0.0.1:" + FreePort());
             Assert.True(TestEnv.RunUntil(() => Lines("http ").Count == 4, 10));
             Assert.True(Has("http get\ttrue\tgot GET /a "));
             Assert.True(Has("http post\ttrue\tgot POST /b b=1"));

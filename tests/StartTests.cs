@@ -168,7 +168,7 @@ public class StartTests : IClassFixture<StartServer>, IDisposable
         Fresh("LinuxPlayer");
         bool done = false;
         PelviLioUpdateManager manager = PelviLioUpdateManager.Instance;
-        manager.StartCoroutine(manager.FFeeLoad(() => done = true));
+        manager.StartCoroutine(manager.Load(() => done = true));
         Assert.True(TestEnv.RunUntil(() => done, 10), "no OnUpdateFinish");
         UpdateProcessView view = UnityEngine.Object.FindObjectOfType<UpdateProcessView>();
         Assert.True(view.gameObject.activeInHierarchy);

@@ -438,7 +438,7 @@ public class UiTests
         facade.RegisterProxy(new NhLuaProxy());
         Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("MainStart") > 0, 5), "Lua did not start");
         PelviLioLuaLoadManager lua = PelviLioLuaLoadManager.Instance;
-        object[] Lua(string f, params object[] a) => lua.FFeeLazyCall(f, a);
+        object[] Lua(string f, params object[] a) => lua.LazyCall(f, a);
 
         lua.CallFunction("Seed", "fx");
         Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("seeded\ttrue\ttrue") == 1, 2));

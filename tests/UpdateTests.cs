@@ -348,7 +348,7 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
         PelviLioResourcePath.SetCdnPath("127.0.0.1:9", ""); // a dead CDN as root (the last known one, or none)
         PelviLioResourcePath.strRequestListInfo = "[\"http://127.0.0.1:9/cdn.php\",\"\",\"\",\"\",\"" + cdn.Url + "/whitelist.php\",\"\",\"\",\"\",\"\",\"\"]";
         EngineLoop.FrameDelta = 0.1f;
-        manager.StartCoroutine(manager.FFeeLoad(() => { }));
+        manager.StartCoroutine(manager.Load(() => { }));
         Assert.True(TestEnv.RunUntil(() => TestEnv.CountLogs("no find the server version.txt") >= 3, 10));
         float from = Time.time;
         TestEnv.RunUntil(() => false, 2);

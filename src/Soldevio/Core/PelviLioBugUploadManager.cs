@@ -183,21 +183,21 @@ namespace Soldevio.Core
             {
                 return;
             }
-            int serverId = PelviLioLuaTableExTools.GetInt(PelviLioLuaLoadManager.Instance.FFeeGetTable("faceRoledata"), PelviLioPlayerNxDataDef.intServerId, 0);
-            int roleId = PelviLioLuaTableExTools.GetInt(PelviLioLuaLoadManager.Instance.FFeeGetTable("faceRoledata"), PelviLioPlayerNxDataDef.intRoleId, 0);
+            int serverId = PelviLioLuaTableExTools.GetInt(PelviLioLuaLoadManager.Instance.GetTable("faceRoledata"), PelviLioPlayerNxDataDef.intServerId, 0);
+            int roleId = PelviLioLuaTableExTools.GetInt(PelviLioLuaLoadManager.Instance.GetTable("faceRoledata"), PelviLioPlayerNxDataDef.intRoleId, 0);
 
-            int roleOffice = PelviLioLuaTableExTools.GetInt(PelviLioLuaLoadManager.Instance.FFeeGetTable("faceRoledata"), "intOffice", 0);
+            int roleOffice = PelviLioLuaTableExTools.GetInt(PelviLioLuaLoadManager.Instance.GetTable("faceRoledata"), "intOffice", 0);
 
-            string roleName = PelviLioLuaTableExTools.GetString(PelviLioLuaLoadManager.Instance.FFeeGetTable("faceRoledata"), PelviLioPlayerNxDataDef.strRoleName, "unlogin");
+            string roleName = PelviLioLuaTableExTools.GetString(PelviLioLuaLoadManager.Instance.GetTable("faceRoledata"), PelviLioPlayerNxDataDef.strRoleName, "unlogin");
 
             if (roleName == null) roleName = string.Empty;
-            string strAccId = PelviLioLuaTableExTools.GetString(PelviLioLuaLoadManager.Instance.FFeeGetTable("faceRoledata"), "strAccId", string.Empty);
+            string strAccId = PelviLioLuaTableExTools.GetString(PelviLioLuaLoadManager.Instance.GetTable("faceRoledata"), "strAccId", string.Empty);
 
             if (strAccId == null) strAccId = string.Empty;
-            string platStr = PelviLioLuaTableExTools.GetString(PelviLioLuaLoadManager.Instance.FFeeGetTable("faceRoledata"), PelviLioPlayerNxDataDef.strPlatform, string.Empty);
+            string platStr = PelviLioLuaTableExTools.GetString(PelviLioLuaLoadManager.Instance.GetTable("faceRoledata"), PelviLioPlayerNxDataDef.strPlatform, string.Empty);
 
             if (platStr == null) platStr = string.Empty;
-            int listServerId = PelviLioLuaTableExTools.GetInt(PelviLioLuaLoadManager.Instance.FFeeGetTable("faceRoledata"), PelviLioPlayerNxDataDef.intServerId, 0);
+            int listServerId = PelviLioLuaTableExTools.GetInt(PelviLioLuaLoadManager.Instance.GetTable("faceRoledata"), PelviLioPlayerNxDataDef.intServerId, 0);
 
 
 

@@ -20,7 +20,7 @@ namespace Soldevio.Core
 			m_readIndex = 0;
 		}
 		
-		public void FFeeClose ()
+		public void Close ()
         {
 
 		}

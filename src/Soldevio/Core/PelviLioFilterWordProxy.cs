@@ -36,7 +36,7 @@ namespace Soldevio.Core
 						{
 							var abLoader = lb as PelviLioABFileLoader;
 							//字库
-							UnityEngine.TextAsset[] keyWordData = abLoader.FFeeLoadAllAssets<UnityEngine.TextAsset>();
+							UnityEngine.TextAsset[] keyWordData = abLoader.LoadAllAssets<UnityEngine.TextAsset>();
 							for (var i = 0; i < keyWordData.Length; i++)
 							{
 								var keyWordTxt = keyWordData[i] as UnityEngine.TextAsset;

@@ -35,7 +35,7 @@ namespace Soldevio.Core
             PelviLioSoundManager.Instance.ClearSoundAndMusic(-1); 
             PelviLioResourceManager.isForceUnLoad = true;
             PelviLioResourceManager.Instance.UnloadUnusedAssets();
-            PelviLioUpdateManager.Instance.StartCoroutine(PelviLioUpdateManager.Instance.FFeeLoad(FFeeOnUpdateFinish));
+            PelviLioUpdateManager.Instance.StartCoroutine(PelviLioUpdateManager.Instance.Load(OnUpdateFinish));
         }
 
         public void StartSilentDown(bool isAlwayGetDownList = true)
@@ -53,7 +53,7 @@ namespace Soldevio.Core
             SilentDownManager.Instance.DownFile(files);
         }
 
-        private void FFeeOnUpdateFinish()
+        private void OnUpdateFinish()
         {
             Debug.Log("OnUpdateFinish");
             //开启游戏进程

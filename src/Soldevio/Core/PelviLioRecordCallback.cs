@@ -74,7 +74,7 @@ namespace Soldevio.Core
         {
             if (null == PelviLioLuaLoadManager.Instance)
                 return ;
-            var table =PelviLioLuaLoadManager.Instance.FFeeGetTable(CallMethodConfig.RecordToLua_Callback);
+            var table =PelviLioLuaLoadManager.Instance.GetTable(CallMethodConfig.RecordToLua_Callback);
             if (null == table)
                 return;
             var func = table.GetLuaFunction(CallMethodConfig.RecordToLua_OnResToStringOver);
@@ -95,7 +95,7 @@ namespace Soldevio.Core
 
             if (null == PelviLioLuaLoadManager.Instance)
                 return;
-            var table = PelviLioLuaLoadManager.Instance.FFeeGetTable(CallMethodConfig.RecordToLua_Callback);
+            var table = PelviLioLuaLoadManager.Instance.GetTable(CallMethodConfig.RecordToLua_Callback);
             if (null == table)
                 return;
             var func = table.GetLuaFunction(method);

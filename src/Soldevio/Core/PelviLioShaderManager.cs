@@ -38,7 +38,7 @@ namespace Soldevio.Core
 
         public Shader GetShader(string name)
         {
-            return m_shaderLoader == null ? null : m_shaderLoader.FFeeLoadAsset<Shader>(name);
+            return m_shaderLoader == null ? null : m_shaderLoader.LoadAsset<Shader>(name);
         }
 
         public string GetShaderName(string name)

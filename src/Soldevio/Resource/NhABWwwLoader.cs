@@ -102,7 +102,7 @@ namespace Soldevio.Resource
         }
 
         [System.Diagnostics.DebuggerHidden]
-        public override void FFeeLoad(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
+        public override void Load(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
             if (m_loadState == PelviLioLoadState.None)
             {

@@ -94,7 +94,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public override void FFeeLoad(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
+        public override void Load(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
             if (m_loadState == PelviLioLoadState.None)
             {

@@ -126,7 +126,7 @@ namespace Soldevio.Resource
         /// 同步加载
         /// </summary>
         /// <returns></returns>
-        public virtual void FFeeLoad(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
+        public virtual void Load(OnLoaderLoaded onCall = null, int type = PelviLioLoadType.Default)
         {
 
         }
@@ -172,7 +172,7 @@ namespace Soldevio.Resource
         /// <typeparam name="T"></typeparam>
         /// <param name="name"></param>
         /// <returns></returns>
-        public T FFeeLoadAsset<T>(string name, bool test = true) where T : Object
+        public T LoadAsset<T>(string name, bool test = true) where T : Object
         {
             if (null == m_bundle)
             {
@@ -185,7 +185,7 @@ namespace Soldevio.Resource
         /// 加载所有的Asset
         /// </summary>
         /// <returns></returns>
-        public Object[] FFeeLoadAllAssets()
+        public Object[] LoadAllAssets()
         {
             if (null == m_bundle)
             {
@@ -194,7 +194,7 @@ namespace Soldevio.Resource
             return m_bundle.LoadAllAssets();
         }
 
-        public T[] FFeeLoadAllAssets<T>() where T : Object
+        public T[] LoadAllAssets<T>() where T : Object
         {
             if (null == m_bundle)
             {
@@ -212,7 +212,7 @@ namespace Soldevio.Resource
             {
                 if (null == m_mainAssets)
                 {
-                    Object[] assets = FFeeLoadAllAssets();
+                    Object[] assets = LoadAllAssets();
                     m_mainAssets = assets.Length == 0 ? null : assets[0];
                 }
                 return m_mainAssets;
@@ -223,7 +223,7 @@ namespace Soldevio.Resource
         {
             if (null == m_mainAssets)
             {
-                Object[] assets = FFeeLoadAllAssets();
+                Object[] assets = LoadAllAssets();
                 m_mainAssets = assets.Length == 0 ? null : assets[0];
             }
             return (T)m_mainAssets;

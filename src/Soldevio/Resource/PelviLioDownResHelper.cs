@@ -175,7 +175,7 @@ namespace Soldevio.Resource
             return null;
         }
 
-        public IEnumerator FFeeLoad(UpdateFileInfo file)
+        public IEnumerator Load(UpdateFileInfo file)
         {
             if (m_dicDownning.ContainsKey(file.name))
             {
@@ -333,7 +333,7 @@ namespace Soldevio.Resource
                     m_dicDown.Remove(file.name);
                     m_listDown.RemoveAt(0);
 
-                    m_monoBehaviour.StartCoroutine(FFeeLoad(file));
+                    m_monoBehaviour.StartCoroutine(Load(file));
                     return;
                 }
             }

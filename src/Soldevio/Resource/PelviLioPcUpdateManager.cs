@@ -45,9 +45,9 @@ namespace Soldevio.Resource
             callback();
         }
 
-        public override void FFeeCheckUpdate(int intLv, System.Action onCall)
+        public override void CheckUpdate(int intLv, System.Action onCall)
         {
-            base.FFeeCheckUpdate(intLv, onCall);
+            base.CheckUpdate(intLv, onCall);
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Soldevio.Resource
             });
         }
 
-        public override void FFeeCheckUpdate(int intLv, Action onCall)
+        public override void CheckUpdate(int intLv, Action onCall)
         {
             OnCheckUpdate(intLv, onCall);
         }

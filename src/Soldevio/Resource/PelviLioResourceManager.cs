@@ -409,7 +409,7 @@ namespace Soldevio.Resource
                 }
                 else
                 {
-                    asset = loader.FFeeLoadAsset<UnityEngine.Object>(requestVo.strAssetName, true);
+                    asset = loader.LoadAsset<UnityEngine.Object>(requestVo.strAssetName, true);
                 }
 
                 requestVo.onAssetsCall(asset, requestVo.parms);

@@ -89,7 +89,7 @@ namespace Soldevio.Resource {
             get { return m_dataFileVersion; }
         }
 
-        public IEnumerator FFeeLoad(UpdateFinishCallback callback) {
+        public IEnumerator Load(UpdateFinishCallback callback) {
             yield return StartCoroutine(InitMaifestInfo());
 
             OnLoad(callback);
@@ -99,7 +99,7 @@ namespace Soldevio.Resource {
             oncall.Invoke(0);
         }
 
-        public virtual void FFeeCheckUpdate(int intLv, System.Action onCall) {
+        public virtual void CheckUpdate(int intLv, System.Action onCall) {
             onCall.Invoke();
         }
 
@@ -214,7 +214,7 @@ namespace Soldevio.Resource {
 
                 NhABWwwLoader streamLuaLoader = new NhABWwwLoader(luaFileName, false);
                 yield return StartCoroutine(streamLuaLoader.LoadAsync(null,0));
-                TextAsset[] luaAsset = streamLuaLoader.FFeeLoadAllAssets<TextAsset>();
+                TextAsset[] luaAsset = streamLuaLoader.LoadAllAssets<TextAsset>();
 
                 m_updateStateMVo.m_totalUncompressSize = luaAsset.Length;
                 m_fltLuaTime = Time.realtimeSinceStartup;

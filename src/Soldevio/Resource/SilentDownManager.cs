@@ -160,7 +160,7 @@ namespace Soldevio.Resource
 
 					m_downHelper.RemoveDownFile(file);
 
-					yield return StartCoroutine(m_downHelper.FFeeLoad(fileInfo));
+					yield return StartCoroutine(m_downHelper.Load(fileInfo));
 				}
 				else
 				{

@@ -16,7 +16,7 @@ namespace Soldevio.Resource
         UILabel m_txtTips;
         Vector3 m_vecLeft;
         Vector3 m_vecRight;
-        public void FFeeLoad(GameObject obj, EventDelegate.Callback onLeft, EventDelegate.Callback onRight)
+        public void Load(GameObject obj, EventDelegate.Callback onLeft, EventDelegate.Callback onRight)
         {
             m_go = obj;
             obj.SetActive(false);
@@ -30,7 +30,7 @@ namespace Soldevio.Resource
             m_vecRight = m_btnRight.transform.localPosition;
         }
 
-        public void FFeeOpen()
+        public void Open()
         {
             if(!m_go.activeSelf)
             {
@@ -38,7 +38,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public void FFeeClose()
+        public void Close()
         {
             m_go.SetActive(false);
         }
@@ -132,7 +132,7 @@ namespace Soldevio.Resource
             m_spProcess.fillAmount = 0;
             m_spProcess.gameObject.SetActive(false);
             m_alertWidget = new PelviLioUpdateProcessAlert();
-            m_alertWidget.FFeeLoad(NxUICommonTools.GetChild(gameObject, "ObjAlert"), OnClickDown, OnClickQuit);
+            m_alertWidget.Load(NxUICommonTools.GetChild(gameObject, "ObjAlert"), OnClickDown, OnClickQuit);
         }
 
         public void OnEnable()
@@ -177,7 +177,7 @@ namespace Soldevio.Resource
                 {
                     m_updateTipsLabel.text = AppDefConfig.Instance.strTipsPrepareApp;
                     m_alertWidget.SetState(m_updateStateMvo.m_updateState);
-                    m_alertWidget.FFeeOpen();
+                    m_alertWidget.Open();
                 }
                 else if (m_updateStateMvo.m_updateState == UpdateState.DownAppUpdating)
                 {
@@ -229,7 +229,7 @@ namespace Soldevio.Resource
                 }else if(m_updateStateMvo.m_updateState == UpdateState.NoFreeSpace)
                 {
                     m_alertWidget.SetState(m_updateStateMvo.m_updateState);
-                    m_alertWidget.FFeeOpen();
+                    m_alertWidget.Open();
                 } 
             }
         }
@@ -259,7 +259,7 @@ namespace Soldevio.Resource
                 };
 
                 NhDownApk.Instance.Begin(url, fileName);
-                m_alertWidget.FFeeClose();
+                m_alertWidget.Close();
             }
             else
             {

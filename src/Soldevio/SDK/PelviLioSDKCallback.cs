@@ -130,7 +130,7 @@ namespace Soldevio.SDK
             PelviLioLuaLoadManager instance = PelviLioLuaLoadManager.Instance;
             if (null != instance )
             {
-                LuaInterface.LuaTable tab = PelviLioLuaLoadManager.Instance.FFeeGetTable("SDKCallback");
+                LuaInterface.LuaTable tab = PelviLioLuaLoadManager.Instance.GetTable("SDKCallback");
                 if (null == tab)
                 {
                     return;
@@ -150,7 +150,7 @@ namespace Soldevio.SDK
             PelviLioLuaLoadManager instance = PelviLioLuaLoadManager.Instance;
             if (null != instance)
             {
-                LuaInterface.LuaTable tab = PelviLioLuaLoadManager.Instance.FFeeGetTable("SDKCallback");
+                LuaInterface.LuaTable tab = PelviLioLuaLoadManager.Instance.GetTable("SDKCallback");
                 if (null == tab)
                 {
                     return;
