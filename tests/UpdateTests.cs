@@ -372,7 +372,7 @@ public class UpdateTests : IClassFixture<UpdateCdn>, IDisposable
         var wait = new PelviLioWaitForGetDownList("1", "2", local, server, current);
         Assert.True(TestEnv.RunUntil(() => !wait.keepWaiting, 5));
         Assert.Equal(new[] { "changed", "new", "d/stale" }, wait.downList.Select(x => x.name));
-        Assert.Equal(12, wait.oOppsize);
+        Assert.Equal(12, wait.size);
         Assert.Equal(new[] { "same", "d/good" }, current.Keys);
         Assert.Equal(3, current["d/good"].location);
 

@@ -26,7 +26,7 @@ namespace Soldevio.Core
                 if (manager == null)
                 {
                     manager = new PelviLioBugUploadManager();
-                    manager.FFeeInit();
+                    manager.Init();
                 }
                 return manager;
             }
@@ -37,7 +37,7 @@ namespace Soldevio.Core
 
         }
 
-        void FFeeInit()
+        void Init()
         {
             this.m_cookie = new CookieContainer();
             this.m_logCache = new List<PelviLioBugUploadData>();

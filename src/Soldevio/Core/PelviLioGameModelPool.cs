@@ -41,7 +41,7 @@ namespace Soldevio.Core
             string path = modelUrl;
             if (m_dicPoolType.ContainsKey(itemPoolType))
             {
-                path = string.Format(m_dicPoolType[itemPoolType].oOppstrPath, modelUrl);
+                path = string.Format(m_dicPoolType[itemPoolType].strPath, modelUrl);
             }
             return path;
         }
@@ -228,7 +228,7 @@ namespace Soldevio.Core
 
         public class PoolTypeVo
         {
-            public string oOppstrPath;
+            public string strPath;
             public bool bContain;
             public bool bContainAnim;
             public bool bCharacter;
@@ -237,7 +237,7 @@ namespace Soldevio.Core
 
             public PoolTypeVo(string path, bool anim, bool character, bool effect = false, bool contain = true, int count = 0)
             {
-                oOppstrPath = path;
+                strPath = path;
                 bContainAnim = anim;
                 bCharacter = character;
                 bEffectReset = effect;

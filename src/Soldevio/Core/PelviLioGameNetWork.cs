@@ -71,7 +71,7 @@ namespace Soldevio.Core
         {
             if (m_gameSocket != null)
             {
-                m_gameSocket.FFeeUpdate(curTime, tick);
+                m_gameSocket.Update(curTime, tick);
             }
         }
 
@@ -84,7 +84,7 @@ namespace Soldevio.Core
 		{
 			if (m_gameSocket != null)
 			{
-				m_gameSocket.FFeeSendMessage(cmd, bytes);
+				m_gameSocket.SendMessage(cmd, bytes);
 				return;
 			}
 			Debug.Log("socket is null : " + cmd);

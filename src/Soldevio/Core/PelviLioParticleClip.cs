@@ -16,7 +16,7 @@ namespace Soldevio.Core
         Material m_material = null;
         Vector4 m_region;
 
-        protected UIPanel oOpppanel
+        protected UIPanel panel
         {
             get
             {
@@ -31,9 +31,9 @@ namespace Soldevio.Core
         // Use this for initialization
         public void Start()
         {
-            if (null != oOpppanel)
+            if (null != panel)
             {
-                oOpppanel.onClipMove += OnPanelClipMove;
+                panel.onClipMove += OnPanelClipMove;
             }
             Adjust();
         }
@@ -63,21 +63,21 @@ namespace Soldevio.Core
 
         Vector4 GetVert()
         {
-            Vector4 oldVert = oOpppanel.finalClipRegion;
+            Vector4 oldVert = panel.finalClipRegion;
             Vector4 nowVert = new Vector4();
             nowVert.x = oldVert.x - oldVert.z / 2;
             nowVert.y = oldVert.y - oldVert.w / 2;
             nowVert.z = oldVert.x + oldVert.z / 2;
             nowVert.w = oldVert.y + oldVert.w / 2;
-            float screenScale = (oOpppanel.root.fitWidth ? UIArgumentManager.fltScreenScale : 1);
-            Vector3 diffDis = oOpppanel.transform.position - oOpppanel.root.transform.position; // 相对屏幕左上角的距离
-            float exchangeScale = 2 / (oOpppanel.root.manualHeight * screenScale);
+            float screenScale = (panel.root.fitWidth ? UIArgumentManager.fltScreenScale : 1);
+            Vector3 diffDis = panel.transform.position - panel.root.transform.position; // 相对屏幕左上角的距离
+            float exchangeScale = 2 / (panel.root.manualHeight * screenScale);
             return new Vector4(diffDis.x + nowVert.x * exchangeScale, diffDis.y + nowVert.y * exchangeScale, diffDis.x + nowVert.z * exchangeScale, diffDis.y + nowVert.w * exchangeScale);
         }
 
         void Adjust()
         {
-            if (null != oOpppanel)
+            if (null != panel)
             {
                 Shader shader = PelviLioSingleton<PelviLioShaderManager>.Instance.GetShader(m_stTempShader);
                 if (null == shader)

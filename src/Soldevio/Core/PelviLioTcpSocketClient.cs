@@ -116,7 +116,7 @@ namespace Soldevio.Core
 			this.OnDisconnected(string.Empty, DisType.Disconnect);
 		}
 
-		public void FFeeUpdate(float curTime, float tick)
+		public void Update(float curTime, float tick)
 		{
 			if (this.bConnected)
 			{
@@ -146,7 +146,7 @@ namespace Soldevio.Core
 			}
 		}
 
-		public void FFeeSendMessage(UInt16 cmd, byte[] bytes)
+		public void SendMessage(UInt16 cmd, byte[] bytes)
 		{
 			if (!this.bConnected)
 			{

@@ -28,7 +28,7 @@ namespace Soldevio.Core
             }
         }
 
-        public void FFeeStop()
+        public void Stop()
         {
             m_stop = true;
         }

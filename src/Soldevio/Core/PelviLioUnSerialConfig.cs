@@ -53,7 +53,7 @@ namespace Soldevio.Core
 			{
 				Thread thread = m_thread;
 				m_thread = null;
-				m_workerObject.FFeeStop ();
+				m_workerObject.Stop ();
 				thread.Abort ();
 			}
 		}

@@ -109,9 +109,9 @@ namespace Soldevio.Resource
                     WaitForReadFile readFile = new WaitForReadFile();
                     readFile.ReadBytes(path, true);
                     yield return readFile;
-                    if (readFile.oOppBytes != null)
+                    if (readFile.Bytes != null)
                     {
-                        m_bytesData = readFile.oOppBytes;
+                        m_bytesData = readFile.Bytes;
                     }
                     OnLoadEnd(null);
                     m_loadState = PelviLioLoadState.Loaded;
@@ -122,7 +122,7 @@ namespace Soldevio.Resource
                     readFile.ReadString(path, true);
                     
                     yield return readFile;
-                    m_strData = readFile.oOppText;
+                    m_strData = readFile.Text;
                     OnLoadEnd(null);
                     m_loadState = PelviLioLoadState.Loaded;
                 }
@@ -131,14 +131,14 @@ namespace Soldevio.Resource
                     WaitForReadFile readFile = new WaitForReadFile();
                     readFile.ReadBytes(path, true);
                     yield return readFile;
-                    if (readFile.oOppBytes == null || readFile.oOppBytes.Length == 0)
+                    if (readFile.Bytes == null || readFile.Bytes.Length == 0)
                     {
                         OnUnload(true);
                         m_loadState = PelviLioLoadState.None;
                     }
                     else
                     {
-                        byte[] temp = readFile.oOppBytes;
+                        byte[] temp = readFile.Bytes;
                         UnityEngine.AssetBundleCreateRequest request = UnityEngine.AssetBundle.LoadFromMemoryAsync(temp);
                         yield return request;
                         OnLoadEnd(request.assetBundle);
@@ -152,7 +152,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public override bool FFeeUnload(bool isAll = false)
+        public override bool Unload(bool isAll = false)
         {
             if (null != m_bundle && isUnload && !m_isCache)
             {

@@ -117,7 +117,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public override bool FFeeUnload(bool isAll = false)
+        public override bool Unload(bool isAll = false)
         {
             if (null != m_bundle && isUnload && !m_isCache && "font/fontsimhei" != strBundleName)
             {

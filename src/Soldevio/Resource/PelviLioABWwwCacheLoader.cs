@@ -52,7 +52,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public byte[] oOppbytes
+        public byte[] bytes
         {
             get
             {
@@ -64,7 +64,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public Texture2D oOpptexture
+        public Texture2D texture
         {
             get
             {
@@ -77,7 +77,7 @@ namespace Soldevio.Resource
         }
 
 
-        public string oOpptext
+        public string text
         {
             get
             {
@@ -134,7 +134,7 @@ namespace Soldevio.Resource
             }
         }
 
-        public override bool FFeeUnload(bool isAll = false)
+        public override bool Unload(bool isAll = false)
         {
             if (null != m_bundle && isUnload && !m_isCache)
             {

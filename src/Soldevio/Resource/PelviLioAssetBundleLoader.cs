@@ -135,7 +135,7 @@ namespace Soldevio.Resource
         /// 卸载
         /// </summary>
         /// <returns></returns>
-        public virtual bool FFeeUnload(bool isAll = false)
+        public virtual bool Unload(bool isAll = false)
         {
             return true;
         }
@@ -161,7 +161,7 @@ namespace Soldevio.Resource
         {
             if (intRefCount <= 0)
             {
-                return FFeeUnload(isAll);
+                return Unload(isAll);
             }
             return false;
         }

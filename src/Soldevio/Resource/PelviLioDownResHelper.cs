@@ -192,7 +192,7 @@ namespace Soldevio.Resource
 
             int bytesDownloaded = loader.bytesDownloaded;
             byte[] bytes = loader.bytes;
-            loader.FFeeUnload(true);
+            loader.Unload(true);
 
             if (bytesDownloaded == 0)
             {

@@ -12,7 +12,7 @@ namespace Soldevio.Resource
             m_loader = new List<PelviLioAssetBundleLoader>();
         }
 
-        public void FFeeTest()
+        public void Test()
         {
             int ie = 1;
         }

@@ -242,7 +242,7 @@ namespace Soldevio.Resource
                     {
                         loader.isUnload = true;
                     }
-                    if (loader.FFeeUnload(isAll))
+                    if (loader.Unload(isAll))
                     {
                         if (0 < loader.listDeps.Count)
                         {
@@ -307,7 +307,7 @@ namespace Soldevio.Resource
                 loaderDep.intRefCount -= 1;
                 if (0 >= loaderDep.intRefCount)
                 {
-                    if (loaderDep.FFeeUnload(isAll))
+                    if (loaderDep.Unload(isAll))
                     {
                         if (0 < loaderDep.listDeps.Count)
                         {

@@ -152,7 +152,7 @@ namespace Soldevio.Resource {
                     if (0 == loader.bytesDownloaded) {
                         //下载失败
                         onDownEnd(0);
-                        loader.FFeeUnload(true);
+                        loader.Unload(true);
                         yield break;
                     }
 
@@ -163,12 +163,12 @@ namespace Soldevio.Resource {
 
                     if (!string.IsNullOrEmpty(writeWait.error)) {
                         onDownEnd(0);
-                        loader.FFeeUnload(true);
+                        loader.Unload(true);
                         yield break;
                     }
 
                     hasNewRes = true;
-                    loader.FFeeUnload(true);
+                    loader.Unload(true);
                     fileInfo.location = fileInfo.location | 1;
                     m_dataFileVersion.dicResInfo.Add(fileInfo.name, fileInfo);
                     Debug.Log("res load:" + fileInfo.name);
@@ -196,7 +196,7 @@ namespace Soldevio.Resource {
             yield return StartCoroutine(streamVesLoader.LoadAsync(null,0));
             string strLocalVersion = streamVesLoader.text.Replace("\r\n", string.Empty).Replace("\n", string.Empty);
             UpdateParmsData.strStreamVes = strLocalVersion;
-            streamVesLoader.FFeeUnload(true);
+            streamVesLoader.Unload(true);
             streamVesLoader = null;
 
             string streamMd5 = PelviLioUpdateUtils.GetMD5(strLocalVersion);
@@ -222,7 +222,7 @@ namespace Soldevio.Resource {
                 PelviLioWaitForCopyLua waitforLuaCopy = new PelviLioWaitForCopyLua(luaAsset, m_updateStateMVo, OnCopyLuaEnd);
                 luaAsset = null;
 
-                streamLuaLoader.FFeeUnload(true);
+                streamLuaLoader.Unload(true);
 
                 NhABWwwLoader streamMd5Loader = new NhABWwwLoader("assetlist", false);
                 yield return StartCoroutine(streamMd5Loader.LoadAsync(null,0));
@@ -233,7 +233,7 @@ namespace Soldevio.Resource {
                 writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("assetlist"), streamMd5Loader.MainAsset<TextAsset>().bytes);
                 yield return writeWait;
 
-                streamMd5Loader.FFeeUnload(true);
+                streamMd5Loader.Unload(true);
                 streamMd5Loader = null;
             } else {
                 //比对本地文件有无丢失 和 有效性，并进行刷新
@@ -242,13 +242,13 @@ namespace Soldevio.Resource {
                 fileReader.ReadLocalPathBytes("assetlist");
                 yield return fileReader;
 
-                PelviLioWaitForSerialze<UpdateFileInfoDic> waitforSerial = new PelviLioWaitForSerialze<UpdateFileInfoDic>(fileReader.oOppBytes);
+                PelviLioWaitForSerialze<UpdateFileInfoDic> waitforSerial = new PelviLioWaitForSerialze<UpdateFileInfoDic>(fileReader.Bytes);
                 yield return waitforSerial;
                 UpdateFileInfoDic dataCacheFile = waitforSerial.tObj;
 
                 fileReader = new WaitForReadFile();
                 fileReader.ReadLocalPathString("version.txt", true, false);
-                string strCacheVersion = fileReader.oOppText;
+                string strCacheVersion = fileReader.Text;
 
                 if (2f < Time.realtimeSinceStartup - tt1) {
                     Debug.LogError("DeComposeResource use time too long！1");
@@ -315,7 +315,7 @@ namespace Soldevio.Resource {
                     writeWait = new PelviLioWaitForFileWrite(PelviLioResourcePath.GetDecompressFilePath("assetlist"), streamMd5Loader.MainAsset<TextAsset>().bytes);
                     yield return writeWait;
 
-                    streamMd5Loader.FFeeUnload(true);
+                    streamMd5Loader.Unload(true);
                     streamMd5Loader = null;
 
                     if (2f < Time.realtimeSinceStartup - tt1) {
@@ -339,7 +339,7 @@ namespace Soldevio.Resource {
             float tt1 = Time.realtimeSinceStartup;
             WaitForReadFile fileReader = new WaitForReadFile();
             fileReader.ReadLocalPathString("version.txt", true, false);
-            string strLocalVersion = fileReader.oOppText;
+            string strLocalVersion = fileReader.Text;
 
             if (null == strLocalVersion) {
                 Debug.Log("no find the local version.txt");
@@ -360,7 +360,7 @@ namespace Soldevio.Resource {
             }
 
             string strServerRes = serverVesLoder.text;
-            serverVesLoder.FFeeUnload(true);
+            serverVesLoder.Unload(true);
             serverVesLoder = null;
 
             if (string.IsNullOrEmpty(strServerRes)) {
@@ -415,7 +415,7 @@ namespace Soldevio.Resource {
             WaitForReadFile fileReader = new WaitForReadFile();
             fileReader.ReadLocalPathBytes("assetlist");
             yield return fileReader;
-            byte[] objTxtLocal = fileReader.oOppBytes;
+            byte[] objTxtLocal = fileReader.Bytes;
 
             if (objTxtLocal == null || objTxtLocal.Length == 0) {
                 Debug.Log("load local assetList fail!");
@@ -457,7 +457,7 @@ namespace Soldevio.Resource {
                 Debug.LogError("InitMaifestInfo error!" + wairtFor.error);
             }
 
-            mergeLoader.FFeeUnload(true);
+            mergeLoader.Unload(true);
 
             byte[] manifestBytes = null;
             NhABWwwLoader mainfestLoader = new NhABWwwLoader(PelviLioResourcePath.strManifestFile, false);
@@ -465,7 +465,7 @@ namespace Soldevio.Resource {
 
             manifestBytes = mainfestLoader.bytes;
 
-            mainfestLoader.FFeeUnload(true);
+            mainfestLoader.Unload(true);
 
             if (manifestBytes.Length == 0) {
                 Debug.LogError("load manifest bytes null!");
@@ -484,7 +484,7 @@ namespace Soldevio.Resource {
             WaitForReadFile fileReader = new WaitForReadFile();
             fileReader.ReadLocalPathBytes("assetlist");
             yield return fileReader;
-            byte[] byteMd5Local = fileReader.oOppBytes;
+            byte[] byteMd5Local = fileReader.Bytes;
 
             if (byteMd5Local == null) {
                 Debug.Log("load local assetList fail! 1");
@@ -515,14 +515,14 @@ namespace Soldevio.Resource {
 
             byte[] byteMd5Server = objTxtServer.bytes;
             objTxtServer = null;
-            serverMd5Loder.FFeeUnload(true);
+            serverMd5Loder.Unload(true);
             serverMd5Loder = null;
 
 
             NhABWwwLoader serverVesLoder = new NhABWwwLoader(PelviLioResourcePath.GetServerFilePath("version.txt"), true);
             yield return StartCoroutine(serverVesLoder.LoadAsync());
             string strServerVes = serverVesLoder.text;
-            serverVesLoder.FFeeUnload(true);
+            serverVesLoder.Unload(true);
             serverVesLoder = null;
 
             if (string.IsNullOrEmpty(strServerVes)) {
@@ -551,13 +551,13 @@ namespace Soldevio.Resource {
             yield return waitforGetDownlist;
 
             List<UpdateFileInfo> downResList = waitforGetDownlist.downList;
-            m_updateStateMVo.m_totalUpdateSize += waitforGetDownlist.oOppsize;
+            m_updateStateMVo.m_totalUpdateSize += waitforGetDownlist.size;
 
             waitforGetDownlist = new PelviLioWaitForGetDownList(dataLocalFile.strCodeVersion, dataServerFile.strCodeVersion, dataLocalFile.dicLuaInfo, dataServerFile.dicLuaInfo, m_dataFileVersion.dicLuaInfo);
             yield return waitforGetDownlist;
 
             List<UpdateFileInfo> downLuaList = waitforGetDownlist.downList;
-            m_updateStateMVo.m_totalUpdateSize += waitforGetDownlist.oOppsize;
+            m_updateStateMVo.m_totalUpdateSize += waitforGetDownlist.size;
 
             if (!PelviLioPlatformIterface.Instance.IsEnoughFreeDisk(m_updateStateMVo.m_totalUpdateSize)) {
                 m_updateStateMVo.m_updateState = UpdateState.NoFreeSpace;

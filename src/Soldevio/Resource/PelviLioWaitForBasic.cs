@@ -89,7 +89,7 @@ namespace Soldevio.Resource
 
         public void Doing(string path)
         {
-            FFeeTest();
+            Test();
 
 			ParameterizedThreadStart handle = delegate(object obj)
 			{				
@@ -101,7 +101,7 @@ namespace Soldevio.Resource
 			thread.Start(this);
         }
 
-        public void FFeeTest()
+        public void Test()
         {
             int i = 1;
         }
@@ -223,7 +223,7 @@ namespace Soldevio.Resource
 
         public override bool keepWaiting { get { return notComplete; } }
 
-        public long oOppsize { get { return m_size; } }
+        public long size { get { return m_size; } }
 
         public List<UpdateFileInfo> downList { get { return m_downList; } }
     }

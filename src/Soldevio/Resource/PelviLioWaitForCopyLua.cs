@@ -39,7 +39,7 @@ namespace Soldevio.Resource
 
         public void Doing(TextAsset[] luaAssets, UpdateStateMVo stateVo)
         {
-            FFeeTest();
+            Test();
 
 			int intLenght = luaAssets.Length;
 			m_arrLuaName = new string[intLenght];
@@ -93,7 +93,7 @@ namespace Soldevio.Resource
 			thread.Start(this);
         }
 
-        public void FFeeTest()
+        public void Test()
         {
             int i = 1;
         }

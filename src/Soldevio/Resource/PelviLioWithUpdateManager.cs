@@ -178,7 +178,7 @@ namespace Soldevio.Resource
             NhABWwwLoader streamVesLoader = new NhABWwwLoader("version.txt", false);
             yield return StartCoroutine(streamVesLoader.LoadAsync(null, 0));
             string strVersion = streamVesLoader.text.Replace("\r\n", string.Empty).Replace("\n", string.Empty);
-            streamVesLoader.FFeeUnload(true);
+            streamVesLoader.Unload(true);
             streamVesLoader = null;
 
             string strUrl = PelviLioResourcePath.strCdnHttp;

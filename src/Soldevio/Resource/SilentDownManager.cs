@@ -229,17 +229,17 @@ namespace Soldevio.Resource
             TextAsset objTxtServer = serverMd5Loder.MainAsset<TextAsset>();
             if (null == objTxtServer)
             {
-                serverMd5Loder.FFeeUnload(true);
+                serverMd5Loder.Unload(true);
                 yield break;
             }
             if (0 == objTxtServer.bytes.Length)
             {
-                serverMd5Loder.FFeeUnload(true);
+                serverMd5Loder.Unload(true);
                 yield break;
             }
             byte[] byteMd5Server = objTxtServer.bytes;
             objTxtServer = null;
-            serverMd5Loder.FFeeUnload(true);
+            serverMd5Loder.Unload(true);
             serverMd5Loder = null;
 
 			PelviLioWaitForSerialze<UpdateFileInfoList>waitforSerial = new PelviLioWaitForSerialze<UpdateFileInfoList>(byteMd5Server);

@@ -147,8 +147,8 @@ namespace Soldevio.Resource
 
         public override bool keepWaiting { get { return notComplete; } }
 
-        public string oOppText { get { return m_text; } }
+        public string Text { get { return m_text; } }
 
-        public byte[] oOppBytes { get { return m_bytes; } }
+        public byte[] Bytes { get { return m_bytes; } }
     }
 }
