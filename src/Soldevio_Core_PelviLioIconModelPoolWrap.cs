@@ -176,7 +176,7 @@ public class Soldevio_Core_PelviLioIconModelPoolWrap
 		{
 			o = ToLua.ToObject(L, 1);
 			Soldevio.Core.PelviLioIconModelPool obj = (Soldevio.Core.PelviLioIconModelPool)o;
-			Dictionary<System.Int32,List<System.String>> ret = obj.mdicIconLiveAcross;
+			Dictionary<System.Int32,List<System.String>> ret = obj.dicIconLiveAcross;
 			ToLua.PushSealed(L, ret);
 			return 1;
 		}
@@ -196,7 +196,7 @@ public class Soldevio_Core_PelviLioIconModelPoolWrap
 			o = ToLua.ToObject(L, 1);
 			Soldevio.Core.PelviLioIconModelPool obj = (Soldevio.Core.PelviLioIconModelPool)o;
 			Dictionary<System.Int32,List<System.String>> ret = (Dictionary<System.Int32,List<System.String>>)ToLua.CheckObject(L, 2, typeof(Dictionary<System.Int32,List<System.String>>));
-			obj.mdicIconLiveAcross = ret;
+			obj.dicIconLiveAcross = ret;
 			return 0;
 		}
 		catch(Exception e)

@@ -9,7 +9,7 @@ namespace Soldevio.Core
     /// </summary>
     public class PelviLioGameSoundPool : PelviLioSingleton<PelviLioGameSoundPool>
     {
-        public Dictionary<int, List<string>> mdicLiveAcross = new Dictionary<int, List<string>>();
+        public Dictionary<int, List<string>> dicLiveAcross = new Dictionary<int, List<string>>();
 
         private Dictionary<string, List<PelviLioSoundResItem>> m_pooledObjects = new Dictionary<string, List<PelviLioSoundResItem>>();
 
@@ -33,9 +33,9 @@ namespace Soldevio.Core
             m_pooledObjects.Clear();
 
             List<string> oppLiveAcrossTmp = new List<string>();
-            if (mdicLiveAcross.ContainsKey(intId) && null != mdicLiveAcross[intId])
+            if (dicLiveAcross.ContainsKey(intId) && null != dicLiveAcross[intId])
             {
-                oppLiveAcrossTmp = mdicLiveAcross[intId];
+                oppLiveAcrossTmp = dicLiveAcross[intId];
             }
             Dictionary<string, AudioClip> dictresInfo = new Dictionary<string, AudioClip>();
             for (int j = 0, jLen = oppLiveAcrossTmp.Count; j < jLen; j++)

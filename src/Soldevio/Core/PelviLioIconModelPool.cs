@@ -14,7 +14,7 @@ namespace Soldevio.Core
     {
         private bool m_test;
 
-        public Dictionary<int, List<string>> mdicIconLiveAcross = new Dictionary<int, List<string>>();
+        public Dictionary<int, List<string>> dicIconLiveAcross = new Dictionary<int, List<string>>();
 
         private int m_test2 = 1;
         private long m_test3 = 1L;
