@@ -1,10 +1,10 @@
 /*
  * Hands out reusable effect and role models, keyed by name and type, from queues held by the
- * NNggGameModelPool singleton under the key name_type. GetModel first dequeues a pooled item. If
+ * GameModelPool singleton under the key name_type. GetModel first dequeues a pooled item. If
  * none is there, it asks the backing pool to grow and calls SeedModel, which loads the prefab from
  * a folder chosen by type, makes an inactive copy, wraps it in an item class chosen by type and
  * enqueues it. When growth is refused, GetModel retries on a timer, and shared counters in
- * NNdnGIBagData limit those retries. FreeModel returns items to the same queue; DestroyModel,
+ * GIBagData limit those retries. FreeModel returns items to the same queue; DestroyModel,
  * DestroyAll and UnLoad release them.
  */
 using UnityEngine;
@@ -107,8 +107,8 @@ namespace Soldevio.Core
 				
 				// On success oCallBack is never called, so the item is reachable only through the
 				// queue; here and in FreeModel, every enqueue is followed by decreaseOnCurSize.
-				NNggGameModelPool.Instance.enqueueContent(nSeedType, sContentKey, _poolItem);
-				NNggGameModelPool.Instance.decreaseOnCurSize(nSeedType);
+				GameModelPool.Instance.enqueueContent(nSeedType, sContentKey, _poolItem);
+				GameModelPool.Instance.decreaseOnCurSize(nSeedType);
 			}			
 		}
 
@@ -116,7 +116,7 @@ namespace Soldevio.Core
 		{
 			string sContentKey = sName+"_"+nSeedType.ToString();
 
-			PelviLioGameModelItem poolItemObj = NNggGameModelPool.Instance.dequeueContent(nSeedType, sContentKey) as PelviLioGameModelItem;
+			PelviLioGameModelItem poolItemObj = GameModelPool.Instance.dequeueContent(nSeedType, sContentKey) as PelviLioGameModelItem;
 			if(null != poolItemObj)
 			{
 				poolItemObj.gameView.objDisplay.SetActive(true);
@@ -128,7 +128,7 @@ namespace Soldevio.Core
 
 				return true;
 			}
-			else if(NNggGameModelPool.Instance.increaseOnCurSize(nSeedType, PoolTypeVo.ADD_TYPE.ADD))
+			else if(GameModelPool.Instance.increaseOnCurSize(nSeedType, PoolTypeVo.ADD_TYPE.ADD))
 			{
 				// Runs only when the queue is empty and the pool agreed to grow. Seeding enqueues
 				// one item under sContentKey, so the recursive call below dequeues it, with
@@ -148,9 +148,9 @@ namespace Soldevio.Core
 				// All pending retries share these counters, and this method only raises them. With
 				// nMaxAudioWindow 3, the first three timeouts retry and bring nAudioListLen to 3;
 				// the fourth passes null to its callback.
-				if(NNdnGIBagData.nAudioListLen >= NNdnGIBagData.nMaxAudioWindow)
+				if(GIBagData.nAudioListLen >= GIBagData.nMaxAudioWindow)
 				{
-					NNdnGIBagData.nListCallBackLen ++;
+					GIBagData.nListCallBackLen ++;
 					if(oCallBackDataTmp != null)
 					{
 						oCallBackDataTmp(null, sName_, nSeedType_);
@@ -158,7 +158,7 @@ namespace Soldevio.Core
 					return ;
 				}
 				
-				NNdnGIBagData.nAudioListLen++;
+				GIBagData.nAudioListLen++;
 				GetModel(sName_, nSeedType_, oCallBackDataTmp, nLiveAcrossTime);				
 			};
 			CTimeCounter timer = CTimeCounter.CreateTimeCounter(fltAutoClearTime, 1, oTimeOut);
@@ -173,13 +173,13 @@ namespace Soldevio.Core
 			// own objKey and modelType pick the queue.
 			gameModelItem.reset();
 
-			NNggGameModelPool.Instance.enqueueContent(gameModelItem.modelType, gameModelItem.objKey, gameModelItem);
-			NNggGameModelPool.Instance.decreaseOnCurSize(gameModelItem.modelType);
+			GameModelPool.Instance.enqueueContent(gameModelItem.modelType, gameModelItem.objKey, gameModelItem);
+			GameModelPool.Instance.decreaseOnCurSize(gameModelItem.modelType);
 		}
 
 		public void DestroyModel(PelviLioGameModelItem gameModelItem)
 		{
-			NNggGameModelPool.Instance.destroyContent(gameModelItem.objKey, gameModelItem.modelType);
+			GameModelPool.Instance.destroyContent(gameModelItem.objKey, gameModelItem.modelType);
 		}
 
 		public void UnLoad(string sName,int nSeedType)
@@ -192,7 +192,7 @@ namespace Soldevio.Core
 		/// </summary>
 		public void DestroyAll(int nSeedType = -1)
 		{
-			NNggGameModelPool.Instance.destroyAll(nSeedType);
+			GameModelPool.Instance.destroyAll(nSeedType);
 		}
 
 	}

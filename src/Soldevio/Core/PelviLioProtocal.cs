@@ -5,7 +5,7 @@ namespace Soldevio.Core
 	public class PelviLioProtocal
 	{
 		public const UInt16 Connect = 201;
-		public const UInt16 DDffException = 202;
+		public const UInt16 Exception = 202;
 		public const UInt16 Disconnect = 203;
 		public const UInt16 ConnectTimeOut = 204;
         public const UInt16 Refuse = 205;
