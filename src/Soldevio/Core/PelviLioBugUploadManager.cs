@@ -71,10 +71,6 @@ namespace Soldevio.Core
             {
                 OnEnable();
             }
-            else
-            {
-                OnDisable();
-            }
         }
 
         void LogCallback(string log, string track, LogType type)

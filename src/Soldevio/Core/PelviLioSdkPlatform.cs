@@ -60,7 +60,7 @@ namespace Soldevio.Core
         {
             var freeSize = SDKCallWithReturn("GetFreeDiskSpace", Application.persistentDataPath);
 
-            long num = long.MaxValue;
+            long num;
             if (!long.TryParse(freeSize, out num))
                 num = long.MaxValue;
             return num;

@@ -42,7 +42,7 @@ namespace Soldevio.Core {
 
         protected override long GetFreeDiskSpace() {
             var freeSize = SDKCallWithReturn("GetFreeDiskSpace", Application.persistentDataPath);
-            long num = long.MaxValue;
+            long num;
             if (!long.TryParse(freeSize, out num)) {
                 num = long.MaxValue;
             }
