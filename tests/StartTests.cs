@@ -192,6 +192,18 @@ public class StartTests : IClassFixture<StartServer>, IDisposable
         Assert.True(PelviLioResourceManager.Instance.Unload("UIPb/Update/UIUpdateView"));
         Assert.Null(update.abFile);
         Assert.Null(shader.abFile);
+
+        string cached = Persistent("cached/update"); // a failed cached load is loaded again once the bundle is there
+        var cache = new PelviLioABWwwCacheLoader(cached);
+        int calls = 0;
+        PelviLioResourceManager.Instance.StartCoroutine(cache.LoadAsync(l => calls++));
+        Assert.True(TestEnv.RunUntil(() => calls == 1, 5));
+        Assert.Equal(PelviLioAssetBundleLoader.PelviLioLoadState.None, cache.loadState);
+        Directory.CreateDirectory(Path.GetDirectoryName(cached));
+        File.Copy(Repo("host/bin/Debug/Assets/StreamingAssets/Android/uipb/update"), cached);
+        PelviLioResourceManager.Instance.StartCoroutine(cache.LoadAsync(l => calls++));
+        Assert.True(TestEnv.RunUntil(() => calls == 2, 5));
+        Assert.NotNull(cache.abFile);
     }
 
     [Fact]

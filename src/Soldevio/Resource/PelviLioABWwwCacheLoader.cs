@@ -126,7 +126,7 @@ namespace Soldevio.Resource
                 {
                     OnLoadEnd(www.assetBundle);
                 }
-                m_loadState = PelviLioLoadState.Loaded;
+                m_loadState = null == www ? PelviLioLoadState.None : PelviLioLoadState.Loaded;
                 if (onCall != null)
                 {
                     onCall(this);
